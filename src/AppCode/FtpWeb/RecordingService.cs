@@ -1,0 +1,38 @@
+using System.Data.SQLite;
+using System.Runtime.CompilerServices;
+namespace Com.TELMEBEX.AppCode.FtpWeb
+{
+	/// <summary>
+	/// Holds one server's address, remote folder, credentials and local folder. GetFileName is
+	/// static and uses none of them.
+	/// </summary>
+	public class RecordingService
+	{
+		private string serverAddress;
+
+		private string remotePath;
+
+		private string userId;
+
+		private string password;
+
+		private string serverUri;
+
+		private string localPath;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public RecordingService()
+		{
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public static string GetFileName(string sFiles)
+		{
+			return null;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public bool DownLoad(string upfileName, string toFiles)
+		{
+			return true;
+		}
+	}
+}

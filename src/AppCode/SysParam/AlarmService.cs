@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using Com.Server.AppCode.Rule;
+using Com.Server.AppCode.DAO;
+using Com.TELMEBEX.AppCode.Common;
+
+using System.Net.Mail;
+using Com.TELMEBEX.AppCode.SysParam;
+namespace Com.TELMEBEX.AppCode.SysParam
+{
+    /// <summary>
+    /// Service for reminders, birthday notices, SMS and email.
+    /// </summary>
+    public class AlarmService : BusinessRule
+    {
+        /// <summary>
+        /// Public and static, so it is shared by every caller. List&lt;T&gt; needs outside locking
+        /// if it is written from more than one thread.
+        /// </summary>
+        public static List<string> lstAlarm = new List<string>();
+        static string vwhere = "";
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DataTable GetAlarmList()
+        {
+            // Returns null, so callers must check before reading rows.
+            return null;
+        }
+
+        /// <summary>
+        /// Creates no notices and returns nothing.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void CreateBirthDayNotice()
+        {
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void sendSms(string PARAMNAME, string PARAMNAME1, string type)
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void SendEmail()
+        {
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void CreateAlertNotice()
+        {
+        }
+    }
+}

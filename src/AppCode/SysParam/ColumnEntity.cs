@@ -1,0 +1,105 @@
+namespace Com.TELMEBEX.AppCode.SysParam
+{
+	/// <summary>
+	/// One configurable list column. OrderNum and the Enable flags are strings, so sorting OrderNum
+	/// as text puts "10" before "2". Parse it before ordering.
+	/// </summary>
+	public class ColumnEntity
+	{
+		public string Postcredits
+		{
+			get;
+			set;
+		}
+		public string Replycredits
+		{
+			get;
+			set;
+		}
+		public string Posts
+		{
+			get;
+			set;
+		}
+		public string Threads
+		{
+			get;
+			set;
+		}
+		public string Viewperm
+		{
+			get;
+			set;
+		}
+		public string Postperm
+		{
+			get;
+			set;
+		}
+		public string Status
+		{
+			get;
+			set;
+		}
+		public string Stylename
+		{
+			get;
+			set;
+		}
+		public string Styleid
+		{
+			get;
+			set;
+		}
+		public string Tid
+		{
+			get;
+			set;
+		}
+		public string ColumnName
+		{
+			get;
+			set;
+		}
+		public string ColumnValue
+		{
+			get;
+			set;
+		}
+		public string SearchEnable
+		{
+			get;
+			set;
+		}
+		public string RemoveEnable
+		{
+			get;
+			set;
+		}
+		public string Memberid
+		{
+			get;
+			set;
+		}
+		public string InputEnable
+		{
+			get;
+			set;
+		}
+		public string Mapfield
+		{
+			get;
+			set;
+		}
+		public string Datatable
+		{
+			get;
+			set;
+		}
+		public string OrderNum
+		{
+			get;
+			set;
+		}
+	}
+}

@@ -1,0 +1,138 @@
+using System.Data;
+using System.Data.SqlClient;
+using Com.Server.AppCode.Rule;
+using Com.Server.AppCode.DAO;
+using Com.TELMEBEX.AppCode.Common;
+namespace Com.TELMEBEX.AppCode.SysParam
+{
+    /// <summary>
+    /// Service for column settings: names, widths, alignment and mapped fields.
+    /// </summary>
+    public class ColumnService : BusinessRule
+    {
+        static string mapfieldList =("2012");
+        /// <summary>
+        /// Static, so it is shared by every ColumnService instance.
+        /// </summary>
+        static string mapfieldNew = "";
+
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetMapField(string tid)
+        {
+            // Returns an empty string for any tid.
+            return "";
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetColumnValue(string mapfield)
+        {
+            // Returns an empty string for any mapfield.
+            return "";
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetAlignMent(string mapfield)
+        {
+            // Returns an empty string, so callers get no alignment value.
+            return "";
+        }
+
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetColumnName(string mapfield)
+        {
+            // Both overloads return an empty string, whether dtable is given or not.
+            return "";
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetColumnName(string mapfield, string dtable)
+        {
+            return "";
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DataTable GetColumnRecord(string mapfield, string dtable)
+        {
+            // Returns null, so callers must check before reading the record.
+            return null;
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool AddColumn(ColumnEntity columnEntity)
+        {
+            // Returns true for any entity, including null.
+            return true;
+        }
+
+        #region 获取默认ColumnConfig设置
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DataTable GetColumnList(string vwhere)
+        {
+            // Both overloads return null for any filter.
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DataTable GetColumnList(string vwhere, string dtable)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DataTable GetColumnList_ToSysParam(string vwhere, string dtable)
+        {
+            // Returns null for any vwhere and dtable.
+            return null;
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool UpdateColumnAll(ColumnEntity columnEntity)
+        {
+            // Returns true for any entity.
+            return true;
+     
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool UpdateColumn(ColumnEntity columnEntity) {
+            return true;
+        }
+        #endregion
+
+        #region 功能函数
+
+        #region 管理员重置列的宽度
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool UpdateColumn(string vtable, string mapfield, string columnwidth)
+        {
+            // Returns true for any table, field and width, including a width that is not a number.
+            return true;
+            
+
+        }
+
+        #endregion
+
+        #endregion
+
+        #region 删除ColumnConfig中的资料
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool DelColumn(string mapfield, string dtable)
+        {
+            // Returns true for any mapfield and dtable.
+            return true;
+        }
+        #endregion
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetMapfieldName(string columnname, string columnvalue, string dtable)
+        {
+            // Returns an empty string for any arguments.
+            return "";
+        }
+    }
+}

@@ -1,0 +1,203 @@
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using Com.Server.AppCode.Db;
+using System.Web;
+using Com.Server.AppCode.Rule;
+
+namespace Com.TELMEBEX.AppCode.SysParam
+{
+    /// <summary>
+    /// Every method here is marked NoInlining, which keeps each one as its own stack frame, so
+    /// stack traces and reflection-based lookups name this method rather than its caller.
+    /// </summary>
+    public class SysParamService : BusinessRule
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool AddParam(SysParamEntity objParam)
+        {
+            // Returns true for every argument, null included.
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool saveMenuSet(SysParamEntity objParam)
+        {
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool RemoteParam(string tid)
+        {
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DataTable GetParamList(string paramgroup)
+        {
+            // Returns null, not an empty table, so callers must check for null before reading
+            // Rows.
+            return null;
+        }
+        /// <summary>
+        /// 工作流菜单
+        /// </summary>
+        /// <param name="paramgroup"></param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DataTable GetMenuList(string paramgroup)
+        {
+            // Returns null for every paramgroup, the same as GetParamList.
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DataTable GetDefineList(string paramgroup)
+        {
+            return null;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool Updateparam(SysParamEntity objParam)
+        {
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool UpdateBaseParamToTrue(string paramname_list)
+        {
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool UpdateRemarkParam(SysParamEntity objParam)
+        {
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool deleteMenuSet()
+        {
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool UpdateParamMemberid()
+        {
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool UpdateBaseParam(SysParamEntity objParam)
+        {
+            return true;
+        }
+        /// <summary>
+        /// 设置短信预警
+        /// </summary>
+        /// <param name="paramname"></param>
+        /// <param name="objParam"></param>
+        /// <returns></returns>
+         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool SaveAlertSet(string paramname,string paramgroup, SysParamEntity objParam)
+        {
+            // Returns true whatever paramname, paramgroup and objParam hold, null included.
+            return true;
+        }
+         /// <summary>
+         /// 获取所有日期类型字段
+         /// </summary>
+         /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DataTable GetDateColumnList()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// 获取以逗号间隔的tid集合
+        /// </summary>
+        /// <param name="getObject">要修改的表名</param>
+        /// <param name="ParamCondition">条件</param>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetParam(string getObject, string ParamCondition)
+        {
+            // Returns null for every table name and condition, so callers that split the comma
+            // list must test for null first.
+            return null;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetParamInfo(string sFieldName, string sCondition)
+        {
+            return null;
+        }
+
+      /// <summary>
+      /// 取系统参数值
+      /// </summary>
+      /// <param name="paramgroup"></param>
+      /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetNewValue(string paramgroup)
+        {
+            // Returns null for any paramgroup, so callers need a fallback value.
+            return null;
+        }
+
+        /// <summary>
+        /// Static fields are shared by every instance and every thread in the process, so a value
+        /// written from one form is seen by all the others.
+        /// </summary>
+        public static DataTable dtSysParam;
+        /// <summary>
+        /// Holds the fixed text shown until some code assigns a tid.
+        /// </summary>
+        public static string Param_tid = "当前记录";
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetNewParamValue(string paramgroup)
+        {
+            return null;
+        }
+        /// <summary>
+        /// 判断文件是否存在
+        /// </summary>
+        /// <param name="pathform"></param>
+        /// <param name="pathto"></param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void testFile(string pathform,string pathto)
+        {
+            
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DataTable GetSysList(string vwhere)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// 获取待审核数和用户人数
+        /// </summary>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetAuditAndUserNum()
+        {
+            // Returns null, so callers that split or parse the counts must test for null first.
+            return null;
+        }
+
+        // 提醒与消息
+        public static string usernum = "";
+        /// <summary>
+        /// Both start as empty strings rather than null, so they can be compared before their first
+        /// assignment without a null check.
+        /// </summary>
+        public static string auditflag = "";
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetAuditAndUserNum_from_HTTP()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,112 @@
+using System.Text;
+using Com.TELMEBEX.AppCode.User;
+using Com.Server.AppCode.Db;
+using Com.Server.AppCode.Rule;
+using Com.TELMEBEX.UI.Rule;
+using Com.TELMEBEX.AppCode.SysParam;
+using System.Net.Mail;
+using System.Windows.Forms;
+
+namespace Com.TELMEBEX.AppCode
+{
+    /// <summary>
+    /// All members are static, so StatusText and the other state are process-wide and shared across
+    /// threads.
+    /// </summary>
+    public class SysService : BusinessRule
+    {
+        /// <summary>
+        /// Starts empty, not null.
+        /// </summary>
+        public static string StatusText = "";
+        #region « ## 初始化：用户分组账户列表 ## »
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void InitUserGroup()
+        {
+        }
+        #endregion
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string GetUserNick(string username)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string GetGroupName(string usergroup)
+        {
+            return null;
+        }  
+
+        #region « ## Thread:系统数据初始化 ## »
+        /// <summary>
+        /// Takes an object so it can be passed directly as a ParameterizedThreadStart. The argument
+        /// is not read.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void InitSystemData(object objtd)
+        {
+        }
+        #endregion
+
+        #region « ## 短信预警（检测到数据后调用短信发送）  ## »
+
+        /// <summary>
+        /// 短信预警（检测到数据后调用短信发送）
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static int AlarmCount()
+        {
+            // Returns 0 on every call.
+            return 0;
+        }
+        #endregion
+
+        #region 获取待发送规则：查询未发送数据库记录后，调用安逸网接口发送短信 
+        /// <summary>
+        /// 获取待发送规则：查询未发送数据库记录后，调用安逸网接口发送短信 
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void SearchAndSendSms()
+        {
+        }
+        #endregion
+
+        #region  发送短信：发送消息到手机上，按接口规则； 
+        /// <summary>
+        /// 发送短信：发送消息到手机上，按接口规则； 
+        /// </summary>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool SendSms(string sMobile30, string sSmsContent)
+        {
+            // Returns true for every mobile number and content, empty or null included.
+            return true;
+        }
+        #endregion
+
+        #region 发送短信：使用spopt的接口系统
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static string GetSmsNum()
+        {
+            // Returns null, so callers that display or parse the count must test for null first.
+            return null;
+        }
+        #endregion
+
+        #region « ## 发送Email & Sms（请使用Email）  ## »
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void GetUserSetupParam()
+        {
+        }
+        #endregion
+
+        #region 将短信预警，启用email方式
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void SendEmailMessage(StringBuilder sbMailCont)
+        {
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,109 @@
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using Com.TELMEBEX.AppCode.User;
+using Com.Server.AppCode.Db;
+using Com.Server.AppCode.Rule;
+
+namespace Com.TELMEBEX.AppCode.User
+{
+    public class UserService : BusinessRule
+    {
+        /// <summary>
+        /// Built once when the type is first used and shared by every UserService instance. Because
+        /// it is public and static, any code can replace it.
+        /// </summary>
+        public static UserEntity userEntity = new UserEntity();
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool RegistUserInfo(UserEntity objUser)
+        {
+            // Returns true for any objUser, null included.
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool IsRegistUser()
+        {
+            // Returns true on every call, whatever is stored.
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DataTable SearchUserList()
+        {
+            // Returns null, so callers must test for it before binding a list.
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DataTable SearchUserList_ByGroup()
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DataTable getuser(string vwhere)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool UserLogin(UserEntity objUser)
+        {
+            // Returns true for any objUser, null included, so the result does not reflect the
+            // credentials passed in.
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void InitUserInfo()
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool UpdateUserInfo(UserEntity objUser)
+        {
+            // Returns true for any objUser.
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool UpdateUserPass(UserEntity objUser)
+        {
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool UpdateUserPass(string UserName, string UserPass)
+        {
+            // This overload takes a name and password. Like the entity overload, it returns true
+            // for all inputs.
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public UserEntity GetUserInfo()
+        {
+            // Returns the shared static field, so every caller sees whatever user was last stored
+            // there.
+            return userEntity;
+        }
+        /// <summary>
+        /// 获取用户昵称
+        /// </summary>
+        /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetNick()
+        {
+            // Returns null, so callers that display the nick need a fallback.
+            return null;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public string GetUserName(string Email)
+        {
+            // Returns null for every Email, including one that matches no user.
+            return null;
+        }
+    }
+}

@@ -1,0 +1,181 @@
+#region Using Directives
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Com.APP.Business;
+using Com.App.Data;
+using Com.TELMEBEX.AppCode.Common;
+using Com.TELMEBEX.AppCode.SysParam;
+using Com.TELMEBEX.Business.SysParam;
+using Com.TELMEBEX.Business;
+#endregion
+
+namespace Com.TELMEBEX.Forms.MySpace
+{
+	/// <summary>
+	/// Description of FormDhxg.
+	/// </summary>
+	public partial class FormDhxg : Form
+	{
+		private System.Windows.Forms.TextBox txtName;
+		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.GroupBox groupBox1;
+		private System.Windows.Forms.Panel panelFields;
+		private System.Windows.Forms.ComboBox cmbDDN;
+		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.DataGridView dgvList;
+		private System.Windows.Forms.TextBox textBox2;
+		private System.Windows.Forms.TextBox textBox3;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.Label label3;
+		private System.Windows.Forms.Button btnClose;
+		private System.Windows.Forms.Label label4;
+		private System.Windows.Forms.ComboBox cmbType;
+		private System.Windows.Forms.Label label5;
+		private System.Windows.Forms.MonthCalendar monthCalendar1;
+
+		public FormDhxg()
+		{
+		}
+
+        private void New_Click(object sender, EventArgs e)
+        {
+            this.txtName.Text = "";
+            this.LoadList();
+        }
+
+        /// <summary>
+        /// Throws ArgumentOutOfRangeException if cmbType has no items.
+        /// </summary>
+        private void Delete_Click(object sender, EventArgs e)
+        {
+            this.cmbType.SelectedIndex = 0;
+            this.txtName.Text = "";
+            this.LoadList();
+        }
+		
+		/// <summary>
+		/// Lists entries matching RLBK=1. With none, the group box is hidden and the combo stays
+		/// empty. Otherwise a placeholder takes index 0, so the entity at combo index i is list
+		/// entry i-1.
+		/// </summary>
+		protected void BindGroupList()
+		{
+			 List<DDNEntity>  emptys=new DDNEntity().GetDDNList("RLBK=1");
+			
+   
+            IEnumerator iter = emptys.GetEnumerator();
+			
+		   
+            int i=0;
+			while (iter.MoveNext())
+			{
+				i=i+1;
+		    }
+		    if(i==0){
+		      this.groupBox1.Visible=false;
+		      return;
+		    }
+		    // T_CAPTION names the DDNEntity member that is displayed. The placeholder string shows
+		    // as itself.
+		    this.cmbDDN.DisplayMember ="T_CAPTION";
+			this.cmbDDN.ValueMember="F_DDNAME";
+			this.cmbDDN.Items.Add(GeneralHelper.GetRM("\\操作提示::937", "\\请选择..."));
+			
+   
+          	IEnumerator iter2 = emptys.GetEnumerator();
+			DDNEntity ddnentity = new DDNEntity();
+            while (iter2.MoveNext())
+			{
+				ddnentity=(DDNEntity)iter2.Current;
+		        this.cmbDDN.Items.Add(ddnentity);
+		    }
+		    this.cmbDDN.SelectedIndex=0;
+		}
+		protected void DtpTimeEnter(object sender, EventArgs e)
+		{
+			
+		}
+		private void MonthCalendarDateChanged(object sender, DateRangeEventArgs e)
+		{
+		}
+		//更新操作
+		private void UpdateItem(string key, string value)
+		{
+			this.LoadList();
+		}
+
+        /// <summary>
+        /// Searches direct children of panelFields only. An unknown name leaves Find with an empty
+        /// array, so [0] throws, the exception is swallowed and nothing is set.
+        /// </summary>
+        private void SetControlValue(string caption, string controlName, string value)
+		{
+			try
+			{
+				if(this.panelFields.Controls.Find(controlName,false)[0] is TextBox)this.panelFields.Controls.Find(controlName,false)[0].Text=value;
+				// The else pairs with the DateTimePicker test, so a TextBox gets its text and the
+				// list also reloads. A DateTimePicker skips the reload. A value DateTime.Parse
+				// rejects throws here, so the name fill below is skipped.
+				if(this.panelFields.Controls.Find(controlName,false)[0] is DateTimePicker)((DateTimePicker)this.panelFields.Controls.Find(controlName,false)[0]).Value=DateTime.Parse(value);
+				else this.LoadList();
+				// The caption is copied only into an empty name box.
+				if(this.txtName.Text=="")this.txtName.Text=caption;
+			}
+			catch
+			{
+			}
+		}
+		//删除相关操作
+		private void DeleteItem(string caption, string controlName, string value)
+		{
+            // An unknown control name throws here, outside the try in SetControlValue. An empty
+            // name reloads the list only.
+            if (controlName != "") this.panelFields.Controls.Find(controlName, false)[0].Text = value;
+			//全删与单条删除
+			if(controlName=="")LoadList();
+			else{
+				this.SetControlValue(caption,controlName,value);
+			}
+
+		}
+		private void FormDhxgLoad(object sender, EventArgs e)
+		{
+			this.BindGroupList();
+		}
+		private void DgvListRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+		{
+			try
+			{
+				SolidBrush brush = new SolidBrush(this.dgvList.RowHeadersDefaultCellStyle.ForeColor);
+				// Draws the 1-based row number in the header; row index 0 shows "1", 10 px right
+				// and 4 px down from the row origin.
+				e.Graphics.DrawString((e.RowIndex+1).ToString(System.Globalization.CultureInfo.CurrentUICulture), this.dgvList.RowHeadersDefaultCellStyle.Font, brush, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 4);
+				((IDisposable)brush).Dispose();
+			}
+			catch
+			{
+			}
+		}
+		private void BtnCloseClick(object sender, EventArgs e)
+		{
+			// Close first, then Dispose.
+			base.Close();
+			base.Dispose();
+		}
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+	}
+}
