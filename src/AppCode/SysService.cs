@@ -1,8 +1,6 @@
 using System.Text;
 using Com.TELMEBEX.AppCode.User;
-using Com.Server.AppCode.Db;
 using Com.Server.AppCode.Rule;
-using Com.TELMEBEX.UI.Rule;
 using Com.TELMEBEX.AppCode.SysParam;
 using System.Net.Mail;
 using System.Windows.Forms;

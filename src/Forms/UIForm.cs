@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Com.TELMEBEX.AppCode.Common;
-using Com.TELMEBEX.AppCode.Userpermission;
 
 namespace Com.TELMEBEX.Forms
 {

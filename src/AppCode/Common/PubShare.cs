@@ -10,6 +10,8 @@ using System;
 using System.Security.Cryptography;
 using System.Net.Sockets;
 using System.Web;
+using System.IO;
+using System.Xml;
 
 using Com.TELMEBEX.AppCode.Email;
 using Com.TELMEBEX.AppCode.User;
@@ -53,7 +55,10 @@ namespace Com.TELMEBEX.AppCode.Common
         /// <param name="MCode"></param>
         /// <returns></returns>
         public static string GetMessageFromXml(string MCode)
-        { return null; }
+        {
+            string message = MCode;
+            return message;
+        }
         /// <summary>
         /// 打开文件
         /// </summary>
@@ -90,7 +95,15 @@ namespace Com.TELMEBEX.AppCode.Common
         /// <returns></returns>
         public static string GetUserConfig(String Node)
         {
-            return null;
+            XmlDocument doc = new XmlDocument();
+            doc.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Operator.Config"));
+            XmlNode root = doc.SelectSingleNode("Config/User");
+            XmlElement xe1 = (XmlElement)root;
+            if (xe1 == null)
+                return "";
+            string result = xe1.GetElementsByTagName(Node).Item(0).InnerText.ToString();
+
+            return result;
         }
         /// <summary>
         /// 设定xml中当前登录人信息
@@ -189,7 +202,20 @@ namespace Com.TELMEBEX.AppCode.Common
         ///其他字符半角(33-126)与全角(65281-65374)的对应关系是：均相差65248
         ///</remarks>
         public static string ToDBC(string input)
-        { return null; }
+        {
+            char[] c = input.ToCharArray();
+            for (int i = 0; i < c.Length; i++)
+            {
+                if (c[i] == 12288)
+                {
+                    c[i] = (char)32;
+                    continue;
+                }
+                if (c[i] > 65280 && c[i] < 65375)
+                    c[i] = (char)(c[i] - 65248);
+            }
+            return new string(c);
+        }
         public static String GetRandom()
         { return null; }
 
@@ -236,7 +262,14 @@ namespace Com.TELMEBEX.AppCode.Common
         /// <param name="str">输入文本</param>
         /// <returns></returns>
         public static Boolean IsNatural_Number(string str)
-        { return true; }
+        {
+            if (str == null || str.Length == 0) return false;
+            for (int i = 0; i < str.Length; i++)
+            {
+                if (!Char.IsNumber(str, i)) return false;
+            }
+            return true;
+        }
         /// <summary>
         /// 生成指定长度的随机数
         /// </summary>
@@ -291,6 +324,20 @@ namespace Com.TELMEBEX.AppCode.Common
         /// 获取文件大小
         /// </summary>
         /// <param name="filePath">文件名称</param>
-        public static long FileSize(string filePath) { return 0; }
+        public static long FileSize(string filePath)
+        {
+            //定义一个FileInfo对象,是指与filePath所指向的文件相关联,以获取其大小   
+            FileInfo fileInfo = new FileInfo(filePath);
+            return fileInfo.Length;
+        }
+
+        /// <summary>
+        /// 获取企业版权字符串
+        /// </summary>
+        /// <returns></returns>
+        public static string GetCopyRightText()
+        {
+            return "";
+        }
     }
 }

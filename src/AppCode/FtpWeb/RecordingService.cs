@@ -1,4 +1,3 @@
-using System.Data.SQLite;
 using System.Runtime.CompilerServices;
 namespace Com.TELMEBEX.AppCode.FtpWeb
 {

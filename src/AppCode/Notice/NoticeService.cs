@@ -11,6 +11,14 @@ namespace Com.TELMEBEX.AppCode.Notice
     public class NoticeService : BusinessRule
     {
         /// <summary>
+        /// Static hooks of the notice thread: NotifyStop stops it.
+        /// </summary>
+        public static class Library
+        {
+            public static System.Action NotifyStop;
+        }
+
+        /// <summary>
         /// Static, so it is shared by every NoticeService instance.
         /// </summary>
         static string noticeContent = "";

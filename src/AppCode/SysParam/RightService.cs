@@ -20,8 +20,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetUserRight(string username)
         {
-            // Returns null for any username, so callers must check before reading rows.
-            return null;
+            return DataOperator.ExecuteDataTable("select * from UserRight where Username = @p0", username);
         }
         #endregion
       

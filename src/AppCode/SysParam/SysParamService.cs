@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Com.Server.AppCode.Db;
 using System.Web;
 using Com.Server.AppCode.Rule;
 
@@ -35,9 +34,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetParamList(string paramgroup)
         {
-            // Returns null, not an empty table, so callers must check for null before reading
-            // Rows.
-            return null;
+            return DataOperator.ExecuteDataTable("select * from SysParam where PARAMGROUP = @p0 order by TID", paramgroup);
         }
         /// <summary>
         /// 工作流菜单
@@ -47,8 +44,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetMenuList(string paramgroup)
         {
-            // Returns null for every paramgroup, the same as GetParamList.
-            return null;
+            return GetParamList(paramgroup);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.User;
-using Com.Server.AppCode.Db;
 using Com.Server.AppCode.Rule;
 
 namespace Com.TELMEBEX.AppCode.SysParam

@@ -2,7 +2,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.User;
-using Com.Server.AppCode.Db;
 using Com.Server.AppCode.Rule;
 
 namespace Com.TELMEBEX.AppCode.User
@@ -51,9 +50,8 @@ namespace Com.TELMEBEX.AppCode.User
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UserLogin(UserEntity objUser)
         {
-            // Returns true for any objUser, null included, so the result does not reflect the
-            // credentials passed in.
-            return true;
+            DataTable dt = DataOperator.ExecuteDataTable("select * from Users where UserName = @p0 and UserPass = @p1", objUser.UserName, objUser.UserPass);
+            return dt.Rows.Count > 0;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

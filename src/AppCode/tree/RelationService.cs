@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Com.Server.AppCode.Db;
 using Com.Server.AppCode.Rule;
 
 namespace Com.TELMEBEX.AppCode.tree

@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using Com.DataScript;
 using System.Security.Cryptography;
 
 

@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Com.TELMEBEX.AppCode.Common;
+using Com.TELMEBEX.AppCode.SysParam;
+
+namespace Com.TELMEBEX.Forms
+{
+	partial class MainForm
+	{
+		/// <summary>
+		/// The module names (menu PARAMNAME) the current user's rights allow, filled by QxGn.
+		/// </summary>
+		private List<string> userRights = new List<string>();
+
+		public MainForm()
+		{
+			InitializeComponent();
+			this.QxGn();
+			this.GenerateModuleMenu();
+			this.GenerateTvCustomer();
+		}
+
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+			this.tabControl1 = new CSharpWin.TabControlEx();
+			this.tvCustomer = new System.Windows.Forms.TreeView();
+			this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+			this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
+			this.toolStripStatusLabel5 = new System.Windows.Forms.ToolStripStatusLabel();
+			this.panel1 = new System.Windows.Forms.Panel();
+			this.lblStatus = new System.Windows.Forms.Label();
+			this.SuspendLayout();
+			// toolStrip1: one button per module, made by GenerateModuleMenu
+			this.toolStrip1.Dock = DockStyle.Top;
+			this.toolStrip1.Name = "toolStrip1";
+			// tvCustomer
+			this.tvCustomer.Dock = DockStyle.Left;
+			this.tvCustomer.Width = 200;
+			this.tvCustomer.Name = "tvCustomer";
+			this.tvCustomer.AfterSelect += new TreeViewEventHandler(this.TvCustomerAfterSelect);
+			this.tvCustomer.Click += new EventHandler(this.TvCustomerClick);
+			// tabControl1
+			this.tabControl1.Dock = DockStyle.Fill;
+			this.tabControl1.Name = "tabControl1";
+			// lblStatus
+			this.lblStatus.Dock = DockStyle.Fill;
+			this.lblStatus.TextAlign = ContentAlignment.MiddleLeft;
+			this.lblStatus.Name = "lblStatus";
+			// panel1: status line above the status strip
+			this.panel1.Dock = DockStyle.Bottom;
+			this.panel1.Height = 24;
+			this.panel1.Controls.Add(this.lblStatus);
+			// statusStrip1
+			this.toolStripStatusLabel1.Text = PubShare.UserName;
+			this.toolStripStatusLabel5.Text = "刷新";
+			this.toolStripStatusLabel5.IsLink = true;
+			this.toolStripStatusLabel5.Click += new EventHandler(this.ToolStripStatusLabel5Click);
+			this.statusStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripStatusLabel1, this.toolStripStatusLabel5 });
+			this.statusStrip1.Name = "statusStrip1";
+			// MainForm
+			this.ClientSize = new Size(1024, 700);
+			this.Controls.Add(this.tabControl1);
+			this.Controls.Add(this.tvCustomer);
+			this.Controls.Add(this.panel1);
+			this.Controls.Add(this.toolStrip1);
+			this.Controls.Add(this.statusStrip1);
+			this.Name = "MainForm";
+			this.Text = "客户管理";
+			this.StartPosition = FormStartPosition.CenterScreen;
+			this.FormClosing += new FormClosingEventHandler(this.MainFormFormClosing);
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+
+		/// <summary>
+		/// 权限功能: loads the module names the current user may open.
+		/// </summary>
+		private void QxGn()
+		{
+			userRights.Clear();
+			foreach (DataRow row in new RightService().GetUserRight(PubShare.UserName).Rows)
+				userRights.AddRange(row["Rightscope"].ToString().Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+		}
+
+		/// <summary>
+		/// One toolbar button per allowed row of the menu group: PARAMNAME is the caption, PARAMVALUE
+		/// the full class name of the screen.
+		/// </summary>
+		private void GenerateModuleMenu()
+		{
+			toolStrip1.Items.Clear();
+			foreach (DataRow row in new SysParamService().GetMenuList(ParamEnum.Param_Menu).Rows)
+			{
+				string name = row["PARAMNAME"].ToString();
+				if (!userRights.Contains(name))
+					continue;
+				ToolStripButton button = new ToolStripButton(name);
+				button.Tag = row["PARAMVALUE"].ToString();
+				button.Click += new EventHandler(this.ModuleButtonClick);
+				toolStrip1.Items.Add(button);
+			}
+		}
+
+		private void ModuleButtonClick(object sender, EventArgs e)
+		{
+			ToolStripButton button = (ToolStripButton)sender;
+			OpenModule(button.Text, (string)button.Tag);
+		}
+
+		/// <summary>
+		/// A UserControl opens once as a tab page, guarded by its static flag (UCSms: smsflag); a Form
+		/// opens as a dialog.
+		/// </summary>
+		public void OpenModule(string caption, string className)
+		{
+			Type type = Type.GetType(className, true);
+			currentFunction = caption;
+			if (typeof(Form).IsAssignableFrom(type))
+			{
+				using (Form form = (Form)Activator.CreateInstance(type))
+					form.ShowDialog(this);
+				return;
+			}
+			FieldInfo flag = typeof(MainForm).GetField(type.Name.Substring(2).ToLower() + "flag", BindingFlags.Public | BindingFlags.Static);
+			if (flag != null && (int)flag.GetValue(null) == 1)
+			{
+				tabControl1.SelectedTab = tabControl1.TabPages[className];
+				return;
+			}
+			Control module = (Control)Activator.CreateInstance(type);
+			module.Dock = DockStyle.Fill;
+			TabPage page = new TabPage(caption);
+			page.Name = className;
+			page.Controls.Add(module);
+			tabControl1.TabPages.Add(page);
+			tabControl1.SelectedTab = page;
+			if (flag != null)
+				flag.SetValue(null, 1);
+		}
+
+		/// <summary>
+		/// Ends the background work of the window; called while it closes.
+		/// </summary>
+		private void ExitSystem(object sender, EventArgs e)
+		{
+		}
+
+		/// <summary>
+		/// The number to dial, set by the caller of Call.
+		/// </summary>
+		public string ClickCallPhone = "";
+		private string ConnectClientID = "";
+		private System.Windows.Forms.DateTimePicker DateBegin;
+		private System.Windows.Forms.DateTimePicker DateEnd;
+
+		/// <summary>
+		/// The owner of the windows this one opens.
+		/// </summary>
+		private MainForm master
+		{
+			get { return this; }
+		}
+
+		public void FormMask_AddOwnedForm(Form form)
+		{
+			this.AddOwnedForm(form);
+		}
+
+		private void GenerateTvCustomer()
+		{
+		}
+
+		private void ChooseEffective(string parentText)
+		{
+		}
+
+		private void ChooseHelpEffective(string parentText)
+		{
+		}
+
+		private void button3_Click(object sender, EventArgs e)
+		{
+		}
+	}
+}

@@ -1,0 +1,50 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Com.Server.AppCode.DAO;
+using Com.TELMEBEX;
+using Com.TELMEBEX.AppCode.Common;
+using Com.TELMEBEX.AppCode.User;
+using Com.TELMEBEX.Forms;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    public class StartTests
+    {
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
+        }
+
+        [Fact]
+        public void LoginTakesTheSeededOperatorAndRefusesAWrongPassword()
+        {
+            Assert.True(Program.Login());
+            Assert.Equal("admin", PubShare.UserName);
+            Assert.False(new UserService().UserLogin(new UserEntity { UserName = "admin", UserPass = "wrong" }));
+        }
+
+        [Fact]
+        public void MenuShowsTheRowsTheRightsAllow()
+        {
+            var db = new DataOperator();
+            db.ExecuteNonQuery("delete from UserRight where Username = 'menutest'");
+            db.ExecuteNonQuery("insert into UserRight (Username, Rightscope) values ('menutest', @p0)", "短信记录 编号设置");
+            try
+            {
+                PubShare.UserName = "admin";
+                using (var all = new MainForm())
+                    Assert.Equal((long)db.ExecuteScalar("select count(*) from SysParam where PARAMGROUP = 'menu'"), Field<ToolStrip>(all, "toolStrip1").Items.Count);
+                PubShare.UserName = "menutest";
+                using (var some = new MainForm())
+                    Assert.Equal(new[] { "短信记录", "编号设置" }, Field<ToolStrip>(some, "toolStrip1").Items.Cast<ToolStripItem>().Select(i => i.Text));
+            }
+            finally
+            {
+                PubShare.UserName = "admin";
+                db.ExecuteNonQuery("delete from UserRight where Username = 'menutest'");
+            }
+        }
+    }
+}
