@@ -52,3 +52,26 @@ CREATE TABLE UserRight (
 -- the operator may open every module: Rightscope lists the menu captions, space-separated
 INSERT INTO UserRight (Username, Righttype, Rightscope, Memberid)
  SELECT 'admin', '允许', GROUP_CONCAT(PARAMNAME ORDER BY TID SEPARATOR ' '), '1' FROM SysParam WHERE PARAMGROUP = 'menu';
+
+-- customer categories (the cust group) and the customers
+INSERT INTO SysParam (PARAMGROUP, MEMBERID, PARAMNAME, PARAMVALUE, REMARK) VALUES
+ ('cust', '1', '重要客户', '重要客户', ''),
+ ('cust', '1', '普通客户', '普通客户', ''),
+ ('cust', '1', '潜在客户', '潜在客户', '');
+
+DROP TABLE IF EXISTS Customer;
+CREATE TABLE Customer (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  UnitName VARCHAR(100) NOT NULL,
+  Contact VARCHAR(50) DEFAULT '',
+  Mobile VARCHAR(20) DEFAULT '',
+  Address VARCHAR(200) DEFAULT '',
+  Category VARCHAR(50) DEFAULT '',
+  Birthday DATE NULL
+);
+INSERT INTO Customer (UnitName, Contact, Mobile, Address, Category, Birthday) VALUES
+ ('华东贸易有限公司', '张伟', '13800138001', '上海市浦东新区世纪大道100号', '重要客户', '1980-03-12'),
+ ('北方机械厂', '李娜', '13900139002', '天津市河西区友谊路20号', '重要客户', '1975-07-08'),
+ ('南海电子商行', '王强', '13700137003', '广州市天河区体育西路5号', '普通客户', '1988-11-21'),
+ ('西山茶叶店', '赵敏', '13600136004', '杭州市西湖区龙井路8号', '普通客户', '1992-01-30'),
+ ('星光文具店', '陈晨', '13500135005', '南京市鼓楼区中山路66号', '潜在客户', '1990-05-17');

@@ -3,7 +3,7 @@
 # loads db/schema.sql (which recreates every table). Safe to run again.
 set -euo pipefail
 cd "$(dirname "$0")"
-DB=enterprise
+DB=${DB_NAME:-enterprise}
 if ! mariadb-admin ping --silent >/dev/null 2>&1; then
     mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld
     [ -d /var/lib/mysql/mysql ] || mariadb-install-db --user=mysql >/dev/null
