@@ -172,20 +172,59 @@ namespace Com.TELMEBEX.Forms
 			this.AddOwnedForm(form);
 		}
 
+		/// <summary>
+		/// 客户信息: one node per customer category (cust group) and 导出TXT; 说明: one node per module
+		/// (menu group). Cleared first, so a refresh does not double it.
+		/// </summary>
 		private void GenerateTvCustomer()
 		{
+			tvCustomer.Nodes.Clear();
+			TreeNode cust = tvCustomer.Nodes.Add(GeneralHelper.GetRM("\\操作提示::541", "客户信息"));
+			foreach (DataRow row in new SysParamService().GetParamList(ParamEnum.Param_Cust).Rows)
+				cust.Nodes.Add(row["PARAMNAME"].ToString());
+			cust.Nodes.Add("导出TXT");
+			TreeNode help = tvCustomer.Nodes.Add(GeneralHelper.GetRM("\\操作提示::296", "说明"));
+			foreach (DataRow row in new SysParamService().GetMenuList(ParamEnum.Param_Menu).Rows)
+				help.Nodes.Add(row["PARAMNAME"].ToString());
+			tvCustomer.ExpandAll();
 		}
 
+		/// <summary>
+		/// The chosen category becomes tvCustomerCon; the root (no parent) chooses all customers.
+		/// </summary>
 		private void ChooseEffective(string parentText)
 		{
+			tvCustomerCon = parentText == null ? "" : tvCustomer.SelectedNode.Text;
+			ShowStatus("当前选择：" + tvCustomer.SelectedNode.Text);
 		}
 
 		private void ChooseHelpEffective(string parentText)
 		{
+			HelpService.GetHelpService(tvCustomer.SelectedNode.Text);
 		}
 
+		/// <summary>
+		/// 导出TXT: asks for a file name, then writes the customers of tvCustomerCon (all when empty).
+		/// </summary>
 		private void button3_Click(object sender, EventArgs e)
 		{
+			SaveFileDialog sfd = new SaveFileDialog();
+			sfd.Filter = "文本文件|*.txt";
+			sfd.FileName = "客户导出.txt";
+			if (sfd.ShowDialog() == DialogResult.OK)
+				ExportCustomers(sfd.FileName);
+		}
+
+		/// <summary>
+		/// One customer a line, fields separated by tabs.
+		/// </summary>
+		private void ExportCustomers(string fileName)
+		{
+			List<string> lines = new List<string>();
+			foreach (DataRow row in new Com.Server.AppCode.DAO.DataOperator().ExecuteDataTable("select UnitName, Contact, Mobile, Address, Category from Customer where @p0 = '' or Category = @p0 order by Id", tvCustomerCon).Rows)
+				lines.Add(string.Join("\t", row.ItemArray));
+			System.IO.File.WriteAllLines(fileName, lines);
+			ShowStatus("导出完成：" + lines.Count + " " + fileName);
 		}
 	}
 }

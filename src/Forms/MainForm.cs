@@ -315,11 +315,11 @@ namespace Com.TELMEBEX.Forms
 				if (this.tvCustomer.SelectedNode.Nodes.Count > 0 || (this.tvCustomer.SelectedNode.Parent != null && this.tvCustomer.SelectedNode.Parent.Text ==GeneralHelper.GetRM("\\操作提示::541", "客户信息"))
 					|| (this.tvCustomer.SelectedNode.Parent != null && this.tvCustomer.SelectedNode.Parent.Text == GeneralHelper.GetRM("\\操作提示::542", "客户")))
 				{
-					this.ChooseEffective(tvCustomer.SelectedNode.Parent.Text);
+					this.ChooseEffective(tvCustomer.SelectedNode.Parent?.Text);
 					return;
 				}
 				else
-					this.ChooseHelpEffective(tvCustomer.SelectedNode.Parent.Text);
+					this.ChooseHelpEffective(tvCustomer.SelectedNode.Parent?.Text);
 				
 			}
 			
