@@ -8,6 +8,9 @@ using Com.TELMEBEX.AppCode.User;
 using Com.TELMEBEX.Forms;
 using Xunit;
 
+// The screens share static state (the logged-in user, the module flags): one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Enterprise.Tests
 {
     public class StartTests
