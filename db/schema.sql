@@ -75,3 +75,28 @@ INSERT INTO Customer (UnitName, Contact, Mobile, Address, Category, Birthday) VA
  ('南海电子商行', '王强', '13700137003', '广州市天河区体育西路5号', '普通客户', '1988-11-21'),
  ('西山茶叶店', '赵敏', '13600136004', '杭州市西湖区龙井路8号', '普通客户', '1992-01-30'),
  ('星光文具店', '陈晨', '13500135005', '南京市鼓楼区中山路66号', '潜在客户', '1990-05-17');
+
+-- notices (issue 8): NoticeService, the notice dialog FormFirstNotice, the main window's notice thread.
+-- NoticeEntity's fields; receptid holds its Noticeobject (the member ids the notice goes to, empty
+-- for all) and CreateDate its Publicdate, the two columns NoticeService's member list reads.
+DROP TABLE IF EXISTS Notice;
+CREATE TABLE Notice (
+  Tid INT AUTO_INCREMENT PRIMARY KEY,
+  Mainkey VARCHAR(50) DEFAULT '',
+  Memberid VARCHAR(50) DEFAULT '',
+  Username VARCHAR(50) DEFAULT '',
+  receptid VARCHAR(500) DEFAULT '',
+  Noticeobjecttext VARCHAR(500) DEFAULT '',
+  Noticecontent VARCHAR(2000) DEFAULT '',
+  Noticeocontent VARCHAR(2000) DEFAULT '',
+  Begdate VARCHAR(20) DEFAULT '',
+  Enddate VARCHAR(20) DEFAULT '',
+  Dqdate VARCHAR(20) DEFAULT '',
+  Seeid VARCHAR(50) DEFAULT '',
+  Bymodo VARCHAR(50) DEFAULT '',
+  CreateDate DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+INSERT INTO Notice (Memberid, Username, receptid, Noticeobjecttext, Noticecontent, Begdate, Enddate, CreateDate) VALUES
+ ('1', 'admin', '1', '全体员工', '五一劳动节放假三天，请提前安排好客户回访。', '2026-04-28', '2026-05-05', '2026-04-20 09:00:00'),
+ ('1', 'admin', '1', '全体员工', '本月销售记录请于月底前录入完毕。', '2026-05-01', '2026-05-31', '2026-05-02 09:00:00'),
+ ('1', 'admin', '1', '全体员工', '欢迎使用客户管理系统，新的通知会显示在这里。', '2026-01-01', '2026-12-31', '2026-05-10 09:00:00');

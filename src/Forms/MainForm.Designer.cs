@@ -22,6 +22,7 @@ namespace Com.TELMEBEX.Forms
 			this.QxGn();
 			this.GenerateModuleMenu();
 			this.GenerateTvCustomer();
+			this.StartNoticeThread();
 		}
 
 		private void InitializeComponent()
@@ -35,6 +36,7 @@ namespace Com.TELMEBEX.Forms
 			this.toolStripStatusLabel5 = new System.Windows.Forms.ToolStripStatusLabel();
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.lblStatus = new System.Windows.Forms.Label();
+			this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
 			this.SuspendLayout();
 			// toolStrip1: one button per module, made by GenerateModuleMenu
 			this.toolStrip1.Dock = DockStyle.Top;
@@ -63,6 +65,10 @@ namespace Com.TELMEBEX.Forms
 			this.toolStripStatusLabel5.Click += new EventHandler(this.ToolStripStatusLabel5Click);
 			this.statusStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripStatusLabel1, this.toolStripStatusLabel5 });
 			this.statusStrip1.Name = "statusStrip1";
+			// notifyIcon1: the tray icon of the notice thread (a blank placeholder icon)
+			this.notifyIcon1.Icon = Icon.FromHandle(new Bitmap(16, 16).GetHicon());
+			this.notifyIcon1.Text = "客户管理";
+			this.notifyIcon1.Visible = true;
 			// MainForm
 			this.ClientSize = new Size(1024, 700);
 			this.Controls.Add(this.tabControl1);
@@ -149,6 +155,9 @@ namespace Com.TELMEBEX.Forms
 		/// </summary>
 		private void ExitSystem(object sender, EventArgs e)
 		{
+			if (Com.TELMEBEX.AppCode.Notice.NoticeService.Library.NotifyStop != null)
+				Com.TELMEBEX.AppCode.Notice.NoticeService.Library.NotifyStop();
+			this.notifyIcon1.Visible = false;
 		}
 
 		/// <summary>
@@ -186,6 +195,60 @@ namespace Com.TELMEBEX.Forms
 
 		private void button3_Click(object sender, EventArgs e)
 		{
+		}
+
+		/// <summary>
+		/// Starts the notice thread, a background thread that shows the new notices every few seconds
+		/// until NoticeService.Library.NotifyStop is called (by Dispose and ExitSystem). Each window
+		/// adds its stop to the hook, so the hook stops every notice thread.
+		/// </summary>
+		private void StartNoticeThread()
+		{
+			System.Threading.ManualResetEvent stop = new System.Threading.ManualResetEvent(false);
+			Com.TELMEBEX.AppCode.Notice.NoticeService.Library.NotifyStop += delegate { stop.Set(); };
+			noticeThread = new System.Threading.Thread(delegate()
+			{
+				do
+				{
+					// A round that fails (database away, window closing) is tried again next time.
+					try { this.ShowNewNotices(); }
+					catch (Exception) { }
+				}
+				while (!stop.WaitOne(3000));
+			});
+			noticeThread.IsBackground = true;
+			noticeThread.Start();
+		}
+
+		/// <summary>
+		/// One round of the notice thread, once the window is up: the current member's notices whose
+		/// Tid is not in noticeKey go into noticeList and are shown once each, oldest first, in the
+		/// tray balloon and the status line.
+		/// </summary>
+		private void ShowNewNotices()
+		{
+			if (!this.IsHandleCreated)
+				return;
+			DataTable dt = new Com.TELMEBEX.AppCode.Notice.NoticeService().GetNoticeList("");
+			List<GGEntity> list = new List<GGEntity>();
+			for (int i = dt.Rows.Count - 1; i >= 0; i--)
+			{
+				string key = "," + dt.Rows[i]["Tid"] + ",";
+				if (noticeKey.Contains(key))
+					continue;
+				noticeKey += key;
+				list.Add(new GGEntity { GgText = "通知：" + dt.Rows[i]["Noticecontent"] });
+			}
+			noticeList = list;
+			if (list.Count > 0)
+				this.BeginInvoke(new MethodInvoker(delegate
+				{
+					foreach (GGEntity notice in list)
+					{
+						this.notifyIcon1.ShowBalloonTip(5000, "通知公告", notice.GgText, ToolTipIcon.Info);
+						this.ShowStatus(notice.GgText);
+					}
+				}));
 		}
 	}
 }

@@ -7,8 +7,8 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Web.UI.WebControls ;
 
-using Com.DataScript;
-using Com.APP.WorkPlan;
+using Com.TELMEBEX.AppCode.Common;
+using Com.TELMEBEX.AppCode.Notice;
 
 
 namespace Com.TELMEBEX.Forms.Notice
@@ -63,8 +63,47 @@ namespace Com.TELMEBEX.Forms.Notice
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.SuspendLayout();
 			// 
+			// label1, label2, label3: captions of the id and the two dates
+			// 
+			this.label1.AutoSize = true;
+			this.label1.Location = new System.Drawing.Point(20, 23);
+			this.label1.Text = "编号";
+			this.label2.AutoSize = true;
+			this.label2.Location = new System.Drawing.Point(20, 55);
+			this.label2.Text = "开始日期";
+			this.label3.AutoSize = true;
+			this.label3.Location = new System.Drawing.Point(20, 87);
+			this.label3.Text = "结束日期";
+			// 
+			// dateTimePicker1, dateTimePicker2
+			// 
+			this.dateTimePicker1.Location = new System.Drawing.Point(100, 52);
+			this.dateTimePicker1.Size = new System.Drawing.Size(220, 21);
+			this.dateTimePicker2.Location = new System.Drawing.Point(100, 84);
+			this.dateTimePicker2.Size = new System.Drawing.Size(220, 21);
+			// 
+			// groupBox1: a rule under the dates; groupBox2: the frame of the notice's info
+			// 
+			this.groupBox1.Location = new System.Drawing.Point(12, 116);
+			this.groupBox1.Size = new System.Drawing.Size(316, 2);
+			this.groupBox2.Location = new System.Drawing.Point(12, 124);
+			this.groupBox2.Size = new System.Drawing.Size(316, 80);
+			this.groupBox2.Text = "通知信息";
+			// 
+			// label4, label5, label6: the content caption, the content and the publishing date
+			// 
+			this.label4.AutoSize = true;
+			this.label4.Location = new System.Drawing.Point(20, 145);
+			this.label4.Text = "通知内容";
+			this.label5.Location = new System.Drawing.Point(100, 145);
+			this.label5.Size = new System.Drawing.Size(220, 30);
+			this.label6.Location = new System.Drawing.Point(100, 178);
+			this.label6.Size = new System.Drawing.Size(220, 18);
+			// 
 			// btnNoticeSubmit
 			// 
+			this.btnNoticeSubmit.Location = new System.Drawing.Point(160, 214);
+			this.btnNoticeSubmit.Size = new System.Drawing.Size(75, 25);
 			this.btnNoticeSubmit.Name = "btnNoticeSubmit";
 			this.btnNoticeSubmit.Text = "提交";
 			this.btnNoticeSubmit.UseVisualStyleBackColor = true;
@@ -72,6 +111,8 @@ namespace Com.TELMEBEX.Forms.Notice
 			// 
 			// btnReturn
 			// 
+			this.btnReturn.Location = new System.Drawing.Point(245, 214);
+			this.btnReturn.Size = new System.Drawing.Size(75, 25);
 			this.btnReturn.Name = "btnReturn";
 			this.btnReturn.Text = "返回";
 			this.btnReturn.UseVisualStyleBackColor = true;
@@ -79,7 +120,10 @@ namespace Com.TELMEBEX.Forms.Notice
 			// 
 			// txtBoxNoticeId
 			// 
+			this.txtBoxNoticeId.Location = new System.Drawing.Point(100, 20);
+			this.txtBoxNoticeId.Size = new System.Drawing.Size(220, 21);
 			this.txtBoxNoticeId.Name = "txtBoxNoticeId";
+			this.txtBoxNoticeId.Leave += new System.EventHandler(this.DoShowServiceInfo);
 			// 
 			// FormFirstNotice
 			// 
@@ -96,7 +140,10 @@ namespace Com.TELMEBEX.Forms.Notice
 			this.Controls.Add(this.label5);
 			this.Controls.Add(this.label6);
 			this.Controls.Add(this.groupBox2);
+			this.ClientSize = new System.Drawing.Size(340, 252);
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Name = "FormFirstNotice";
+			this.Text = "通知公告";
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormFirstNoticeFormClosed);
 			this.ResumeLayout(false);
 			this.PerformLayout();
@@ -111,6 +158,34 @@ namespace Com.TELMEBEX.Forms.Notice
 		
 		protected void BtnNoticeSubmitClick(object sender, EventArgs e)
 		{
+			// Saves the date range under the id: the notice with that id is updated, otherwise a new
+			// notice for the current member is added.
+			string id = this.txtBoxNoticeId.Text.Trim();
+			NoticeService service = new NoticeService();
+			NoticeEntity entity = service.getNoticeInfo(id);
+			bool exists = entity != null;
+			if (!exists)
+			{
+				entity = new NoticeEntity();
+				entity.Tid = id;
+				entity.Memberid = PubShare.Memberid;
+				entity.Noticeobject = PubShare.Memberid;
+				entity.Username = PubShare.UserName;
+			}
+			entity.Begdate = this.dateTimePicker1.Value.ToString("yyyy-MM-dd");
+			entity.Enddate = this.dateTimePicker2.Value.ToString("yyyy-MM-dd");
+			if (!exists)
+				entity.Noticecontent = "通知" + id + "：" + entity.Begdate + " 至 " + entity.Enddate;
+			try
+			{
+				bool saved = exists ? service.updateNoticeInfo(entity, id) : service.AddNotice(entity);
+				MessageBox.Show(saved ? "保存成功！" : "保存失败！", "通知公告");
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show("保存失败：" + ex.Message, "通知公告");
+			}
+			this.ShowServiceInfo(id);
 		}
 		#endregion
 		

@@ -1,0 +1,135 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Com.TELMEBEX.AppCode.Notice;
+using Com.TELMEBEX.Forms;
+using Com.TELMEBEX.Forms.Notice;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Not in parallel with other tests: every main window's Dispose calls NotifyStop.
+    /// </summary>
+    [CollectionDefinition("Notices", DisableParallelization = true)]
+    public class NoticeCollection { }
+
+    [Collection("Notices")]
+    public class NoticeTests
+    {
+        static bool Pump(Func<bool> done, int seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return done();
+        }
+
+        static void Call(object owner, string name)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Clicks 提交 and closes the message box it shows.
+        /// </summary>
+        static void Submit(Form form)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                        open.Close();
+                };
+                timer.Start();
+                Call(form, "BtnNoticeSubmitClick");
+            }
+        }
+
+        [Fact]
+        public void ASavedNoticeIsFoundByIdAndListedForItsMemberOnly()
+        {
+            var service = new NoticeService();
+            try
+            {
+                Assert.True(service.AddNotice(new NoticeEntity { Tid = "8101", Mainkey = "nt8", Noticeobject = "1", Noticecontent = "给一号" }));
+                Assert.True(service.AddNotice(new NoticeEntity { Tid = "8102", Mainkey = "nt8", Noticeobject = "2", Noticecontent = "给二号" }));
+                Assert.Equal("给一号", service.getNoticeInfo("8101").Noticecontent);
+                Assert.Null(service.getNoticeInfo("8199"));
+                Assert.Equal(new[] { "8101" }, service.GetNoticeList("Mainkey = 'nt8'").Rows.Cast<DataRow>().Select(r => r["Tid"].ToString()));
+            }
+            finally
+            {
+                Assert.True(service.deleteNotice("Mainkey = 'nt8'"));
+            }
+        }
+
+        [Fact]
+        public void TheDialogSavesANoticeForTheIdAndResavingUpdatesIt()
+        {
+            var service = new NoticeService();
+            using (var form = new FormFirstNotice())
+            {
+                try
+                {
+                    StartTests.Field<TextBox>(form, "txtBoxNoticeId").Text = " 8201 ";
+                    StartTests.Field<DateTimePicker>(form, "dateTimePicker1").Value = new DateTime(2026, 3, 1);
+                    var end = StartTests.Field<DateTimePicker>(form, "dateTimePicker2");
+                    end.Value = new DateTime(2026, 3, 9);
+                    Submit(form);
+                    NoticeEntity saved = service.getNoticeInfo("8201");
+                    Assert.Equal(new[] { "2026-03-01", "2026-03-09", "1" }, new[] { saved.Begdate, saved.Enddate, saved.Noticeobject });
+                    Assert.Equal(saved.Noticecontent, StartTests.Field<Label>(form, "label5").Text);
+
+                    end.Value = new DateTime(2026, 3, 20);
+                    Submit(form);
+                    Assert.Equal("2026-03-20", service.getNoticeInfo("8201").Enddate);
+                    Assert.Equal(saved.Noticecontent, service.getNoticeInfo("8201").Noticecontent);
+
+                    end.Value = new DateTime(2026, 1, 1);
+                    Call(form, "DoShowServiceInfo");
+                    Assert.Equal(new DateTime(2026, 3, 20), end.Value.Date);
+                }
+                finally
+                {
+                    service.deleteNotice("Tid = 8201");
+                }
+            }
+        }
+
+        [Fact]
+        public void TheThreadShowsANewNoticeOnceAndStopsOnNotifyStop()
+        {
+            NoticeService.Library.NotifyStop?.Invoke();
+            var service = new NoticeService();
+            using (var form = new MainForm())
+            {
+                IntPtr handle = form.Handle;
+                var status = StartTests.Field<Label>(form, "lblStatus");
+                try
+                {
+                    service.AddNotice(new NoticeEntity { Tid = "8301", Noticeobject = "1", Noticecontent = "线程测试通知" });
+                    Assert.True(Pump(() => status.Text == "通知：线程测试通知", 10));
+                    status.Text = "";
+                    Pump(() => status.Text != "", 4);
+                    Assert.Equal("", status.Text);
+
+                    var thread = StartTests.Field<Thread>(form, "noticeThread");
+                    NoticeService.Library.NotifyStop();
+                    Assert.True(thread.Join(2000));
+                }
+                finally
+                {
+                    service.deleteNotice("Tid = 8301");
+                }
+            }
+        }
+    }
+}
