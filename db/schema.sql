@@ -75,3 +75,44 @@ INSERT INTO Customer (UnitName, Contact, Mobile, Address, Category, Birthday) VA
  ('南海电子商行', '王强', '13700137003', '广州市天河区体育西路5号', '普通客户', '1988-11-21'),
  ('西山茶叶店', '赵敏', '13600136004', '杭州市西湖区龙井路8号', '普通客户', '1992-01-30'),
  ('星光文具店', '陈晨', '13500135005', '南京市鼓楼区中山路66号', '潜在客户', '1990-05-17');
+
+-- sales records (issue 12): the products of the product picker and the sales of the sales tab
+DROP TABLE IF EXISTS Product;
+CREATE TABLE Product (
+  Tid INT AUTO_INCREMENT PRIMARY KEY,
+  Productname VARCHAR(100) NOT NULL,
+  Price DECIMAL(12,2) NOT NULL DEFAULT 0,
+  Unit VARCHAR(20) DEFAULT ''
+);
+INSERT INTO Product (Productname, Price, Unit) VALUES
+ ('办公电脑', 4500.00, '台'),
+ ('激光打印机', 1200.00, '台'),
+ ('A4复印纸', 25.00, '包'),
+ ('碳粉盒', 180.00, '个'),
+ ('办公软件授权', 800.00, '套');
+
+-- Seeid is the customer's Customer.Id; Arrears = Receivable - Collections
+DROP TABLE IF EXISTS Salerecord;
+CREATE TABLE Salerecord (
+  Tid INT AUTO_INCREMENT PRIMARY KEY,
+  Seeid INT NULL,
+  Custname VARCHAR(100) DEFAULT '',
+  Levelname VARCHAR(50) DEFAULT '',
+  Productname VARCHAR(100) DEFAULT '',
+  Receivable DECIMAL(12,2) NOT NULL DEFAULT 0,
+  Collections DECIMAL(12,2) NOT NULL DEFAULT 0,
+  Arrears DECIMAL(12,2) NOT NULL DEFAULT 0,
+  Saledate DATE NULL,
+  Backdate DATE NULL,
+  Remark VARCHAR(500) DEFAULT '',
+  Username VARCHAR(50) DEFAULT '',
+  Memberid VARCHAR(50) DEFAULT '',
+  Regdate DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+-- two sales today, one earlier this month (the last day of the month when today is the 1st), two older
+INSERT INTO Salerecord (Seeid, Custname, Levelname, Productname, Receivable, Collections, Arrears, Saledate, Backdate, Remark, Username, Memberid) VALUES
+ (1, '华东贸易有限公司', '重要客户', '办公电脑', 4500.00, 3000.00, 1500.00, CURDATE(), NULL, '余款月底付清', 'admin', '1'),
+ (3, '南海电子商行', '普通客户', 'A4复印纸', 250.00, 250.00, 0.00, CURDATE(), CURDATE(), '', 'admin', '1'),
+ (2, '北方机械厂', '重要客户', '激光打印机', 2400.00, 1200.00, 1200.00, IF(DAY(CURDATE()) = 1, LAST_DAY(CURDATE()), DATE_FORMAT(CURDATE(), '%Y-%m-01')), NULL, '两台', 'admin', '1'),
+ (4, '西山茶叶店', '普通客户', '碳粉盒', 360.00, 360.00, 0.00, CURDATE() - INTERVAL 2 MONTH, CURDATE() - INTERVAL 2 MONTH, '', 'admin', '1'),
+ (5, '星光文具店', '潜在客户', '办公软件授权', 1600.00, 800.00, 800.00, CURDATE() - INTERVAL 1 YEAR, NULL, '', 'admin', '1');

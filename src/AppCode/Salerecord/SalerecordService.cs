@@ -29,14 +29,18 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         /// <summary>
         /// 28 rows per page, shared by every instance.
         /// </summary>
-        static int pagesize = 28;
+        public static int pagesize = 28;
+        /// <summary>
+        /// Number of records the last getSalerecordList condition matched, for the paging links.
+        /// </summary>
+        public static int recordcount;
 
         #region 执行列表查询
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public DataTable getSalerecordList(int flagPage)
+        public DataTable getSalerecordList(int flagPage, string condition, params object[] args)
         {
-            // Returns null for any flagPage.
-            return null;
+            recordcount = System.Convert.ToInt32(DataOperator.ExecuteScalar("select count(*) from Salerecord where " + condition, args));
+            return DataOperator.ExecuteDataTable("select Tid, Custname, Levelname, Productname, Receivable, Collections, Arrears, Saledate, Backdate, Remark, Username from Salerecord where " + condition + " order by Saledate desc, Tid desc limit " + (flagPage - 1) * pagesize + "," + pagesize, args);
         }
         #endregion
 
@@ -50,7 +54,7 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetProductList()
         {
-            return null;
+            return DataOperator.ExecuteDataTable("select Tid, Productname, Price, Unit from Product order by Tid");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -66,17 +70,28 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         }
 
         /// <summary>
-        /// Sets no label text, so all nine labels keep whatever they showed before.
+        /// Shows the user's receivable, collected and arrears totals of today, this month and all.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetSaleStaticInfo(Label lblReceivableToday, Label lblCollectionsToday, Label lblArrearsToday, Label lblReceivableMonth, Label lblCollectionsMonth, Label lblArrearsMonth, Label lblReceivableAll, Label lblCollectionsAll, Label lblArrearsAll, string username)
         {
+            Label[] labels = { lblReceivableToday, lblCollectionsToday, lblArrearsToday, lblReceivableMonth, lblCollectionsMonth, lblArrearsMonth, lblReceivableAll, lblCollectionsAll, lblArrearsAll };
+            string[] ranges = { "today", "month", "all" };
+            for (int i = 0; i < ranges.Length; i++)
+            {
+                DataTable dt = DataOperator.ExecuteDataTable("select ifnull(sum(Receivable), 0), ifnull(sum(Collections), 0), ifnull(sum(Arrears), 0) from Salerecord where Username = @p0" + GetDateRange(ranges[i]), username);
+                for (int j = 0; j < 3; j++)
+                    labels[i * 3 + j].Text = System.Convert.ToDecimal(dt.Rows[0][j]).ToString("0.00");
+            }
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string GetDateRange(string dateRange)
         {
-            // Returns an empty string for any dateRange.
+            if (dateRange == "today")
+                return " and Saledate = curdate()";
+            if (dateRange == "month")
+                return " and date_format(Saledate, '%Y%m') = date_format(curdate(), '%Y%m')";
             return "";
         }
 
@@ -97,21 +112,23 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool AddSalerecord(SalerecordEntity salerecordEntity)
         {
-            return true;
+            SalerecordEntity e = salerecordEntity;
+            return DataOperator.ExecuteNonQuery("insert into Salerecord (Seeid, Custname, Levelname, Productname, Receivable, Collections, Arrears, Saledate, Backdate, Remark, Username, Memberid) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, nullif(@p7, ''), nullif(@p8, ''), @p9, @p10, @p11)",
+                e.Seeid, e.Custname, e.Levelname, e.Productname, e.Receivable, e.Collections, e.Arrears, e.Saledate, e.Backdate, e.Remark, e.Username, e.Memberid) > 0;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool deleteSalerecord(string vwhere)
+        public bool deleteSalerecord(string vwhere, params object[] args)
         {
-            // Always false, whatever vwhere holds.
-            return false;
+            return DataOperator.ExecuteNonQuery("delete from Salerecord where " + vwhere, args) > 0;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateSalerecord(SalerecordEntity objSalerecordEntity)
         {
-            // Always false for any entity.
-            return false;
+            SalerecordEntity e = objSalerecordEntity;
+            return DataOperator.ExecuteNonQuery("update Salerecord set Custname = @p1, Productname = @p2, Receivable = @p3, Collections = @p4, Arrears = @p5, Saledate = nullif(@p6, ''), Backdate = nullif(@p7, ''), Remark = @p8 where Tid = @p0",
+                e.Tid, e.Custname, e.Productname, e.Receivable, e.Collections, e.Arrears, e.Saledate, e.Backdate, e.Remark) > 0;
         }
     
         /// <summary>

@@ -3,6 +3,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
+using Com.TELMEBEX.AppCode.Salerecord;
 
 
 namespace Com.TELMEBEX.Forms.Salerecord
@@ -25,10 +26,19 @@ namespace Com.TELMEBEX.Forms.Salerecord
 		protected void FormSelectProductLoad(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.Default;
-		
+			InitData();
 		}
 		void InitData()
 		{
+			this.Text = "选择产品";
+			this.label1.Text = "双击一行选择产品";
+			this.dgvSelectProduct.ReadOnly = true;
+			this.dgvSelectProduct.AllowUserToAddRows = false;
+			this.dgvSelectProduct.DataSource = new SalerecordService().GetProductList();
+			this.dgvSelectProduct.Columns["Tid"].Visible = false;
+			this.dgvSelectProduct.Columns["Productname"].HeaderText = "产品名称";
+			this.dgvSelectProduct.Columns["Price"].HeaderText = "单价";
+			this.dgvSelectProduct.Columns["Unit"].HeaderText = "单位";
 		}
 		protected void DgvSelectProductRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
@@ -58,6 +68,11 @@ namespace Com.TELMEBEX.Forms.Salerecord
 		}
 		protected void DgvSelectProductCellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
+			if (e.RowIndex < 0)
+				return;
+			selected_productName = this.dgvSelectProduct.Rows[e.RowIndex].Cells["Productname"].Value.ToString();
+			this.DialogResult = DialogResult.OK;
+			this.Close();
 		}
 		protected void FormSelectProductFormClosed(object sender, FormClosedEventArgs e)
 		{
