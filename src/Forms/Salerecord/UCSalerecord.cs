@@ -143,6 +143,11 @@ namespace Com.TELMEBEX.Forms.Salerecord
 		{
 			dtSale = new SalerecordService().getSalerecordList(pageIndex, BuildQuery(), queryArgs.ToArray());
 			allPages = Math.Ceiling(SalerecordService.recordcount / (double)SalerecordService.pagesize);
+			if (pageIndex > allPages && pageIndex > 1) {
+				pageIndex--;
+				LoadData();
+				return;
+			}
 			dataGridView1.DataSource = dtSale;
 			string[] heads = { "编号", "客户", "客户类别", "产品", "应收", "已收", "欠款", "销售日期", "回款日期", "备注", "经办人" };
 			for (int i = 0; i < heads.Length; i++)
@@ -150,6 +155,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 			dataGridView1.Columns["Tid"].Visible = false;
 			dataGridView1.Columns["Levelname"].ReadOnly = dataGridView1.Columns["Arrears"].ReadOnly = dataGridView1.Columns["Username"].ReadOnly = true;
 			dataGridView1.Columns["Saledate"].DefaultCellStyle.Format = dataGridView1.Columns["Backdate"].DefaultCellStyle.Format = "yyyy-MM-dd";
+			dataGridView1.Columns["Receivable"].DefaultCellStyle.Format = dataGridView1.Columns["Collections"].DefaultCellStyle.Format = dataGridView1.Columns["Arrears"].DefaultCellStyle.Format = "0.00";
 			ShowData();
 			UpdatePageInfo();
 		}
