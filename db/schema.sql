@@ -100,3 +100,44 @@ INSERT INTO Notice (Memberid, Username, receptid, Noticeobjecttext, Noticeconten
  ('1', 'admin', '1', '全体员工', '五一劳动节放假三天，请提前安排好客户回访。', '2026-04-28', '2026-05-05', '2026-04-20 09:00:00'),
  ('1', 'admin', '1', '全体员工', '本月销售记录请于月底前录入完毕。', '2026-05-01', '2026-05-31', '2026-05-02 09:00:00'),
  ('1', 'admin', '1', '全体员工', '欢迎使用客户管理系统，新的通知会显示在这里。', '2026-01-01', '2026-12-31', '2026-05-10 09:00:00');
+
+-- sales records (issue 12): the products of the product picker and the sales of the sales tab
+DROP TABLE IF EXISTS Product;
+CREATE TABLE Product (
+  Tid INT AUTO_INCREMENT PRIMARY KEY,
+  Productname VARCHAR(100) NOT NULL,
+  Price DECIMAL(12,2) NOT NULL DEFAULT 0,
+  Unit VARCHAR(20) DEFAULT ''
+);
+INSERT INTO Product (Productname, Price, Unit) VALUES
+ ('办公电脑', 4500.00, '台'),
+ ('激光打印机', 1200.00, '台'),
+ ('A4复印纸', 25.00, '包'),
+ ('碳粉盒', 180.00, '个'),
+ ('办公软件授权', 800.00, '套');
+
+-- Seeid is the customer's Customer.Id; Arrears = Receivable - Collections
+DROP TABLE IF EXISTS Salerecord;
+CREATE TABLE Salerecord (
+  Tid INT AUTO_INCREMENT PRIMARY KEY,
+  Seeid INT NULL,
+  Custname VARCHAR(100) DEFAULT '',
+  Levelname VARCHAR(50) DEFAULT '',
+  Productname VARCHAR(100) DEFAULT '',
+  Receivable DECIMAL(12,2) NOT NULL DEFAULT 0,
+  Collections DECIMAL(12,2) NOT NULL DEFAULT 0,
+  Arrears DECIMAL(12,2) NOT NULL DEFAULT 0,
+  Saledate DATE NULL,
+  Backdate DATE NULL,
+  Remark VARCHAR(500) DEFAULT '',
+  Username VARCHAR(50) DEFAULT '',
+  Memberid VARCHAR(50) DEFAULT '',
+  Regdate DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+-- two sales today, one earlier this month (the last day of the month when today is the 1st), two older
+INSERT INTO Salerecord (Seeid, Custname, Levelname, Productname, Receivable, Collections, Arrears, Saledate, Backdate, Remark, Username, Memberid) VALUES
+ (1, '华东贸易有限公司', '重要客户', '办公电脑', 4500.00, 3000.00, 1500.00, CURDATE(), NULL, '余款月底付清', 'admin', '1'),
+ (3, '南海电子商行', '普通客户', 'A4复印纸', 250.00, 250.00, 0.00, CURDATE(), CURDATE(), '', 'admin', '1'),
+ (2, '北方机械厂', '重要客户', '激光打印机', 2400.00, 1200.00, 1200.00, IF(DAY(CURDATE()) = 1, LAST_DAY(CURDATE()), DATE_FORMAT(CURDATE(), '%Y-%m-01')), NULL, '两台', 'admin', '1'),
+ (4, '西山茶叶店', '普通客户', '碳粉盒', 360.00, 360.00, 0.00, CURDATE() - INTERVAL 2 MONTH, CURDATE() - INTERVAL 2 MONTH, '', 'admin', '1'),
+ (5, '星光文具店', '潜在客户', '办公软件授权', 1600.00, 800.00, 800.00, CURDATE() - INTERVAL 1 YEAR, NULL, '', 'admin', '1');
