@@ -75,3 +75,49 @@ INSERT INTO Customer (UnitName, Contact, Mobile, Address, Category, Birthday) VA
  ('南海电子商行', '王强', '13700137003', '广州市天河区体育西路5号', '普通客户', '1988-11-21'),
  ('西山茶叶店', '赵敏', '13600136004', '杭州市西湖区龙井路8号', '普通客户', '1992-01-30'),
  ('星光文具店', '陈晨', '13500135005', '南京市鼓楼区中山路66号', '潜在客户', '1990-05-17');
+
+-- visits (issue 11: UCSeeCustomer, FormSeeCustomer, FormEditSeeCust). 时间 is text: the on-close
+-- write-back stamps '2026年 14:30'; visits entered by the form stamp 'yyyy-MM-dd HH:mm'.
+DROP TABLE IF EXISTS SeeCustomer;
+CREATE TABLE SeeCustomer (
+  ID INT PRIMARY KEY,
+  客户名称 VARCHAR(100) NOT NULL,
+  分类 VARCHAR(50) DEFAULT '',
+  类型 VARCHAR(50) DEFAULT '',
+  级别 VARCHAR(20) DEFAULT '',
+  时间 VARCHAR(30) DEFAULT '',
+  来源 VARCHAR(50) DEFAULT '',
+  内容 VARCHAR(500) DEFAULT '',
+  复访 CHAR(1) DEFAULT 'N',
+  有效 CHAR(1) DEFAULT 'Y',
+  权重 VARCHAR(20) DEFAULT '',
+  版本 VARCHAR(20) DEFAULT '',
+  Yid VARCHAR(20) DEFAULT ''
+);
+-- 20 visits to the 5 customers, one a day from 2026-11-21 (seq_1_to_20 is MariaDB's sequence table)
+INSERT INTO SeeCustomer (ID, 客户名称, 分类, 类型, 级别, 时间, 来源, 内容, 复访, 权重, 版本)
+ SELECT seq, c.UnitName, c.Category, IF(seq % 2 = 0, '老客户', '新客户'), '1',
+        DATE_FORMAT(DATE_ADD('2026-11-20', INTERVAL seq DAY), '%Y-%m-%d 10:00'),
+        IF(seq % 3 = 0, '电话拜访', '上门拜访'), CONCAT('第', seq, '次拜访：介绍新产品，了解需求。'),
+        IF(seq > 5, 'Y', 'N'), '1', '1'
+ FROM seq_1_to_20 JOIN Customer c ON c.Id = (seq - 1) % 5 + 1;
+
+-- terminal customers; SeeCustomerv lists those that have no 客户 row in SeeCustomer yet
+DROP TABLE IF EXISTS 终端客户;
+CREATE TABLE 终端客户 (
+  代码 VARCHAR(20) PRIMARY KEY,
+  客户名称 VARCHAR(100) NOT NULL,
+  类型 VARCHAR(50) DEFAULT '',
+  版本 VARCHAR(20) DEFAULT '',
+  Yid VARCHAR(20) DEFAULT ''
+);
+INSERT INTO 终端客户 (代码, 客户名称, 类型, 版本, Yid) VALUES
+ ('T001', '城东便利店', '零售', '1', ''),
+ ('T002', '城西批发部', '批发', '1', ''),
+ ('T003', '滨江药房', '零售', '1', '');
+INSERT INTO SeeCustomer (ID, 客户名称, 分类, 类型, 级别, 时间, 来源, 复访, 版本) VALUES
+ (21, '城东便利店', '客户', '零售', '1', '2026-12-10 09:30', '终端客户', 'N', '1'),
+ (22, '城西批发部', '客户', '批发', '1', '2026-12-11 14:00', '终端客户', 'Y', '1');
+CREATE OR REPLACE VIEW SeeCustomerv AS
+ SELECT t.代码 AS CustID, t.版本 AS Version, t.Yid, t.类型 AS Type FROM 终端客户 t
+ WHERE NOT EXISTS (SELECT 1 FROM SeeCustomer s WHERE s.分类 = '客户' AND s.来源 = '终端客户' AND s.客户名称 = t.客户名称);
