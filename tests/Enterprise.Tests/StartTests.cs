@@ -49,5 +49,21 @@ namespace Enterprise.Tests
                 db.ExecuteNonQuery("delete from UserRight where Username = 'menutest'");
             }
         }
+
+        [Fact]
+        public void AMenuUserControlOpensOnceAsATab()
+        {
+            PubShare.UserName = "admin";
+            using (var main = new MainForm())
+            {
+                main.OpenModule("销售记录", "Com.TELMEBEX.Forms.Salerecord.UCSalerecord");
+                main.OpenModule("销售记录", "Com.TELMEBEX.Forms.Salerecord.UCSalerecord");
+                var tabs = Field<TabControl>(main, "tabControl1");
+                Assert.Equal(1, tabs.TabPages.Count);
+                Assert.Equal("销售记录", tabs.SelectedTab.Text);
+                Assert.Equal(1, MainForm.salerecordflag);
+            }
+            MainForm.salerecordflag = 0;
+        }
     }
 }
