@@ -75,3 +75,62 @@ INSERT INTO Customer (UnitName, Contact, Mobile, Address, Category, Birthday) VA
  ('南海电子商行', '王强', '13700137003', '广州市天河区体育西路5号', '普通客户', '1988-11-21'),
  ('西山茶叶店', '赵敏', '13600136004', '杭州市西湖区龙井路8号', '普通客户', '1992-01-30'),
  ('星光文具店', '陈晨', '13500135005', '南京市鼓楼区中山路66号', '潜在客户', '1990-05-17');
+
+-- back-entry records (补录, Forms/NewSys): the machines with their import rights ('47001' allows),
+-- the back-entry rows, the column definitions of the editor, and the three import-right switches
+DROP TABLE IF EXISTS TelInformation;
+CREATE TABLE TelInformation (
+  TelInformationId VARCHAR(20) PRIMARY KEY,
+  agentrebatepower VARCHAR(10) DEFAULT '47001',
+  incomshareexportpower VARCHAR(10) DEFAULT '47001',
+  agenpaypower VARCHAR(10) DEFAULT '47001'
+);
+INSERT INTO TelInformation (TelInformationId, agentrebatepower, incomshareexportpower, agenpaypower) VALUES
+ ('1001', '47001', '47001', '47001'),
+ ('1002', '47001', '47001', '47001'),
+ ('1003', '47001', '47002', '47002'),
+ ('1004', '47002', '47001', '47001');
+
+DROP TABLE IF EXISTS AddPatch;
+CREATE TABLE AddPatch (
+  Tid INT AUTO_INCREMENT PRIMARY KEY,
+  AccountType VARCHAR(20) DEFAULT '',
+  TelInformationId VARCHAR(20) DEFAULT '',
+  ProviderName VARCHAR(50) DEFAULT '',
+  agent VARCHAR(50) DEFAULT '',
+  ApplyDetermned VARCHAR(10) DEFAULT '',
+  Dealer VARCHAR(50) DEFAULT '',
+  IncomShare VARCHAR(20) DEFAULT '',
+  要求返回日期 DATE NULL,
+  AgenPay VARCHAR(20) DEFAULT '',
+  executestateDT DATETIME NULL
+);
+INSERT INTO AddPatch (AccountType, TelInformationId, ProviderName, agent, ApplyDetermned, Dealer, IncomShare, 要求返回日期, AgenPay, executestateDT) VALUES
+ ('预付费', '1001', '中国电信', '华东代理', '是', '浦东经销', '10%', '2026-12-18', '5', '2026-11-02 10:00:00'),
+ ('后付费', '1002', '中国联通', '北方代理', '否', '河西经销', '20', NULL, '8', NULL),
+ ('预付费', '1003', '中国移动', '南海代理', '是', '天河经销', '15', '2026-12-30', '6', '2026-11-20 15:30:00');
+
+DROP TABLE IF EXISTS ColumnConfig;
+CREATE TABLE ColumnConfig (
+  Tid INT AUTO_INCREMENT PRIMARY KEY,
+  Datatable VARCHAR(50) NOT NULL,
+  ColumnName VARCHAR(50) DEFAULT '',
+  ColumnComName VARCHAR(50) NOT NULL,
+  ColumnComValue VARCHAR(200) DEFAULT '1',
+  OrderNum INT DEFAULT 0
+);
+INSERT INTO ColumnConfig (Datatable, ColumnName, ColumnComName, ColumnComValue, OrderNum) VALUES
+ ('AddPatch', '号机ID', 'TelInformationId', '1', 1),
+ ('AddPatch', '服务商', 'ProviderName', '0中国电信,中国联通,中国移动', 2),
+ ('AddPatch', '申请确认', 'ApplyDetermned', '0是,否', 3),
+ ('AddPatch', '代理商', 'agent', '0', 4),
+ ('AddPatch', '经销商', 'Dealer', '0', 5),
+ ('AddPatch', '账户类型', 'AccountType', '1预付费,后付费', 6),
+ ('AddPatch', '公司分成', 'IncomShare', '1', 7),
+ ('AddPatch', '代理付费', 'AgenPay', '1', 8),
+ ('AddPatch', '要求返回日期', '要求返回日期', '1', 9);
+
+INSERT INTO SysParam (PARAMGROUP, MEMBERID, PARAMNAME, PARAMVALUE, REMARK) VALUES
+ ('addpatch', '1', 'agentrebatepower', 'False', '补录导入：不检查号机的代理返点权限'),
+ ('addpatch', '1', 'incomshareexportpower', 'False', '补录导入：不检查号机的公司分成权限'),
+ ('addpatch', '1', 'agenpaypower', 'False', '补录导入：不检查号机的代理付费权限');

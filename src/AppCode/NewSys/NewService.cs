@@ -11,8 +11,8 @@ using Com.TELMEBEX.AppCode.Common;
 namespace Com.TELMEBEX.AppCode.NewSys
 {
     /// <summary>
-    /// Service for custom entity tables. Every member shown returns a fixed value, so no result
-    /// depends on the arguments passed in.
+    /// Service for custom entity tables. Every member shown but SaveData_NewEntity returns a fixed
+    /// value, so no other result depends on the arguments passed in.
     /// </summary>
     public class NewService : BusinessRule
     {
@@ -69,9 +69,28 @@ namespace Com.TELMEBEX.AppCode.NewSys
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool SaveData_NewEntity(List<ColumnEntity> listNew, string vtable, string remark, string act)
         {
-          
-            // Reports success for any input, including a null or empty listNew.
-            return true;
+            // act "add" inserts a row; any other act is the Tid of the row to update. An empty value is saved as null.
+            List<object> values = new List<object>();
+            string fields = "", marks = "", sets = "";
+            foreach (ColumnEntity entity in listNew)
+            {
+                string field = "`" + entity.ColumnComName.Replace("`", "``") + "`";
+                fields += (fields == "" ? "" : ",") + field;
+                marks += (marks == "" ? "" : ",") + "@p" + values.Count;
+                sets += (sets == "" ? "" : ",") + field + "=@p" + values.Count;
+                values.Add(entity.ColumnValue == "" ? null : entity.ColumnValue);
+            }
+            try
+            {
+                if (act == "add")
+                    return DataOperator.ExecuteNonQuery("insert into " + vtable + " (" + fields + ") values (" + marks + ")", values.ToArray()) > 0;
+                values.Add(act);
+                return DataOperator.ExecuteNonQuery("update " + vtable + " set " + sets + " where Tid=@p" + (values.Count - 1), values.ToArray()) > 0;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetAllFields(string dtable)

@@ -101,5 +101,21 @@ namespace Com.TELMEBEX.AppCode.SysParam
 			get;
 			set;
 		}
+		/// <summary>
+		/// 字段名（录入控件的名称）。
+		/// </summary>
+		public string ColumnComName
+		{
+			get;
+			set;
+		}
+		/// <summary>
+		/// 首字符 "0" 成对排列、"1" 单独一行；其后为下拉选项，以逗号分隔，没有则为文本框。
+		/// </summary>
+		public string ColumnComValue
+		{
+			get;
+			set;
+		}
 	}
 }

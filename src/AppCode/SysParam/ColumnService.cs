@@ -72,14 +72,15 @@ namespace Com.TELMEBEX.AppCode.SysParam
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetColumnList(string vwhere)
         {
-            // Both overloads return null for any filter.
+            // Returns null for any filter.
             return null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetColumnList(string vwhere, string dtable)
         {
-            return null;
+            // The column definitions of table dtable, in OrderNum order; vwhere, when given, narrows them.
+            return DataOperator.ExecuteDataTable("select * from ColumnConfig where Datatable = @p0" + (string.IsNullOrEmpty(vwhere) ? "" : " and " + vwhere) + " order by OrderNum", dtable);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -4,11 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.AppCode.CommFrom;
-using Com.TELMEBEX.AppCode.NetworksUtil;
 using Com.TELMEBEX.AppCode.Utils;
 using Com.TELMEBEX.AppCode;
 using Com.TELMEBEX.BLL.Sys;
-using Com.TELMEBEX.Constant;
 using Com.TELMEBEX.Tool.Common;
 
 namespace Com.TELMEBEX.Forms.NewSys
@@ -101,7 +99,7 @@ namespace Com.TELMEBEX.Forms.NewSys
             }
             int YSpace = 3;
             RectangleF rect = new RectangleF(e.RowBounds.Left + 2, e.RowBounds.Top + YSpace, this.DgvNew.RowHeadersWidth - 4, e.RowBounds.Height - YSpace);
-            e.Graphics.DrawString(RowIndex, e.InheritedRowStyle.Font, brush, rect);
+            e.Graphics.DrawString(RowIndex, e.InheritedRowStyle.Font ?? this.DgvNew.Font, brush, rect);
 		}
 		#endregion
 		protected void FormAddPatchFormClosed(object sender, FormClosedEventArgs e)

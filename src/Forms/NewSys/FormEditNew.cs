@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.AppCode.CommFrom;
-using Com.TELMEBEX.AppCode.NetworksUtil;
 using Com.TELMEBEX.AppCode.Utils;
 using Com.TELMEBEX.AppCode;
-using Com.TELMEBEX.Constant;
 using Com.TELMEBEX.BLL.Sys;
 using Com.TELMEBEX.Tool.Common;
 
@@ -90,7 +88,10 @@ namespace Com.TELMEBEX.Forms.NewSys
                             }
                             #endregion
 							index++;
-							ColumnControl second = new ColumnControl(this.listCFInitial[index], this.panel1, this.panel1.Size, this.FindControl("texttag" + index, this.panel1));
+							if (index < this.listCFInitial.Count)
+							{
+								ColumnControl second = new ColumnControl(this.listCFInitial[index], this.panel1, this.panel1.Size, this.FindControl("texttag" + index, this.panel1));
+							}
 						}
 						if (key=="1")
 						{
@@ -114,7 +115,8 @@ namespace Com.TELMEBEX.Forms.NewSys
 		#region Events
 		protected void BtnSubmitClick(object sender, EventArgs e)
 		{
-			this.SaveObject("save", base.Text);
+			if (!this.SaveObject("save", base.Text))
+				return;
 			this.DialogResult = DialogResult.OK;
 			base.Close();
 		}
@@ -125,6 +127,7 @@ namespace Com.TELMEBEX.Forms.NewSys
 		void TbNewValueKeyPress(object sender, KeyPressEventArgs e)
 		{
 			#region Restrict
+			this.ObjTextBox = (TextBox)sender;
 			int num = this.ObjTextBox.SelectionStart;
 			if (e.KeyChar == '、')
 			{
@@ -138,7 +141,7 @@ namespace Com.TELMEBEX.Forms.NewSys
 				e.Handled = true;
 				return;
 			}
-			if((ab>=this.ObjTextBox.MaxLength)&((num>(ab-3)))&(this.ObjTextBox.Text.Contains(".")))
+			if(char.IsNumber(e.KeyChar)&(ab-this.ObjTextBox.Text.IndexOf('.')>2)&(num>this.ObjTextBox.Text.IndexOf('.'))&(this.ObjTextBox.Text.Contains(".")))
 			{
 				MessageBox.Show("小数点后不超过2位！");
 				e.Handled = true;

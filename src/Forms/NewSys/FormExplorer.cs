@@ -2,13 +2,14 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
+using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.AppCode.CommFrom;
-using Com.TELMEBEX.AppCode.NetworksUtil;
 using Com.TELMEBEX.AppCode.Utils;
 using Com.TELMEBEX.AppCode;
+using NPOI.SS.UserModel;
 
 namespace Com.TELMEBEX.Forms.NewSys
 {
@@ -72,6 +73,7 @@ namespace Com.TELMEBEX.Forms.NewSys
 			if(entryMode=="0"){
 				this.tabControl1.TabPages.Remove(this.tabPage2);
 			}else{
+				this.tabControl1.SelectedTab = this.tabPage2;
 				this.tabControl1.TabPages.Remove(this.tabPage1);
 			}
 			#endregion
@@ -150,7 +152,7 @@ namespace Com.TELMEBEX.Forms.NewSys
  					{
                         if (Tabr["AgenPay"].ToString().Trim().EndsWith("%"))
 						{
-							MessageBox.Show("很抱歉,此行 [" + Tabr["TelInformationId"].ToString() + "] 未按要求录入　- 外拨号码 ～！" + "");
+							MessageBox.Show("很抱歉,此行 [" + Tabr["TelInformationId"].ToString() + "] 未按要求录入　- 代理付费 ～！" + "");
 							return false;
 						}
 					}
@@ -166,14 +168,26 @@ namespace Com.TELMEBEX.Forms.NewSys
 		/// </summary>
 		public static DataTable ExcelToDataTable(string strExcelFileName, string strSheetName)
 		{
-			string ConnectionString = "provider=Microsoft.Jet.OLEDB.4.0;data source=" + strExcelFileName + ";Extended Properties=Excel 8.0;";
-			OleDbConnection conn = new OleDbConnection(ConnectionString);
-			string strCom = "SELECT * FROM [" + strSheetName + "]";
-			conn.Open();
-			OleDbDataAdapter myData = new OleDbDataAdapter(strCom, conn);
+			// Jet OLEDB does not exist on Linux: NPOI reads the sheet (else the first one); row 1 holds the column names.
 			DataTable dt = new DataTable();
-			myData.Fill(dt);
-			conn.Close();
+			using (FileStream stream = File.OpenRead(strExcelFileName))
+			{
+				IWorkbook workbook = WorkbookFactory.Create(stream);
+				ISheet sheet = workbook.GetSheet(strSheetName.TrimEnd('$')) ?? workbook.GetSheetAt(0);
+				IRow header = sheet.GetRow(sheet.FirstRowNum);
+				for (int c = 0; c < header.LastCellNum; c++)
+					dt.Columns.Add(Convert.ToString(header.GetCell(c)));
+				for (int r = sheet.FirstRowNum + 1; r <= sheet.LastRowNum; r++)
+				{
+					IRow row = sheet.GetRow(r);
+					if (row == null)
+						continue;
+					DataRow dr = dt.NewRow();
+					for (int c = 0; c < dt.Columns.Count; c++)
+						dr[c] = Convert.ToString(row.GetCell(c));
+					dt.Rows.Add(dr);
+				}
+			}
 			return dt;
 		}
 		
@@ -321,6 +335,7 @@ namespace Com.TELMEBEX.Forms.NewSys
 			this.button4.Location = new Point(290, 25);
 			this.button4.Name = "button4";
 			this.button4.Size = new Size(75, 23);
+			this.button4.Text = "导入";
 			this.button4.Click += new EventHandler(this.BtnSubmitClick);
 			// 
 			// panel2
