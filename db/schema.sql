@@ -75,3 +75,29 @@ INSERT INTO Customer (UnitName, Contact, Mobile, Address, Category, Birthday) VA
  ('南海电子商行', '王强', '13700137003', '广州市天河区体育西路5号', '普通客户', '1988-11-21'),
  ('西山茶叶店', '赵敏', '13600136004', '杭州市西湖区龙井路8号', '普通客户', '1992-01-30'),
  ('星光文具店', '陈晨', '13500135005', '南京市鼓楼区中山路66号', '潜在客户', '1990-05-17');
+
+-- main window telephony: contacts of the customers, and the call records by telephone number
+DROP TABLE IF EXISTS Contacts;
+CREATE TABLE Contacts (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  CustomerId INT NOT NULL,
+  Name VARCHAR(50) DEFAULT '',
+  Telephone VARCHAR(20) DEFAULT '',
+  Position VARCHAR(50) DEFAULT ''
+);
+INSERT INTO Contacts (CustomerId, Name, Telephone, Position) VALUES
+ (1, '张伟', '13800138001', '经理'),
+ (2, '李娜', '13900139002', '采购');
+
+DROP TABLE IF EXISTS CustomerPhone;
+CREATE TABLE CustomerPhone (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  Telephone VARCHAR(20) NOT NULL,
+  ContactId INT NULL,
+  CustomerId INT DEFAULT 0,
+  CustomerDate DATE NULL
+);
+INSERT INTO CustomerPhone (Telephone, ContactId, CustomerId, CustomerDate) VALUES
+ ('13800138001', 1, 1, '2026-12-01'),
+ ('13900139002', 2, 2, '2026-12-08'),
+ ('02087654321', NULL, 3, '2026-12-15');

@@ -22,6 +22,7 @@ namespace Com.TELMEBEX.Forms
 			this.QxGn();
 			this.GenerateModuleMenu();
 			this.GenerateTvCustomer();
+			this.Load += new EventHandler(this.StartListen);
 		}
 
 		private void InitializeComponent()
@@ -35,6 +36,9 @@ namespace Com.TELMEBEX.Forms
 			this.toolStripStatusLabel5 = new System.Windows.Forms.ToolStripStatusLabel();
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.lblStatus = new System.Windows.Forms.Label();
+			this.DateBegin = new System.Windows.Forms.DateTimePicker();
+			this.DateEnd = new System.Windows.Forms.DateTimePicker();
+			this.SelectDate = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// toolStrip1: one button per module, made by GenerateModuleMenu
 			this.toolStrip1.Dock = DockStyle.Top;
@@ -56,6 +60,20 @@ namespace Com.TELMEBEX.Forms
 			this.panel1.Dock = DockStyle.Bottom;
 			this.panel1.Height = 24;
 			this.panel1.Controls.Add(this.lblStatus);
+			// DateBegin, DateEnd, SelectDate: the call records of the chosen dates, right of the status line
+			this.DateBegin.Format = DateTimePickerFormat.Short;
+			this.DateBegin.Width = 110;
+			this.DateBegin.Dock = DockStyle.Right;
+			this.DateEnd.Format = DateTimePickerFormat.Short;
+			this.DateEnd.Width = 110;
+			this.DateEnd.Dock = DockStyle.Right;
+			this.SelectDate.Text = "查询通话记录";
+			this.SelectDate.Width = 100;
+			this.SelectDate.Dock = DockStyle.Right;
+			this.SelectDate.Click += new EventHandler(this.SelectDate_Click);
+			this.panel1.Controls.Add(this.DateBegin);
+			this.panel1.Controls.Add(this.DateEnd);
+			this.panel1.Controls.Add(this.SelectDate);
 			// statusStrip1
 			this.toolStripStatusLabel1.Text = PubShare.UserName;
 			this.toolStripStatusLabel5.Text = "刷新";
@@ -149,15 +167,78 @@ namespace Com.TELMEBEX.Forms
 		/// </summary>
 		private void ExitSystem(object sender, EventArgs e)
 		{
+			if (listenSocket != null)
+				listenSocket.Close();
 		}
 
 		/// <summary>
 		/// The number to dial, set by the caller of Call.
 		/// </summary>
 		public string ClickCallPhone = "";
-		private string ConnectClientID = "";
+		/// <summary>
+		/// The client id the gateway gave the connection that Call opened.
+		/// </summary>
+		private string ConnectClientID
+		{
+			get { return Com.NetTools.ClientId.ToString(); }
+		}
 		private System.Windows.Forms.DateTimePicker DateBegin;
 		private System.Windows.Forms.DateTimePicker DateEnd;
+		private System.Windows.Forms.Button SelectDate;
+
+		/// <summary>
+		/// Listens on 127.0.0.1 and the CallListenPort of App.config for the numbers of incoming
+		/// calls that the gateway sends, one a connection, and pops each up on the window's thread.
+		/// A port in use leaves the window without pop-ups and says so in the status line.
+		/// </summary>
+		private void StartListen(object sender, EventArgs e)
+		{
+			listenSocket = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
+			try
+			{
+				listenSocket.Bind(new System.Net.IPEndPoint(System.Net.IPAddress.Loopback, int.Parse(System.Configuration.ConfigurationManager.AppSettings["CallListenPort"])));
+				listenSocket.Listen(5);
+			}
+			catch (System.Net.Sockets.SocketException ex)
+			{
+				listenSocket.Close();
+				listenSocket = null;
+				ShowStatus("来电监听未启动：" + ex.Message);
+				return;
+			}
+			listenThread = new System.Threading.Thread(this.Listen);
+			listenThread.IsBackground = true;
+			listenThread.Start();
+		}
+
+		private void Listen()
+		{
+			try
+			{
+				while (true)
+				{
+					// Accept throws once ExitSystem closes the socket, which ends the thread.
+					using (System.Net.Sockets.Socket client = listenSocket.Accept())
+					using (System.IO.StreamReader reader = new System.IO.StreamReader(new System.Net.Sockets.NetworkStream(client), System.Text.Encoding.UTF8))
+					{
+						string phone = null;
+						client.ReceiveTimeout = 5000;
+						try
+						{
+							phone = reader.ReadLine();
+						}
+						catch (System.IO.IOException)
+						{
+						}
+						if (!string.IsNullOrEmpty(phone))
+							this.BeginInvoke(new Action<string>(this.ShowFormShow), phone.Trim());
+					}
+				}
+			}
+			catch (Exception ex) when (ex is System.Net.Sockets.SocketException || ex is ObjectDisposedException || ex is InvalidOperationException)
+			{
+			}
+		}
 
 		/// <summary>
 		/// The owner of the windows this one opens.

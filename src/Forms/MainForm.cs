@@ -250,12 +250,12 @@ namespace Com.TELMEBEX.Forms
         /// IndexOutOfRangeException, and a non-numeric port throws FormatException.
         /// </summary>
         public void Call(string userTel) {
-            if (System.IO.File.Exists(Application.StartupPath + "\\thecall.txt") == false)
+            if (System.IO.File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "thecall.txt")) == false)
             {
                 MessageBox.Show(GeneralHelper.GetRM("\\操作提示::1545", "未找到软交换服务器配置！请检查E:\\"));
                 return;
             }
-            FileStream fs = new FileStream(Application.StartupPath + "\\thecall.txt", FileMode.Open);
+            FileStream fs = new FileStream(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "thecall.txt"), FileMode.Open);
             StreamReader sw = new StreamReader(fs);
             string ph = sw.ReadLine();
             sw.Close();
