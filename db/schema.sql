@@ -246,3 +246,28 @@ INSERT INTO SysParam (PARAMGROUP, MEMBERID, PARAMNAME, PARAMVALUE, REMARK) VALUE
  ('addpatch', '1', 'agentrebatepower', 'False', '补录导入：不检查号机的代理返点权限'),
  ('addpatch', '1', 'incomshareexportpower', 'False', '补录导入：不检查号机的公司分成权限'),
  ('addpatch', '1', 'agenpaypower', 'False', '补录导入：不检查号机的代理付费权限');
+-- main window telephony: contacts of the customers, and the call records by telephone number
+DROP TABLE IF EXISTS Contacts;
+CREATE TABLE Contacts (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  CustomerId INT NOT NULL,
+  Name VARCHAR(50) DEFAULT '',
+  Telephone VARCHAR(20) DEFAULT '',
+  Position VARCHAR(50) DEFAULT ''
+);
+INSERT INTO Contacts (CustomerId, Name, Telephone, Position) VALUES
+ (1, '张伟', '13800138001', '经理'),
+ (2, '李娜', '13900139002', '采购');
+
+DROP TABLE IF EXISTS CustomerPhone;
+CREATE TABLE CustomerPhone (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  Telephone VARCHAR(20) NOT NULL,
+  ContactId INT NULL,
+  CustomerId INT DEFAULT 0,
+  CustomerDate DATE NULL
+);
+INSERT INTO CustomerPhone (Telephone, ContactId, CustomerId, CustomerDate) VALUES
+ ('13800138001', 1, 1, '2026-12-01'),
+ ('13900139002', 2, 2, '2026-12-08'),
+ ('02087654321', NULL, 3, '2026-12-15');
