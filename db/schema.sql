@@ -75,3 +75,54 @@ INSERT INTO Customer (UnitName, Contact, Mobile, Address, Category, Birthday) VA
  ('南海电子商行', '王强', '13700137003', '广州市天河区体育西路5号', '普通客户', '1988-11-21'),
  ('西山茶叶店', '赵敏', '13600136004', '杭州市西湖区龙井路8号', '普通客户', '1992-01-30'),
  ('星光文具店', '陈晨', '13500135005', '南京市鼓楼区中山路66号', '潜在客户', '1990-05-17');
+
+-- SMS page (issue 5): the SMS send log, a few rows in the last week and one older
+DROP TABLE IF EXISTS SysSmsSend;
+CREATE TABLE SysSmsSend (
+  FID INT AUTO_INCREMENT PRIMARY KEY,
+  FSmsTime DATETIME NOT NULL,
+  FSmsMobile VARCHAR(20) DEFAULT '',
+  FModel VARCHAR(20) DEFAULT '',
+  FSmsUser VARCHAR(50) DEFAULT '',
+  FSmsContent VARCHAR(500) DEFAULT '',
+  FTel VARCHAR(20) DEFAULT '',
+  FSmsName VARCHAR(50) DEFAULT '',
+  FSmsNumber VARCHAR(20) DEFAULT '',
+  FPostNum VARCHAR(20) DEFAULT '',
+  FStatus VARCHAR(10) DEFAULT '',
+  FSiteName VARCHAR(100) DEFAULT ''
+);
+INSERT INTO SysSmsSend (FSmsTime, FSmsMobile, FModel, FSmsUser, FSmsContent, FTel, FSmsName, FSmsNumber, FPostNum, FStatus, FSiteName) VALUES
+ (CURDATE() - INTERVAL 1 DAY + INTERVAL 9 HOUR, '13800138001', '群发', '张伟', '新品到货，欢迎选购。', '13800000000', 'admin', 'admin', '1', '成功', '总部'),
+ (CURDATE() - INTERVAL 1 DAY + INTERVAL 9 HOUR, '13900139002', '群发', '李娜', '新品到货，欢迎选购。', '13800000000', 'admin', 'admin', '1', '成功', '总部'),
+ (CURDATE() - INTERVAL 3 DAY + INTERVAL 14 HOUR, '13700137003', '单发', '王强', '您的订单已发货。', '13800000000', 'admin', 'admin', '1', '成功', '总部'),
+ (CURDATE() - INTERVAL 5 DAY + INTERVAL 10 HOUR, '13600136004', '单发', '赵敏', '样品已寄出，请查收。', '13800000000', 'admin', 'admin', '1', '失败', '总部'),
+ (CURDATE() - INTERVAL 30 DAY + INTERVAL 10 HOUR, '13500135005', '群发', '陈晨', '节日快乐！', '13800000000', 'admin', 'admin', '1', '成功', '总部');
+
+-- customer allocation (issue 7): sample rows by customer (FSourceID) and owner, and the count
+-- divided to each customer
+DROP TABLE IF EXISTS XsSamplePayGl;
+CREATE TABLE XsSamplePayGl (
+  FSourceID VARCHAR(20) PRIMARY KEY,
+  FCustomerId VARCHAR(20) DEFAULT '',
+  FCustomerName VARCHAR(100) DEFAULT '',
+  FSampleName VARCHAR(100) DEFAULT '',
+  FCZJE DECIMAL(12,2) DEFAULT 0,
+  FCreateComputer VARCHAR(100) DEFAULT '',
+  FUserName VARCHAR(50) DEFAULT ''
+);
+INSERT INTO XsSamplePayGl (FSourceID, FCustomerId, FCustomerName, FSampleName, FUserName) VALUES
+ ('1', '1', '华东贸易有限公司', '茶叶礼盒', 'admin'),
+ ('2', '2', '北方机械厂', '机油样品', 'admin'),
+ ('3', '3', '南海电子商行', '充电器', 'admin'),
+ ('4', '4', '西山茶叶店', '龙井', 'admin'),
+ ('5', '5', '星光文具店', '笔记本', 'admin');
+
+DROP TABLE IF EXISTS XsSamplePayGlMx;
+CREATE TABLE XsSamplePayGlMx (
+  FSourceID VARCHAR(20) NOT NULL,
+  FCustomerId VARCHAR(20) NOT NULL,
+  FCustomerName VARCHAR(100) DEFAULT '',
+  FCount INT DEFAULT 0,
+  PRIMARY KEY (FSourceID, FCustomerId)
+);

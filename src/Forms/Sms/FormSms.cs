@@ -10,10 +10,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using GemBox.ExcelLite;
 
-using Com.TELMEBEX.AppCode.AppVal;
 using Com.TELMEBEX.AppCode.Common;
-using Com.TELMEBEX.AppCode.DAO;
-using Com.TELMEBEX.AppCode.Operation;
 using Com.TELMEBEX.AppCode.Sms;
 
 

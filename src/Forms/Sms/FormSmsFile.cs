@@ -1,6 +1,4 @@
-using Com.TELMEBEX.Forms.SysParam;
 using Com.Belvolor.Tools;
-using Com.Belvolor.Tools.Licence;
 using Com.UIGadget;
 using Com.XmlBll;
 using Microsoft.Win32;
@@ -8,9 +6,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Com.Service.Sms;
-using Com.SmsEntity;
-using Com.SmsGatewayBLL;
 
 namespace Com.TELMEBEX.Forms.Sms
 {

@@ -1,8 +1,8 @@
-using Com.TELMEBEX.Forms.SysParam;
 using Com.Belvolor.Tools;
-using Com.Belvolor.Tools.Licence;
 using Com.UIGadget;
 using Com.XmlBll;
+using Com.TELMEBEX.AppCode.Common;
+using Com.TELMEBEX.AppCode.SysParam;
 using Microsoft.Win32;
 using System;
 using System.Data;
@@ -11,9 +11,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using System.IO.Ports;
-using Com.Service.Sms;
-using Com.SmsEntity;
-using Com.SmsGatewayBLL;
 using GemBox.ExcelLite;
 
 namespace Com.TELMEBEX.Forms.Sms
@@ -80,6 +77,10 @@ namespace Com.TELMEBEX.Forms.Sms
             this.calendarBegin.Dock = DockStyle.Fill;
 
             showSmsGridView();
+            foreach (DataRow category in new SysParamService().GetParamList(ParamEnum.Param_Cust).Rows)
+            {
+                this.tvMenu.Nodes.Add(category["PARAMNAME"].ToString());
+            }
         }
 
         private void KdmcDialogClick(object e, EventArgs m)
@@ -138,8 +139,18 @@ namespace Com.TELMEBEX.Forms.Sms
             Com.Belvolor.Tools.ImageDataGridView.addDataGridViewColumn(dgvSms, "FSmsNumber", "FSmsNumber", "FSmsNumber", "String", 0, false);
         }
 
+        /// <summary>
+        /// Once 筛选 has added FSelect, a click on a row ticks or unticks it.
+        /// </summary>
         private void DgvSmsCellClick(object e, DataGridViewCellEventArgs m)
         {
+            DataTable dtSmsSend = dgvSms.DataSource as DataTable;
+            if (m.RowIndex < 0 || dtSmsSend == null || !dtSmsSend.Columns.Contains("FSelect"))
+            {
+                return;
+            }
+            DataRow tDr = ((DataRowView)dgvSms.Rows[m.RowIndex].DataBoundItem).Row;
+            tDr["FSelect"] = !(bool)tDr["FSelect"];
         }
 
         /// <summary>
@@ -163,11 +174,24 @@ namespace Com.TELMEBEX.Forms.Sms
         private void LnkKdmcLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
         {
             FormKdmc smstext = new FormKdmc();
+            if (dgvSms.CurrentRow != null)
+            {
+                smstext.AddReceiver(dgvSms.CurrentRow.Cells["FSmsMobile"].Value.ToString());
+            }
             smstext.Show(null);
         }
 
         private void LnkDatabaseLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
         {
+            if (dgvSms.CurrentRow == null)
+            {
+                return;
+            }
+            string mobile = dgvSms.CurrentRow.Cells["FSmsMobile"].Value.ToString();
+            FormDatabase database = new FormDatabase(mobile);
+            database.Name = "sms.database";
+            database.SetCustomerInfo(mobile);
+            database.Show(null);
         }
 
         private void LnkSmsWebLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
@@ -179,17 +203,17 @@ namespace Com.TELMEBEX.Forms.Sms
         protected void CheckBox1Click(object sender, EventArgs e)
         {
             FormKdmc diag = new FormKdmc();
+            diag.Show(null);
         }
 
         /// <summary>
-        /// Unlike the search, the end date gets one more day here. An end equal to the begin
-        /// exports that whole day, while the search returns nothing.
+        /// Exports the same days as the search: the end date is exclusive.
         /// </summary>
         private void BtnExportClick(object e, EventArgs m)
         {
 
             DateTime dateBegin = txtDateBegin.Text.ToDateTime().Date.AddDays(0);
-            DateTime dateEnd = txtDateEnd.Text.ToDateTime().Date.AddDays(1);
+            DateTime dateEnd = txtDateEnd.Text.ToDateTime().Date.AddDays(0);
             XmlParam xmlParam = new XmlParam();
 
             string smsSql = string.Format(@"Select FSmsTime ,FSmsMobile,FModel,FSmsUser,FSmsContent,FTel,FSmsName,FSmsNumber,FPostNum from SysSmsSend Where FSmsTime>= '{0}' And FSmsTime< '{1}' ", dateBegin, dateEnd);
@@ -237,8 +261,14 @@ namespace Com.TELMEBEX.Forms.Sms
             }
         }
 
+        /// <summary>
+        /// Adds the tick column FSelect (选择) to the records, put first.
+        /// </summary>
         private void BtnFilterClick(object e, EventArgs m)
         {
+            AddSelectColumn("SysSmsSend");
+            Com.Belvolor.Tools.ImageDataGridView.addDataGridViewColumn(dgvSms, "FSelect", "选择", "FSelect", "Boolean", 40, true);
+            dgvSms.Columns["FSelect"].DisplayIndex = 0;
         }
 
         private void BtnDownloadClick(object e, EventArgs m)
@@ -246,6 +276,15 @@ namespace Com.TELMEBEX.Forms.Sms
             FormKdmc download = new FormKdmc();
             download.TopMost = true;
             download.StartPosition = FormStartPosition.Manual;
+            DataTable dtSmsSend = dgvSms.DataSource as DataTable;
+            if (dtSmsSend != null && dtSmsSend.Columns.Contains("FSelect"))
+            {
+                foreach (DataRow tDr in dtSmsSend.Select("FSelect = true"))
+                {
+                    download.AddReceiver(tDr["FSmsMobile"].ToString());
+                }
+            }
+            download.Show(null);
         }
 
         /// <summary>
@@ -281,7 +320,12 @@ namespace Com.TELMEBEX.Forms.Sms
 
         private void CalendarBeginMouseDoubleClick(object e, MouseEventArgs m)
         {
-            CalendarBeginLeave(null, null);
+            this.calendarBegin.Visible = true;
+        }
+
+        private void CalendarEndMouseDoubleClick(object e, MouseEventArgs m)
+        {
+            this.calendarEnd.Visible = true;
         }
 
         private void CalendarBeginDateChanged(object e, DateRangeEventArgs m)
@@ -341,6 +385,7 @@ namespace Com.TELMEBEX.Forms.Sms
         {
             Hide();
             FormSmsCst custom = new FormSmsCst();
+            custom.Category = tvMenu.SelectedNode == null ? "" : tvMenu.SelectedNode.Text;
             // FormDivide finds this form by the name sms.cst and hands it the sample list.
             custom.Name = "sms.cst";
             custom.StartPosition = FormStartPosition.Manual;
@@ -435,6 +480,7 @@ namespace Com.TELMEBEX.Forms.Sms
             this.lblEnd.Text = "到";
             this.txtDateEnd.Location = new Point(200, 6);
             this.txtDateEnd.Size = new Size(90, 21);
+            this.txtDateEnd.MouseDoubleClick += new MouseEventHandler(this.CalendarEndMouseDoubleClick);
             this.btnFound.Location = new Point(298, 4);
             this.btnFound.Size = new Size(70, 25);
             this.btnFound.Text = "查询";
