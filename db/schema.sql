@@ -100,3 +100,112 @@ INSERT INTO Notice (Memberid, Username, receptid, Noticeobjecttext, Noticeconten
  ('1', 'admin', '1', '全体员工', '五一劳动节放假三天，请提前安排好客户回访。', '2026-04-28', '2026-05-05', '2026-04-20 09:00:00'),
  ('1', 'admin', '1', '全体员工', '本月销售记录请于月底前录入完毕。', '2026-05-01', '2026-05-31', '2026-05-02 09:00:00'),
  ('1', 'admin', '1', '全体员工', '欢迎使用客户管理系统，新的通知会显示在这里。', '2026-01-01', '2026-12-31', '2026-05-10 09:00:00');
+
+-- My space (issue 9): UCMySpace's account row, team, SIM orders, line openings, commissions,
+-- work state and rights, for the operator admin (Users.Tid 1, employee 1001).
+DROP TABLE IF EXISTS UserAccount;
+CREATE TABLE UserAccount (
+  UserName VARCHAR(50) PRIMARY KEY,
+  EmpId INT NOT NULL,
+  AccountName VARCHAR(100) DEFAULT '',
+  FeeUnitType VARCHAR(10) DEFAULT '',
+  FeeValue VARCHAR(20) DEFAULT '0',
+  Vitecurrentmoney VARCHAR(20) DEFAULT '0',
+  Viteaccountmoney VARCHAR(20) DEFAULT '0',
+  VitepaymentRebate VARCHAR(20) DEFAULT '0',
+  Viteintegral VARCHAR(20) DEFAULT '0',
+  Vitebusinessallowance VARCHAR(20) DEFAULT '0',
+  VitetotalEmp VARCHAR(20) DEFAULT '0',
+  VitetotalCustomers VARCHAR(20) DEFAULT '0',
+  SimFee VARCHAR(20) DEFAULT '0',
+  Vmp VARCHAR(20) DEFAULT '0'
+);
+INSERT INTO UserAccount VALUES ('admin', 1001, '华东代理账户', '1', '30', '1250.00', '3800.00', '120.50', '860', '300.00', '3', '5', '45.00', '200.00');
+
+DROP TABLE IF EXISTS OrganizationInformation;
+CREATE TABLE OrganizationInformation (
+  OrganizationId INT PRIMARY KEY,
+  OrganizationName VARCHAR(100) NOT NULL,
+  IsMvno INT DEFAULT 0
+);
+INSERT INTO OrganizationInformation VALUES (1, '华东代理', 1), (2, '南方代理', 0);
+
+DROP TABLE IF EXISTS custmanageremp;
+CREATE TABLE custmanageremp (
+  CustManagerEmpID INT PRIMARY KEY,
+  custmanagername VARCHAR(50) NOT NULL,
+  rank VARCHAR(10) DEFAULT '',
+  OrganizationId INT DEFAULT 0
+);
+INSERT INTO custmanageremp VALUES (1001, '张经理', '48001', 1), (1002, '李经理', '48001', 1), (1003, '王经理', '48001', 2);
+
+DROP TABLE IF EXISTS AppOrderForm;
+CREATE TABLE AppOrderForm (
+  TelInformationId VARCHAR(20) PRIMARY KEY,
+  TelState VARCHAR(10) DEFAULT '待录',
+  SubscribeTime DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+INSERT INTO AppOrderForm VALUES ('13300000001', '待录', NOW() - INTERVAL 2 DAY), ('13300000002', '待录', NOW() - INTERVAL 1 DAY), ('13300000003', '已开通', NOW() - INTERVAL 9 DAY);
+
+DROP TABLE IF EXISTS AppFeeDetail;
+CREATE TABLE AppFeeDetail (
+  CustomerId INT AUTO_INCREMENT PRIMARY KEY,
+  TelInformationId VARCHAR(20) NOT NULL,
+  CustomerName VARCHAR(100) DEFAULT '',
+  Fee DECIMAL(10,2) DEFAULT 0,
+  stateDT DATE,
+  UpdateDT DATE,
+  GroupId INT DEFAULT 0,
+  OrganizationName VARCHAR(100) DEFAULT '',
+  AgentRebate DECIMAL(10,2) DEFAULT 0,
+  GroupName VARCHAR(50) DEFAULT '',
+  IncomShare DECIMAL(10,2) DEFAULT 0
+);
+INSERT INTO AppFeeDetail (TelInformationId, CustomerName, Fee, stateDT, UpdateDT, GroupId, OrganizationName, AgentRebate, GroupName, IncomShare) VALUES
+ ('13300000003', '华东贸易', 58.00, CURDATE(), CURDATE(), 1, '华东代理', 5.80, '一组', 11.60),
+ ('13300000004', '北方机械', 88.00, CURDATE() - INTERVAL WEEKDAY(CURDATE()) DAY, CURDATE(), 1, '华东代理', 8.80, '一组', 17.60),
+ ('13300000005', '南海电子', 38.00, CURDATE() - INTERVAL 8 DAY, CURDATE(), 2, '南方代理', 3.80, '二组', 7.60),
+ ('13300000006', '西山茶叶', 128.00, CURDATE() - INTERVAL 40 DAY, CURDATE(), 2, '南方代理', 12.80, '二组', 25.60);
+
+DROP TABLE IF EXISTS WeightStatisticInfo;
+CREATE TABLE WeightStatisticInfo (
+  WeightStatisticInfoID INT PRIMARY KEY,
+  StatisticBeginTime DATETIME,
+  StatisticEndTime DATETIME
+);
+INSERT INTO WeightStatisticInfo VALUES (1, DATE_FORMAT(NOW(), '%Y-01-01'), DATE_FORMAT(NOW(), '%Y-12-31 23:59:59'));
+
+-- a commission row's ID is the customer it was earned on (FormEditCustomer opens it)
+DROP TABLE IF EXISTS WeightStatisticEmployeeDetail;
+CREATE TABLE WeightStatisticEmployeeDetail (
+  WeightStatisticEmpTypeRewardDetailID INT PRIMARY KEY,
+  WeightStatisticInfoID INT NOT NULL,
+  EmpId INT NOT NULL,
+  WeightStatisticSumAmount DECIMAL(12,2) DEFAULT 0,
+  WeightStatisticSumRewardAmount DECIMAL(12,2) DEFAULT 0,
+  RewardAmount1 DECIMAL(12,2) DEFAULT 0,
+  RewardAmount2 DECIMAL(12,2) DEFAULT 0,
+  RewardAmount3 DECIMAL(12,2) DEFAULT 0,
+  RewardAmount4 DECIMAL(12,2) DEFAULT 0,
+  RewardAmount5 DECIMAL(12,2) DEFAULT 0,
+  DebitNoteBookId VARCHAR(30) DEFAULT ''
+);
+INSERT INTO WeightStatisticEmployeeDetail VALUES
+ (1, 1, 1001, 5800.00, 5200.00, 52.00, 48.00, 30.00, 10.00, 6.00, 'CZ202601001'),
+ (2, 1, 1002, 4300.00, 4000.00, 40.00, 36.00, 20.00, 5.00, 3.00, 'CZ202601002'),
+ (3, 1, 1003, 2100.00, 1800.00, 18.00, 16.00, 10.00, 0.00, 3.00, 'CZ202601003');
+
+DROP TABLE IF EXISTS userpower;
+CREATE TABLE userpower (
+  Uid INT NOT NULL,
+  Wid INT NOT NULL,
+  Power VARCHAR(1) DEFAULT '0'
+);
+INSERT INTO userpower VALUES (1, 21, '1');
+
+DROP TABLE IF EXISTS KeFuWorkState;
+CREATE TABLE KeFuWorkState (
+  Uid INT PRIMARY KEY,
+  IsWorking INT DEFAULT 0
+);
+INSERT INTO KeFuWorkState VALUES (1, 1);

@@ -4,18 +4,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using System.Configuration;
-using Com.TELMEBEX.AppCode.AppGlobal;
 using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.AppCode.CommFrom;
-using Com.TELMEBEX.AppCode.NetworksUtil;
 using Com.TELMEBEX.AppCode;
-using Com.TELMEBEX.AppCode.Utils;
 using Com.TELMEBEX.BLL.CommClass;
 using Com.TELMEBEX.BLL.Sys;
 using Com.TELMEBEX.BLL.TelCommon;
 using Com.TELMEBEX.Forms.Sys;
-using Com.TELMEBEX.UICommon;
-using Com.TELMEBEX.Constant;
 namespace Com.TELMEBEX.Forms.MySpace
 {
 	/// <summary>
@@ -148,12 +143,8 @@ namespace Com.TELMEBEX.Forms.MySpace
 			sql+=" where Wo.WeightStatisticInfoID in (select WeightStatisticInfoID from WeightStatisticInfo where StatisticBeginTime<='"+System.DateTime.Now.ToString("u")+"' and StatisticEndTime >='"+System.DateTime.Now.ToString("u")+"') order by Wo.EmpId desc";
 			DataTable dt=DbHelperSQL.Query(sql);
 			this.DgvMyWeightCust.DataSource = dt;
-			if (this.DgvMyWeightCust.Rows.Count > 0)
-			{
-				this.DgvMyWeightCust.Rows[0].Cells[3].Style.BackColor =Color.LightGreen;
-			}
 			this.DgvMyWeightCust.CurrentCell=null;
-			for(int i=1;i<this.DgvMyWeightCust.Rows.Count;i++){
+			for(int i=0;i<this.DgvMyWeightCust.Rows.Count;i++){
 				if(Convert.ToInt32(this.DgvMyWeightCust.Rows[i].Cells["EmpId"].Value)==Convert.ToInt32(empid)){
 					this.DgvMyWeightCust.Rows[i].Cells[3].Style.BackColor =Color.LightGreen;
 					break;
@@ -209,14 +200,14 @@ namespace Com.TELMEBEX.Forms.MySpace
 					seeid="";
 					return;
 				}
-				for(int i=1;i<=this.DgvSeeNow.RowCount-1;i++){
+				for(int i=0;i<=this.DgvSeeNow.RowCount-1;i++){
 					this.DgvSeeNow.Rows[i].Cells[0].Value=null;
 				}
 				this.DgvSeeNow.Rows[this.DgvSeeNow.CurrentRow.Index].Cells[0].Value =true;
 
 				DataTable dt = DbHelperSQL.Query("select TelInformationId from AppOrderForm where TelState='待录' order by SubscribeTime");	
 				if(dt.Rows.Count>0){
-					seeid=dt.Rows[this.DgvSeeNow.CurrentRow.Index].ItemArray[0].ToString();
+					seeid=this.DgvSeeNow.Rows[this.DgvSeeNow.CurrentRow.Index].Cells[5].FormattedValue.ToString();
 				}
 			}
 		}
@@ -232,7 +223,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 		#region 公告
 		private void OpenNoticeManage()
 		{
-			if ((this.DgvSeeNow.SelectedRows.Count == 1) && this.DgvSeeNow.Rows[0].Cells[0].Value.ToString().Equals("True"))
+			if ((this.DgvSeeNow.SelectedRows.Count == 1) && this.DgvSeeNow.Rows[this.DgvSeeNow.CurrentRow.Index].Cells[0].FormattedValue.ToString().Equals("True"))
 			{
 				new AgentNoticeManageForm().ShowDialog();
 				LoadNotices();
@@ -247,7 +238,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 		{
 			if (this.DgvSeeNow.SelectedRows.Count >= 1)
 			{
-				new AgentNoticeManageForm(this.DgvSeeNow.Rows[this.DgvSeeNow.CurrentRow.Index].Cells[0].FormattedValue.ToString()).ShowDialog();
+				new AgentNoticeManageForm(this.DgvSeeNow.Rows[this.DgvSeeNow.CurrentRow.Index].Cells[1].FormattedValue.ToString()).ShowDialog();
 				LoadNotices();
 			}
 		}
@@ -270,6 +261,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 		void LnkNoticeNewClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			new FormNotice().ShowDialog();
+			LoadNotices();
 		}
 		#endregion
 		
@@ -279,7 +271,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 		protected void DgvSeeNowCellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 		   if (this.DgvSeeNow.SelectedRows.Count >= 1){
-				new AgentNoticeManageForm(this.DgvSeeNow.Rows[this.DgvSeeNow.CurrentRow.Index].Cells[0].FormattedValue.ToString()).ShowDialog();
+				new AgentNoticeManageForm(this.DgvSeeNow.Rows[this.DgvSeeNow.CurrentRow.Index].Cells[1].FormattedValue.ToString()).ShowDialog();
 				LoadNotices();
 			}
 		}
@@ -296,7 +288,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 		{
 			if(DbHelperSQL.Query("select Power from userpower where Uid = "+ToolLicense.ProcInjection(seeuserid.ToString())+" and Wid=21").Rows[0]["Power"].ToString().Equals("1")){
 				if(e.ColumnIndex==3){
-					new FormEditCustomer("").ShowDialog();
+					new FormEditCustomer(this.DgvMyWeightCust.Rows[e.RowIndex].Cells[0].Value.ToString()).ShowDialog();
 				}
 			}
 		}
@@ -419,7 +411,22 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.label30 = new Label();
 			this.label31 = new Label();
 			this.lblNoticeTitle = new Label();
+			this.panelHeader = new Panel();
+			this.imageList1 = new ImageList(this.components);
+			this.lnkNoticeManage = new LinkLabel();
+			this.lnkNoticeOpen = new LinkLabel();
+			this.lnkNoticeNew = new LinkLabel();
 			this.SuspendLayout();
+			// 
+			// imageList1: blank placeholders, no image ships
+			// 
+			for (int i = 0; i < 9; i++) this.imageList1.Images.Add(new Bitmap(1, 1));
+			// 
+			// panelHeader
+			// 
+			this.panelHeader.Dock = DockStyle.Top;
+			this.panelHeader.Name = "panelHeader";
+			this.panelHeader.Size = new Size(500, 8);
 			// 
 			// groupBox1
 			// 
@@ -444,6 +451,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.label7.AutoSize = true; this.label7.Location = new Point(270, 40); this.label7.Name = "label7";
 			this.label8.AutoSize = true; this.label8.Location = new Point(200, 60); this.label8.Name = "label8";
 			this.label9.AutoSize = true; this.label9.Location = new Point(270, 60); this.label9.Name = "label9";
+			this.groupBox1.Text = "账户信息"; this.label1.Text = "登录密码"; this.label4.Text = "资费余量"; this.label6.Text = "账户名称"; this.label8.Text = "号机开户率";
 			// 
 			// groupBox2
 			// 
@@ -472,6 +480,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.label19.AutoSize = true; this.label19.Location = new Point(120, 80); this.label19.Name = "label19";
 			this.label20.AutoSize = true; this.label20.Location = new Point(10, 140); this.label20.Name = "label20";
 			this.label21.AutoSize = true; this.label21.Location = new Point(120, 140); this.label21.Name = "label21";
+			this.groupBox2.Text = "团队与资金"; this.label15.Text = "当前余额"; this.label12.Text = "账户余额"; this.label14.Text = "积分"; this.label16.Text = "付款返点"; this.label20.Text = "业务补贴";
 			// 
 			// groupBox3
 			// 
@@ -496,10 +505,12 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.label33.AutoSize = true; this.label33.Location = new Point(10, 40); this.label33.Name = "label33";
 			this.label34.AutoSize = true; this.label34.Location = new Point(10, 60); this.label34.Name = "label34";
 			this.label35.AutoSize = true; this.label35.Location = new Point(10, 80); this.label35.Name = "label35";
+			this.groupBox3.Text = "业务统计"; this.label32.Text = "员工总数"; this.label33.Text = "客户总数"; this.label34.Text = "最新公告"; this.label35.Text = "SIM卡费"; this.label26.Text = "VMP费用";
 			// 
 			// panel0
 			// 
 			this.panel0.Controls.Add(this.groupBox1);
+			this.panel0.Controls.Add(this.panelHeader);
 			this.panel0.Dock = DockStyle.Top;
 			this.panel0.Name = "panel0";
 			this.panel0.Size = new Size(500, 100);
@@ -525,6 +536,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.panel3.Name = "panel3";
 			this.panel3.Size = new Size(500, 25);
 			this.label28.AutoSize = true; this.label28.Location = new Point(5, 5); this.label28.Name = "label28";
+			this.label28.Text = "我的空间";
 			// 
 			// panel4
 			// 
@@ -540,12 +552,24 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.panel5.Name = "panel5";
 			this.panel5.Size = new Size(400, 25);
 			this.lblNoticeTitle.AutoSize = true; this.lblNoticeTitle.ImageAlign = ContentAlignment.MiddleLeft; this.lblNoticeTitle.Location = new Point(5, 5); this.lblNoticeTitle.Name = "lblNoticeTitle";
+			this.panel5.Controls.Add(this.lnkNoticeManage);
+			this.panel5.Controls.Add(this.lnkNoticeOpen);
+			this.panel5.Controls.Add(this.lnkNoticeNew);
+			this.lnkNoticeManage.AutoSize = true; this.lnkNoticeManage.Location = new Point(200, 5); this.lnkNoticeManage.Name = "lnkNoticeManage"; this.lnkNoticeManage.Text = "管理";
+			this.lnkNoticeOpen.AutoSize = true; this.lnkNoticeOpen.Location = new Point(250, 5); this.lnkNoticeOpen.Name = "lnkNoticeOpen"; this.lnkNoticeOpen.Text = "打开";
+			this.lnkNoticeNew.AutoSize = true; this.lnkNoticeNew.Location = new Point(300, 5); this.lnkNoticeNew.Name = "lnkNoticeNew"; this.lnkNoticeNew.Text = "新建";
+			this.lnkNoticeManage.LinkClicked += new LinkLabelLinkClickedEventHandler(this.LnkNoticeManageClicked);
+			this.lnkNoticeOpen.LinkClicked += new LinkLabelLinkClickedEventHandler(this.LnkNoticeOpenClicked);
+			this.lnkNoticeNew.LinkClicked += new LinkLabelLinkClickedEventHandler(this.LnkNoticeNewClicked);
 			// 
 			// DgvSeeNow
 			// 
 			this.DgvSeeNow.AllowUserToAddRows = false;
 			this.DgvSeeNow.Dock = DockStyle.Fill;
 			this.DgvSeeNow.Name = "DgvSeeNow";
+			this.DgvSeeNow.RowTemplate.DefaultCellStyle.Font = Control.DefaultFont;
+			this.DgvSeeNow.Columns.Add(new DataGridViewCheckBoxColumn());
+			this.DgvSeeNow.Columns[0].HeaderText = "选择";
 			this.DgvSeeNow.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			// 
 			// panel6
@@ -575,12 +599,14 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.tb_skey.Location = new Point(80, 4); this.tb_skey.Name = "tb_skey"; this.tb_skey.Size = new Size(120, 21);
 			this.label30.AutoSize = true; this.label30.Location = new Point(210, 8); this.label30.Name = "label30";
 			this.label31.AutoSize = true; this.label31.Location = new Point(280, 8); this.label31.Name = "label31";
+			this.label29.Text = "提成（点击放大）"; this.label30.Text = "工作状态";
 			// 
 			// DgvMyWeightCust
 			// 
 			this.DgvMyWeightCust.AllowUserToAddRows = false;
 			this.DgvMyWeightCust.Dock = DockStyle.Fill;
 			this.DgvMyWeightCust.Name = "DgvMyWeightCust";
+			this.DgvMyWeightCust.RowTemplate.DefaultCellStyle.Font = Control.DefaultFont;
 			this.DgvMyWeightCust.ReadOnly = true;
 			// 
 			// panel11
@@ -606,6 +632,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			// splitContainer1
 			// 
 			this.splitContainer1.Dock = DockStyle.Fill;
+			this.splitContainer1.BackColor = Color.Transparent;
 			this.splitContainer1.Name = "splitContainer1";
 			this.splitContainer1.Panel1.Controls.Add(this.panel4);
 			this.splitContainer1.Panel2.Controls.Add(this.panel9);
