@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Com.Belvolor.Database;
 using Com.Belvolor.Tools;
 using Com.Server.AppCode.DAO;
 using Com.TELMEBEX;
@@ -121,7 +122,6 @@ namespace Enterprise.Tests
                 Field<TextBox>(page, "txtDateEnd").Text = "2001-02-03";
                 Call(page, "BtnFoundClick", null, null);
                 Call(page, "BtnFilterClick", null, null);
-                var dgv = Field<DataGridView>(page, "dgvSms");
                 for (int i = 0; i < 3; i++)
                     Call(page, "DgvSmsCellClick", null, new DataGridViewCellEventArgs(1, i));
                 Call(page, "DgvSmsCellClick", null, new DataGridViewCellEventArgs(1, 2));
@@ -178,6 +178,108 @@ namespace Enterprise.Tests
             Assert.Null(manager.GetTableBySqlcommand(Tools.DESEncrypt(xmlParam.xml).Substring(4), "SysSmsSend"));
             Assert.Null(manager.GetTableBySqlcommand(Tools.DESEncrypt("select 1"), "SysSmsSend"));
             Assert.Null(manager.GetTableBySqlcommand(Tools.DESEncrypt(new XmlParam().xml), "SysSmsSend"));
+        }
+
+        /// <summary>
+        /// Runs the action while closing each message box it shows; gives how many it showed.
+        /// </summary>
+        private static int CloseMessages(Action action)
+        {
+            int shown = 0;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    shown++;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            return shown;
+        }
+
+        private static void WithDivide(Action<FormDivide, DataOperator> test)
+        {
+            var db = new DataOperator();
+            Action clean = () =>
+            {
+                db.ExecuteNonQuery("delete from XsSamplePayGlMx");
+                db.ExecuteNonQuery("update XsSamplePayGl set FCZJE = 0, FCreateComputer = ''");
+            };
+            clean();
+            Program.Login();
+            try
+            {
+                using (var divide = new FormDivide())
+                {
+                    divide.Show();
+                    test(divide, db);
+                }
+            }
+            finally
+            {
+                using (OpenForm("XsSamplePayGl")) { }
+                clean();
+            }
+        }
+
+        [Fact]
+        public void DivideLoadsTheSamplesAndTheCustomers()
+        {
+            WithDivide((divide, db) =>
+            {
+                Assert.Equal(new[] { "1", "2", "3", "4", "5" },
+                    Field<DataGridView>(divide, "dgvDivide").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FSourceID"].Value.ToString()));
+                var users = Field<DataGridView>(divide, "dgvUser");
+                Assert.Equal("FCustomerId", users.Columns[0].Name);
+                Assert.Equal((long)db.ExecuteScalar("select count(*) from Customer"), users.Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void SavingCountsForTwoCustomersStoresBothAndReopensWithThem()
+        {
+            WithDivide((divide, db) =>
+            {
+                var users = Field<DataGridView>(divide, "dgvUser");
+                foreach (int row in new[] { 0, 1 })
+                {
+                    users.CurrentCell = users.Rows[row].Cells[1];
+                    Call(divide, "DgvUserCellContentClick", users, new DataGridViewCellEventArgs(1, row));
+                }
+                users.Rows[0].Selected = users.Rows[1].Selected = true;
+                Field<DiaoduScript>(divide, "diaodu").SampleDt.Columns.Add("21").Caption = "华东省区";
+                Field<TextBox>(divide, "txtCount").Text = "3";
+                Field<TextBox>(divide, "txtAmount").Text = "12.5";
+                Assert.Equal(1, CloseMessages(() => Call(divide, "BtnSaveClick", null, null)));
+
+                Assert.Equal(new[] { "1 1 3", "2 2 3" }, db.ExecuteDataTable("select concat(FSourceID, ' ', FCustomerId, ' ', FCount) r from XsSamplePayGlMx order by FSourceID")
+                    .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal(2L, (long)db.ExecuteScalar("select count(*) from XsSamplePayGl where FCZJE = 12.5 and FCreateComputer = @p0", Environment.MachineName));
+                Assert.Equal(2, OpenForm("XsSamplePayGl").Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                    .Count(r => r.Cells["FCZJE"].Value.ToString() == "12.50"));
+                using (var reopened = new FormDivide())
+                {
+                    reopened.Show();
+                    DataTable dt = Field<DiaoduScript>(reopened, "diaodu").SampleDt;
+                    Assert.Equal("北方机械厂", dt.Columns["2"].Caption);
+                    Assert.Equal(3, dt.Select("FSourceID = '2'")[0]["2"]);
+                }
+            });
+        }
+
+        [Fact]
+        public void SavingWithNoCustomerPickedShowsTheMessageAndStoresNothing()
+        {
+            WithDivide((divide, db) =>
+            {
+                Assert.Equal(1, CloseMessages(() => Call(divide, "BtnSaveClick", null, null)));
+                Assert.Equal(0L, (long)db.ExecuteScalar("select count(*) from XsSamplePayGlMx"));
+                Assert.Null(OpenForm("XsSamplePayGl"));
+            });
         }
     }
 }

@@ -69,8 +69,9 @@ namespace Com.TELMEBEX.Forms.Sms
               {
                 try
                   {
-                    BindDivideGrid();
                     diaodu.SampleCustomerList(UserVar.GetYghtTreeData);
+                    BindDivideGrid();
+                    dgvUser.DataSource = diaodu.CustomerList();
                     DataTable dt = diaodu.SampleDt;
 
                     // The cast assumes any open form found under customerFormName is a FormSmsCst.
@@ -114,7 +115,7 @@ namespace Com.TELMEBEX.Forms.Sms
           }
 
         /// <summary>
-        /// Records a clicked customer and gives SampleDt one bool column named by that id and
+        /// Records a clicked customer and gives SampleDt one count column named by that id and
         /// captioned with the customer name. Any exception is swallowed, so a click on a row
         /// without these cells does nothing visible.
         /// </summary>
@@ -136,7 +137,7 @@ namespace Com.TELMEBEX.Forms.Sms
                 // clicks leave the table unchanged, even though selectedIds still grows.
                 if (diaodu.SampleDt.Columns.Contains(id) == false)
                   {
-                    diaodu.SampleDt.Columns.Add(id, typeof(bool));
+                    diaodu.SampleDt.Columns.Add(id, typeof(int));
                     diaodu.SampleDt.Columns[id].Caption = name;
                   }
 
@@ -198,7 +199,7 @@ namespace Com.TELMEBEX.Forms.Sms
             for (int i = 0; i < dgvUser.SelectedRows.Count; i++)
               {
                 string strCustomerID = dgvUser.SelectedRows[i].Cells[0].Value.ToString();
-                if (strColumns.Contains(strCustomerID))
+                if (("," + strColumns).Contains("," + strCustomerID + ","))
                   {
                     continue;
                   }
@@ -227,17 +228,12 @@ namespace Com.TELMEBEX.Forms.Sms
                         dr["FCreateComputer"] = UserVar.ComputerName;
                       }
                     // Only rows[0] is passed to updateDiaodu, though every matching row was edited
-                    // in memory. The first failed update stops the loop, and each success shows
-                    // its own message.
+                    // in memory. The first failed update stops the loop.
                     EconResult result = diaodu.updateDiaodu(rows[0]);
                     if (!result.IsOk)
                       {
                         YN = true;
                         break;
-                      }
-                    else
-                      {
-                        MessageBox.Show("保存成功!");
                       }
                   }
 
@@ -249,6 +245,7 @@ namespace Com.TELMEBEX.Forms.Sms
               }
             else
               {
+                MessageBox.Show("保存成功!");
                 XmlParam xmlParam = new XmlParam();
                 System.Xml.XmlElement elemAttr = xmlParam.AddNodeToTop("Attribute");
 

@@ -22,6 +22,14 @@ namespace Com.TELMEBEX.Forms.Sms
 
         private void FormPayLoad(object e, EventArgs m)
           {
+            if (pageTitle != "")
+              {
+                this.Text = pageTitle;
+              }
+            if (pageUrl != "")
+              {
+                this.webPay.Navigate(pageUrl);
+              }
           }
 
         private void WebPayDocumentCompleted(object e, WebBrowserDocumentCompletedEventArgs m)

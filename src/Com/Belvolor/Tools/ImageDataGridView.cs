@@ -24,14 +24,21 @@ namespace Com.Belvolor.Tools
         }
 
         /// <summary>
-        /// Binds the table with that font and row height; the columns of fieldList come first, in
-        /// its order, and the key column (when given) is hidden.
+        /// Binds the table anew with that font and row height, each column captioned with its
+        /// DataColumn's caption; the columns of fieldList come first, in its order, and the key
+        /// column (when given) is hidden.
         /// </summary>
         public static void setDataGridView(ref DataGridView dgv, string keyField, string fieldList, DataTable dt, Font font, int rowHeight)
         {
             dgv.DefaultCellStyle.Font = font;
             dgv.RowTemplate.Height = rowHeight;
+            dgv.DataSource = null;
             dgv.DataSource = dt;
+            foreach (DataGridViewColumn column in dgv.Columns)
+            {
+                if (dt.Columns.Contains(column.DataPropertyName))
+                    column.HeaderText = dt.Columns[column.DataPropertyName].Caption;
+            }
             string[] fields = fieldList.Split(',');
             for (int i = 0; i < fields.Length; i++)
             {
