@@ -14,10 +14,6 @@ using NPOI.HSSF.UserModel;
 using Xunit;
 using static Enterprise.Tests.StartTests;
 
-// Windows Forms under Mono is not safe to drive from two threads at once, and the tests share the
-// logged-in user: the test classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Enterprise.Tests
 {
     public class SmsPageTests
