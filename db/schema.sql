@@ -209,3 +209,66 @@ CREATE TABLE KeFuWorkState (
   IsWorking INT DEFAULT 0
 );
 INSERT INTO KeFuWorkState VALUES (1, 1);
+
+-- Statistics windows (issue 10): FormSalStatic's setup types, captions and per-line commissions,
+-- FormDhxg's dictionaries and their items; FormAllPro lists two customers whose birthdays fall
+-- today and yesterday.
+DROP TABLE IF EXISTS SetupIdType;
+CREATE TABLE SetupIdType (
+  SetupIdTypeId INT PRIMARY KEY,
+  SetupIdTypeDescrption VARCHAR(50) NOT NULL
+);
+INSERT INTO SetupIdType VALUES (1, '新装'), (2, '移机'), (3, '续费');
+
+-- the captions of five commission columns, one row
+DROP TABLE IF EXISTS CostSalstatic;
+CREATE TABLE CostSalstatic (
+  Caption0 VARCHAR(50), Caption1 VARCHAR(50), Caption2 VARCHAR(50), Caption3 VARCHAR(50), Caption4 VARCHAR(50)
+);
+INSERT INTO CostSalstatic VALUES ('奖励积分', '奖励比例', '状态', '安装类型', '消费金额');
+
+DROP TABLE IF EXISTS EmpUsedFee;
+CREATE TABLE EmpUsedFee (
+  TelInformationId VARCHAR(20) PRIMARY KEY,
+  SetupRewardId VARCHAR(20) DEFAULT '',
+  EmpId INT NOT NULL,
+  ManageCustID VARCHAR(20) DEFAULT '',
+  SetupIdTypeId INT DEFAULT 1,
+  CustomerId INT,
+  UsedFee DECIMAL(10,2) DEFAULT 0,
+  RewardScore DECIMAL(10,2) DEFAULT 0,
+  RewardAmount DECIMAL(10,2) DEFAULT 0,
+  RewardRate DECIMAL(5,2) DEFAULT 0,
+  Status VARCHAR(10) DEFAULT '',
+  UpdateDT DATE,
+  SetupDate DATE,
+  Remark VARCHAR(100) DEFAULT '',
+  Salary DECIMAL(10,2) DEFAULT 0
+);
+INSERT INTO EmpUsedFee (TelInformationId, SetupRewardId, EmpId, ManageCustID, SetupIdTypeId, CustomerId, UsedFee, RewardScore, RewardAmount, RewardRate, Status, UpdateDT, SetupDate, Remark, Salary) VALUES
+ ('13300000003', 'JL001', 1001, 'KH001', 1, 1, 58.00, 10, 5.80, 0.10, '已结', CURDATE(), DATE_FORMAT(NOW(), '%Y-%m-01'), '', 5.80),
+ ('13300000004', '', 1001, 'KH002', 2, 2, 88.00, 15, 8.80, 0.10, '未结', CURDATE(), CURDATE(), '', 8.80),
+ ('13300000005', '', 1002, 'KH003', 1, 3, 38.00, 5, 3.80, 0.10, '未结', CURDATE(), CURDATE(), '', 3.80);
+
+DROP TABLE IF EXISTS DDN;
+CREATE TABLE DDN (
+  F_DDNAME VARCHAR(50) PRIMARY KEY,
+  T_CAPTION VARCHAR(100) NOT NULL,
+  RLBK INT DEFAULT 1
+);
+INSERT INTO DDN VALUES ('visit', '拜访方式', 1), ('product', '产品类别', 1), ('old', '停用字典', 0);
+
+DROP TABLE IF EXISTS DDNItem;
+CREATE TABLE DDNItem (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  F_DDNAME VARCHAR(50) NOT NULL,
+  ItemType VARCHAR(20) DEFAULT '系统',
+  ItemName VARCHAR(100) NOT NULL,
+  ItemValue VARCHAR(100) DEFAULT ''
+);
+INSERT INTO DDNItem (F_DDNAME, ItemType, ItemName, ItemValue) VALUES
+ ('visit', '系统', '上门拜访', '1'), ('visit', '系统', '电话回访', '2'), ('visit', '自定义', '微信联系', '3'),
+ ('product', '系统', '宽带', 'kd'), ('product', '自定义', '手机卡', 'sj');
+
+UPDATE Customer SET Birthday = CURDATE() - INTERVAL 36 YEAR WHERE Id = 5;
+UPDATE Customer SET Birthday = CURDATE() - INTERVAL 1 DAY - INTERVAL 33 YEAR WHERE Id = 4;

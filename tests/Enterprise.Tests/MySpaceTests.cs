@@ -173,5 +173,119 @@ namespace Enterprise.Tests
             Assert.Equal("13900000000", db.ExecuteScalar("select Mobile from Customer where Id = 2"));
             db.ExecuteNonQuery("update Customer set Mobile = '13900139002' where Id = 2");
         }
+        static int Rows(Form form, string grid)
+        {
+            return Get<DataGridView>(form, grid).Rows.Count;
+        }
+
+        [Fact]
+        public void TelStaticListsAllAndFiltersByAgentAndByTheChosenDates()
+        {
+            using (var form = new FormTelStatic())
+            {
+                form.Show();
+                var agent = Get<ComboBox>(form, "comboBox1");
+                Assert.Equal("全部", agent.Text);
+                Assert.Equal(4, Rows(form, "datatelstatic"));
+                agent.SelectedValue = 2;
+                Assert.Equal(2, Rows(form, "datatelstatic"));
+                agent.SelectedIndex = 0;
+                Assert.Equal(4, Rows(form, "datatelstatic"));
+
+                Get<TextBox>(form, "textBox1").Text = DateTime.Today.ToString("yyyy-M-1");
+                Get<TextBox>(form, "textBox2").Text = DateTime.Today.AddDays(-8).ToString("yyyy-MM-dd");
+                Call(form, "Panel_middleMouseDown", null, null);
+                Call(form, "Button1Click");
+                Assert.True(Get<DataGridView>(form, "datatelstatic").Visible);
+                Assert.Equal(db.ExecuteScalar("select count(*) from AppFeeDetail where stateDT between @p0 and @p1", DateTime.Today.ToString("yyyy-MM-01"), DateTime.Today.AddDays(-8)), (long)Rows(form, "datatelstatic"));
+
+                Call(form, "DtpTimeEnter");
+                Assert.True(Get<MonthCalendar>(form, "monthCalendar1").Visible);
+                Get<MonthCalendar>(form, "monthCalendar1").SetDate(DateTime.Today.AddDays(-2));
+                Call(form, "MonthCalendar1MouseLeave");
+                Assert.Equal(DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd"), Get<TextBox>(form, "textBox2").Text);
+            }
+        }
+
+        [Fact]
+        public void SalStaticListsTheOperatorsLinesEditsOneAndStopsAddAndExportAtTheLicence()
+        {
+            using (var form = new FormSalStatic())
+            {
+                var grid = Get<DataGridView>(form, "datasalstatic");
+                Assert.Equal(new[] { "奖励积分", "消费金额", "新装" }, new[] { grid.Columns[7].HeaderText, grid.Columns[6].HeaderText, Get<ToolStripComboBox>(form, "tsCmbSetupType").Text });
+                Assert.Equal(new[] { "13300000003", "13300000004" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TelInformationId"].Value.ToString()));
+                Assert.Equal(new[] { "10.00", "" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RewardScore"].FormattedValue.ToString()));
+
+                var space = new UCMySpace();
+                using (Host(space))
+                {
+                    form.Show();
+                    grid.Rows[1].Selected = true;
+                    try
+                    {
+                        WhileOpen(() => Call(form, "TsBtnEditClick"), edit =>
+                        {
+                            Get<TextBox[]>(edit, "boxes")[7].Text = "已核对";
+                            Call(edit, "BtnSaveClick");
+                            db.ExecuteNonQuery("update WeightStatisticEmployeeDetail set WeightStatisticSumAmount = 6000 where EmpId = 1001");
+                            return null;
+                        });
+                        Assert.Equal("已核对", db.ExecuteScalar("select Remark from EmpUsedFee where TelInformationId = '13300000004'"));
+                        Assert.Equal("已核对", grid.Rows[1].Cells["Remark"].Value);
+                        Assert.Contains(Get<DataGridView>(space, "DgvMyWeightCust").Rows.Cast<DataGridViewRow>(), r => r.Cells[3].FormattedValue.ToString() == "6000.00");
+                    }
+                    finally
+                    {
+                        db.ExecuteNonQuery("update EmpUsedFee set Remark = '' where TelInformationId = '13300000004'");
+                        db.ExecuteNonQuery("update WeightStatisticEmployeeDetail set WeightStatisticSumAmount = 5800 where EmpId = 1001");
+                    }
+                }
+                foreach (string button in new[] { "TsBtnAddClick", "TsBtnExportClick" })
+                    Assert.Equal("未取得软件授权，不能使用此功能。", WhileOpen(() => Call(form, button), box => Get<string>(box, "msgbox_text")));
+            }
+        }
+
+        [Fact]
+        public void BirthdaysListTheCustomersBornTodayYesterdayOrThisWeek()
+        {
+            var birthdays = db.ExecuteDataTable("select UnitName, Birthday from Customer where Birthday is not null").Rows.Cast<System.Data.DataRow>();
+            DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+            Func<Func<DateTime, bool>, string[]> born = when => birthdays.Where(r => Enumerable.Range(-7, 15).Select(d => DateTime.Today.AddDays(d))
+                .Any(day => when(day) && day.ToString("MMdd") == ((DateTime)r[1]).ToString("MMdd"))).Select(r => r[0].ToString()).OrderBy(n => n).ToArray();
+            using (var form = new FormAllPro())
+            {
+                form.Show();
+                var grid = Get<DataGridView>(form, "dataGridView1");
+                var combo = Get<ComboBox>(form, "cmbBirthday");
+                foreach (var day in new Func<DateTime, bool>[] { d => d == DateTime.Today, d => d == DateTime.Today.AddDays(-1), d => d >= monday && d < monday.AddDays(7) })
+                {
+                    Call(form, "BtnSearchClick");
+                    Assert.Equal(born(day), grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).OrderBy(n => n).ToArray());
+                    if (combo.SelectedIndex < 2)
+                        combo.SelectedIndex++;
+                }
+                Assert.Contains("星光文具店", born(d => d == DateTime.Today));
+            }
+        }
+
+        [Fact]
+        public void DictionaryListFiltersByDictionaryTypeAndNameAndDeleteResets()
+        {
+            using (var form = new FormDhxg())
+            {
+                form.Show();
+                var ddn = Get<ComboBox>(form, "cmbDDN");
+                Assert.Equal(3, ddn.Items.Count);
+                Assert.Equal(5, Rows(form, "dgvList"));
+                ddn.SelectedIndex = 2;
+                Assert.Equal(3, Rows(form, "dgvList"));
+                Get<ComboBox>(form, "cmbType").SelectedIndex = 1;
+                Get<TextBox>(form, "txtName").Text = "回访";
+                Assert.Equal("电话回访", Get<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Single().Cells[2].Value);
+                Call(form, "Delete_Click");
+                Assert.Equal(3, Rows(form, "dgvList"));
+            }
+        }
     }
 }

@@ -5,17 +5,13 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using Com.APP.Business;
-using Com.App.Data;
-using Com.APP.DB;
-using Com.APP.WorkPlan;
-using Com.APP;
 using Com.APP.Common;
 using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.Business.SysParam;
 using Com.TELMEBEX.Business;
 using Com.TELMEBEX.Forms.MySpace;
 using Com.TELMEBEX.AppCode.Common;
+using Com.TELMEBEX.AppCode.Notice;
 
 #endregion
 

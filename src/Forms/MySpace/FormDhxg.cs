@@ -4,8 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Com.APP.Business;
-using Com.App.Data;
 using Com.TELMEBEX.AppCode.Common;
 using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.Business.SysParam;
@@ -38,6 +36,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 
 		public FormDhxg()
 		{
+			InitializeComponent();
 		}
 
         private void New_Click(object sender, EventArgs e)

@@ -9,7 +9,6 @@ using Com.TELMEBEX.AppCode.CommFrom;
 using Com.TELMEBEX.BLL.Sys;
 using Com.TELMEBEX.Tool.Common;
 using Com.TELMEBEX.Constant;
-using Com.TELMEBEX.AppCode.Utils;
 
 namespace Com.TELMEBEX.Forms.MySpace
 {
@@ -86,6 +85,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			    DataTable dtemp = Sal.GetEmpAll();
 			    BuildEmpCmb(this.tsCmbEmp,dtemp);
 			}
+			BuildEmpCmb(this.tsCmbSetupType,DbHelperSQL.Query("select SetupIdTypeId,SetupIdTypeDescrption from SetupIdType"));
 			
 		    ShowList("");
 		    #endregion
@@ -133,7 +133,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			{
 				form = new FormSalStaticEdit(this);
 				form.ShowDialog();
-				((UCMySpace)this.Parent.Parent.Parent.Parent.Parent).updatecf();
+				foreach (Form open in Application.OpenForms) foreach (Control space in open.Controls.Find("UCMySpace", true)) ((UCMySpace)space).updatecf();
 			}
 		}
 		void TsBtnAddClick(object sender, EventArgs e)
@@ -153,7 +153,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			{
 				form = new FormSalStaticEdit(this, null);
 				form.ShowDialog();
-				((UCMySpace) this.Parent.Parent.Parent.Parent.Parent).updatecf();
+				foreach (Form open in Application.OpenForms) foreach (Control space in open.Controls.Find("UCMySpace", true)) ((UCMySpace)space).updatecf();
 			}
 		}
 
@@ -237,7 +237,6 @@ namespace Com.TELMEBEX.Forms.MySpace
 				}
 			}
 		    clsSalSta sal = new clsSalSta();
-		    DataTable headers = this.LoadColumnHeaders();
 			string empid = this.tsCmbEmp.ComboBox.SelectedValue.ToString();
 			string setuptype = this.tsCmbSetupType.ComboBox.SelectedValue.ToString();
 			DBTool dt = new DBTool();
@@ -301,6 +300,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.datasalstatic.Columns[5].Width = 280;
 			this.datasalstatic.Columns[3].Visible = true;
 			this.datasalstatic.Columns[17].Width = 80;
+		    DataTable headers = this.LoadColumnHeaders();
 			
 			for(int n=0;n<this.datasalstatic.Rows.Count;n++){
 				if(!string.IsNullOrEmpty(this.datasalstatic.Rows[n].Cells["SetupRewardId"].Value.ToString()))
@@ -460,6 +460,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.datasalstatic.AllowUserToAddRows = false;
 			this.datasalstatic.Dock = DockStyle.Fill;
 			this.datasalstatic.Name = "datasalstatic";
+			this.datasalstatic.RowTemplate.DefaultCellStyle.Font = Control.DefaultFont;
 			this.datasalstatic.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			// 
 			// monthCalendar1

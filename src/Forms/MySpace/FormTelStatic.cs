@@ -65,16 +65,16 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.Cursor=Cursors.WaitCursor;
 			this.datatelstatic.Visible=true;
 			this.datatelstatic.BringToFront();
+			monthCalendar1.SelectionStart=new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 			this.monthCalendar1.Visible=true;
 			this.monthCalendar1.BringToFront();
-			monthCalendar1.SelectionStart=new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
 			this.Cursor=Cursors.Default;
 		}
 		
 		void ComboBox1SelectedIndexChanged(object sender, EventArgs e)
 		{
 			string fay = this.comboBox1.SelectedValue.ToString();
-			DataTable dt = DbHelperSQL.Query("select TelInformationId as 号机ID, CustomerName as 外显名, Fee as 话费,stateDT as 开通日期,UpdateDT as 最现日期, OrganizationName as 代理商, AgentRebate as 代理商返点, GroupName as 团名,IncomShare as 公司分成 from AppFeeDetail where GroupId = "+ToolLicense.ProcInjection(fay)+" order by CustomerId");	
+			DataTable dt = DbHelperSQL.Query("select TelInformationId as 号机ID, CustomerName as 外显名, Fee as 话费,stateDT as 开通日期,UpdateDT as 最现日期, OrganizationName as 代理商, AgentRebate as 代理商返点, GroupName as 团名,IncomShare as 公司分成 from AppFeeDetail where "+ToolLicense.ProcInjection(fay)+" in (0, GroupId) order by CustomerId");	
 			this.datatelstatic.DataSource = dt;
 			this.datatelstatic.Columns[8].ReadOnly = true;
 			this.datatelstatic.Columns[7].ReadOnly = true;
@@ -82,7 +82,6 @@ namespace Com.TELMEBEX.Forms.MySpace
 		
 		protected void Panel_middleMouseDown(object sender, MouseEventArgs e)
 		{
-			this.datatelstatic.Visible=false;
 			this.monthCalendar1.Visible=false;
 		}
 		
@@ -93,7 +92,6 @@ namespace Com.TELMEBEX.Forms.MySpace
 			}else{
 				SetSelectedDate(GetSelectedDate());
 			}
-			this.datatelstatic.Visible=false;
 			this.monthCalendar1.Visible=false;
 		}
 		
@@ -140,7 +138,9 @@ namespace Com.TELMEBEX.Forms.MySpace
 		
 		void Button1Click(object sender, EventArgs e)
 		{
-			ComboBox1SelectedIndexChanged(null,null);
+			DateTime start=Convert.ToDateTime(this.textBox1.Text);
+			if(this.textBox2.Text=="")QueryFromMonth(start.Year.ToString(),start.Month.ToString());
+			else QueryFromMonthToDate(start.Year.ToString(),start.Month.ToString(),this.textBox2.Text);
 		}
 		#endregion
 		
@@ -168,7 +168,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.textBox1.Text=d.ToString("yyyy-MM-dd");
 			this.textBox2.Text=DateTime.Now.ToString("yyyy-MM-dd");
 			string fay = this.comboBox1.SelectedValue.ToString();
-			DataTable dt = DbHelperSQL.Query("select TelInformationId as 号机ID, CustomerName as 外显名, Fee as 话费,stateDT as 开通日期,UpdateDT as 最现日期, OrganizationName as 代理商, AgentRebate as 代理商返点, GroupName as 团名,IncomShare as 公司分成 from AppFeeDetail where GroupId = "+ToolLicense.ProcInjection(fay)+" and stateDT>='"+d.ToString("yyyy-MM-dd")+"' order by CustomerId");	
+			DataTable dt = DbHelperSQL.Query("select TelInformationId as 号机ID, CustomerName as 外显名, Fee as 话费,stateDT as 开通日期,UpdateDT as 最现日期, OrganizationName as 代理商, AgentRebate as 代理商返点, GroupName as 团名,IncomShare as 公司分成 from AppFeeDetail where "+ToolLicense.ProcInjection(fay)+" in (0, GroupId) and stateDT>='"+d.ToString("yyyy-MM-dd")+"' order by CustomerId");	
 			this.datatelstatic.DataSource = dt;
 			this.datatelstatic.Columns[8].ReadOnly = true;
 			this.datatelstatic.Columns[7].ReadOnly = true;
@@ -181,7 +181,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			DateTime h=Convert.ToDateTime(endDate);
 			this.textBox2.Text=h.ToString("yyyy-MM-dd");
 			string fay = this.comboBox1.SelectedValue.ToString();
-			DataTable dt = DbHelperSQL.Query("select TelInformationId as 号机ID, CustomerName as 外显名, Fee as 话费,stateDT as 开通日期,UpdateDT as 最现日期, OrganizationName as 代理商, AgentRebate as 代理商返点, GroupName as 团名,IncomShare as 公司分成 from AppFeeDetail where GroupId = "+ToolLicense.ProcInjection(fay)+" and stateDT>='"+d.ToString("yyyy-MM-dd")+"' and stateDT<='"+h.ToString("yyyy-MM-dd")+"' order by CustomerId");	
+			DataTable dt = DbHelperSQL.Query("select TelInformationId as 号机ID, CustomerName as 外显名, Fee as 话费,stateDT as 开通日期,UpdateDT as 最现日期, OrganizationName as 代理商, AgentRebate as 代理商返点, GroupName as 团名,IncomShare as 公司分成 from AppFeeDetail where "+ToolLicense.ProcInjection(fay)+" in (0, GroupId) and stateDT>='"+d.ToString("yyyy-MM-dd")+"' and stateDT<='"+h.ToString("yyyy-MM-dd")+"' order by CustomerId");	
 			this.datatelstatic.DataSource = dt;
 			this.datatelstatic.Columns[8].ReadOnly = true;
 			this.datatelstatic.Columns[7].ReadOnly = true;
@@ -303,6 +303,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.datatelstatic.AllowUserToAddRows = false;
 			this.datatelstatic.Dock = DockStyle.Fill;
 			this.datatelstatic.Name = "datatelstatic";
+			this.datatelstatic.RowTemplate.DefaultCellStyle.Font = Control.DefaultFont;
 			// 
 			// monthCalendar1
 			// 
