@@ -429,3 +429,37 @@ CREATE TABLE KeFuWorkState (
   IsWorking INT DEFAULT 0
 );
 INSERT INTO KeFuWorkState VALUES (1, 1);
+
+-- bulk SMS (issue 6): the SMS settings (SysParam group sms, FormSmsSet), the blacklist and its
+-- procedures (general and per demand), the unsubscribed numbers
+INSERT INTO SysParam (PARAMGROUP, MEMBERID, PARAMNAME, PARAMVALUE, REMARK) VALUES
+ ('sms', '1', 'FEnterpriseId', '1001', '企业编号'),
+ ('sms', '1', 'FEnterpriseName', '示例企业', '企业名称'),
+ ('sms', '1', 'FPassword', '', '密码'),
+ ('sms', '1', 'SmsNumberLimit', '100', '号码上限');
+
+DROP TABLE IF EXISTS SmsBlackList;
+CREATE TABLE SmsBlackList (
+  FID INT AUTO_INCREMENT PRIMARY KEY,
+  FMobile VARCHAR(20) NOT NULL,
+  FMobileName VARCHAR(50) DEFAULT '',
+  FDemandID VARCHAR(50) DEFAULT ''
+);
+INSERT INTO SmsBlackList (FMobile, FMobileName) VALUES ('13300133006', '黑名单号码');
+
+DROP TABLE IF EXISTS SmsQuit;
+CREATE TABLE SmsQuit (
+  FMobile VARCHAR(20) PRIMARY KEY,
+  FQuitTime DATETIME DEFAULT CURRENT_TIMESTAMP
+);
+INSERT INTO SmsQuit (FMobile) VALUES ('13100131007');
+
+-- the value comes as the caller writes it, a quoted text ('' or '12'); the demand's quotes are dropped
+DROP PROCEDURE IF EXISTS Procedure_GetBlackList;
+DROP PROCEDURE IF EXISTS Procedure_CobasBlackList;
+DELIMITER //
+CREATE PROCEDURE Procedure_GetBlackList(IN FFilter VARCHAR(100))
+  SELECT FMobile, FMobileName FROM SmsBlackList ORDER BY FID //
+CREATE PROCEDURE Procedure_CobasBlackList(IN FDemandID VARCHAR(100))
+  SELECT FMobile, FMobileName FROM SmsBlackList WHERE SmsBlackList.FDemandID = TRIM(BOTH '''' FROM FDemandID) ORDER BY FID //
+DELIMITER ;

@@ -1,3 +1,7 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace Com.UIGadget
 {
     /// <summary>
@@ -12,6 +16,22 @@ namespace Com.UIGadget
         public static string GetFormText(string formName, string defaultText)
         {
             return defaultText;
+        }
+
+        /// <summary>
+        /// Now, as the time texts of the records are written.
+        /// </summary>
+        public static string GetTimeStamp
+        {
+            get { return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"); }
+        }
+
+        /// <summary>
+        /// Places the form in the middle of its owner.
+        /// </summary>
+        public static void SetFormCenter(Form owner, Form form)
+        {
+            form.Location = new Point(owner.Left + (owner.Width - form.Width) / 2, owner.Top + (owner.Height - form.Height) / 2);
         }
     }
 }

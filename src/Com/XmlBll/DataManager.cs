@@ -24,7 +24,8 @@ namespace Com.XmlBll
     public class SysBllDataManager : BusinessRule
     {
         /// <summary>
-        /// Decrypts the XmlParam and runs its SelectSql; the rows come in a table of that name.
+        /// Decrypts the XmlParam and runs its SelectSql (with "and field = value" for each of its
+        /// Where nodes); the rows come in a table of that name.
         /// Null when the text does not decrypt to an XmlParam with a SELECT.
         /// </summary>
         public DataTable GetTableBySqlcommand(string sqlCommand, string tableName)
@@ -41,7 +42,15 @@ namespace Com.XmlBll
             XmlElement node = doc.SelectSingleNode("Param/SelectSql") as XmlElement;
             if (node == null)
                 return null;
-            DataTable dt = DataOperator.ExecuteDataTable(node.GetAttribute("sql"));
+            string sql = node.GetAttribute("sql");
+            XmlNodeList wheres = node.SelectNodes("Where");
+            object[] values = new object[wheres.Count];
+            for (int i = 0; i < wheres.Count; i++)
+            {
+                sql += " and " + ((XmlElement)wheres[i]).GetAttribute("field") + " = @p" + i;
+                values[i] = ((XmlElement)wheres[i]).GetAttribute("value");
+            }
+            DataTable dt = DataOperator.ExecuteDataTable(sql, values);
             dt.TableName = tableName;
             return dt;
         }

@@ -48,5 +48,28 @@ namespace Com.XmlBll
         {
             node.SetAttribute(name, value);
         }
+
+        /// <summary>
+        /// The types of the values of a where (DataType.String).
+        /// </summary>
+        public readonly XmlDataType DataType = new XmlDataType();
+
+        /// <summary>
+        /// Adds "and field = value" to the SELECT of the node (a Where node; the value goes in as a
+        /// parameter).
+        /// </summary>
+        public void AddSelectSqlWhere(XmlElement selectNode, string field, string value, string dataType)
+        {
+            XmlElement node = doc.CreateElement("Where");
+            node.SetAttribute("field", field.Trim());
+            node.SetAttribute("value", value);
+            node.SetAttribute("type", dataType);
+            selectNode.AppendChild(node);
+        }
+
+        public class XmlDataType
+        {
+            public readonly string String = "String";
+        }
     }
 }

@@ -1,6 +1,5 @@
 using Com.TELMEBEX.Forms.SysParam;
 using Com.Belvolor.Tools;
-using Com.Belvolor.Tools.Licence;
 using Com.UIGadget;
 using Com.XmlBll;
 using Microsoft.Win32;
@@ -17,17 +16,16 @@ using Com.Service.Sms;
 using Com.SmsEntity;
 using Com.SmsGatewayBLL;
 using System.Text.RegularExpressions;
-using Com.BizDialog;
 
 namespace Com.TELMEBEX.Forms.Sms
 {
     /// <summary>
     /// Description of FormSms.
     /// </summary>
-    public class FormSms : Form
+    public partial class FormSms : Form
     {
         /// <summary>
-        /// Both counters only ever increase. Nothing in this form resets them between sends.
+        /// Sent and failed numbers of the last send, shown when it ends.
         /// </summary>
         private int numDoSuccess = 0;
         private int numDoFail = 0;
@@ -85,7 +83,9 @@ namespace Com.TELMEBEX.Forms.Sms
         {
             
             SetHistoryStyle();
+            BindTreeView();
             this.tvCustomer.AfterSelect +=new TreeViewEventHandler(TvCustomerAfterSelect);
+            this.tvCustomer.AfterCheck += new TreeViewEventHandler(TvCustomerAfterCheck);
         }
 
         private void SetHistoryStyle()
@@ -118,13 +118,23 @@ namespace Com.TELMEBEX.Forms.Sms
         }
 
         /// <summary>
-        /// Send is disabled while this runs and re-enabled at the end on every path. The &amp;&amp;
-        /// chain short-circuits, so answering No skips the validation and blacklist prompts.
+        /// Send is disabled while this runs and re-enabled at the end on every path (an error in
+        /// the checks shows in lblMsg). The &amp;&amp; chain short-circuits, so answering No skips
+        /// the validation and blacklist prompts.
         /// </summary>
         protected void BtnMultiSubmitClick(object sender, EventArgs e)
         {
             BtnMultiSubmit.Enabled = false;
-            if (MessageBox.Show("确定发送群发短信吗？", "短信发送", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes && ValidateInput() && CheckBlackList(txtSmsContent.Text))
+            bool checkedOk = false;
+            try
+            {
+                checkedOk = MessageBox.Show("确定发送群发短信吗？", "短信发送", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes && ValidateInput() && CheckBlackList(txtSmsContent.Text);
+            }
+            catch (Exception ex)
+            {
+                lblMsg.Text = "短信发送错误：" + ex.Message;
+            }
+            if (checkedOk)
             {
                 dgvMyCustomer.DataSource = null;
                 dgvMyCustomer.Rows.Clear();
@@ -204,6 +214,8 @@ namespace Com.TELMEBEX.Forms.Sms
                             string[] strMobiles = mobileStrings.Split(',');
                             SmsApp client = new SmsApp();
                             string strPostNum = "";
+                            numDoSuccess = 0;
+                            numDoFail = 0;
                             foreach (string strmobile in strMobiles)
                             {
                                 lblMsg.Text = "短信发送中！发送到" + strmobile;
@@ -229,7 +241,7 @@ namespace Com.TELMEBEX.Forms.Sms
                                     }
                                 }
                             }
-
+                            lblMsg.Text = "短信发送完成：成功" + numDoSuccess + "条，失败" + numDoFail + "条";
                         }//end regflag
                     }
                     catch (Exception ex)
@@ -244,9 +256,9 @@ namespace Com.TELMEBEX.Forms.Sms
         }
 
         /// <summary>
-        /// Returns false when any number has unsubscribed or a required field is empty. All of
-        /// these checks run only when UserVar.ViewBlacklist is "1"; otherwise the result is always
-        /// true.
+        /// Returns false when any number is blacklisted or has unsubscribed or a required field is
+        /// empty. All of these checks run only when UserVar.ViewBlacklist is "1"; otherwise the
+        /// result is always true.
         /// </summary>
         private bool CheckBlackList(string smsContent)
         {
@@ -279,9 +291,8 @@ namespace Com.TELMEBEX.Forms.Sms
             }
 
 
-            // Splits the raw text on commas only. Entries are not trimmed or normalised the way
-            // the send path does it.
-            string numberString = TxtReceiveMobileMulti.Text;
+            // The numbers as the send path takes them (Tools.ReplaceMobile).
+            string numberString = Tools.ReplaceMobile(TxtReceiveMobileMulti.Text);
             string[] numbers = numberString.Split(',');
             List<string> numberList = new List<string>();
 
@@ -297,13 +308,17 @@ namespace Com.TELMEBEX.Forms.Sms
             {
                 foreach (string m in numberList)
                 {
-                    // A number found in UserVar.BlackList is skipped silently, with no message and
-                    // no failure, and only while blackIndex is above -1.
+                    // A number found in UserVar.BlackList refuses the send, while blackIndex is
+                    // above -1.
                     if (blackIndex > -1)
                     {
 
                         if (Array.IndexOf(blackKey, m) > -1)
                         {
+                            MessageBox.Show("\n客户" +
+                                            "[" + m + "]" +
+                                            "黑名单过滤!", "提示");
+                            f = false;
                             continue;
                         }
                     }
@@ -481,8 +496,28 @@ namespace Com.TELMEBEX.Forms.Sms
         }
 
         /// <summary>
-        /// Program.processes acts as a single-instance slot. When the recorded process has a
-        /// window, that window is brought forward instead of opening another import form.
+        /// A ticked customer's mobile joins the numbers and an unticked one leaves them; ticking a
+        /// node ticks the nodes under it.
+        /// </summary>
+        private void TvCustomerAfterCheck(object sender, TreeViewEventArgs e)
+        {
+            foreach (TreeNode child in e.Node.Nodes)
+                child.Checked = e.Node.Checked;
+            string mobile = e.Node.Level < 3 ? "" : e.Node.Tag.ToString().Substring(e.Node.Tag.ToString().IndexOf(",") + 1);
+            if (mobile == "")
+                return;
+            List<string> numbers = new List<string>(Tools.ReplaceMobile(TxtReceiveMobileMulti.Text).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+            numbers.Remove(mobile);
+            if (e.Node.Checked)
+                numbers.Add(mobile);
+            TxtReceiveMobileMulti.Text = String.Join(",", numbers);
+            lblReceiveCount.Text = numbers.Count.ToStr();
+        }
+
+        /// <summary>
+        /// Program.processes acts as a single-instance slot while the import form is open. When
+        /// the recorded process has a window, that window is brought forward instead of opening
+        /// another import form. Imported numbers are added to the numbers when it closes.
         /// </summary>
         protected void BtnMobileFileClick(object sender, EventArgs e)
         {
@@ -503,6 +538,12 @@ namespace Com.TELMEBEX.Forms.Sms
             frmSmsFile.Name = "sms.file";
             frmSmsFile.StartPosition = FormStartPosition.Manual;
             frmSmsFile.TopMost = true;
+            frmSmsFile.FormClosed += delegate
+            {
+                Program.processes[TaskbarIndex.SmsFile] = null;
+                if (frmSmsFile.DialogResult == DialogResult.OK && !String.IsNullOrEmpty(FormSms.sMobileList))
+                    TxtReceiveMobileMulti.Text = Tools.ReplaceMobile(TxtReceiveMobileMulti.Text + "," + FormSms.sMobileList);
+            };
             frmSmsFile.Show(null);                
         }
 
@@ -512,7 +553,9 @@ namespace Com.TELMEBEX.Forms.Sms
             if (linkLbl.Name == "BtnSelect2")
                 linkLbl.VisitedLinkColor = Color.Black;
 
-            // Needs a current row in the history grid. With no row selected, CurrentRow is null.
+            // Needs a current row in the history grid.
+            if (dgvMyCustomer.CurrentRow == null)
+                return;
             FormDatabase database = new FormDatabase(dgvMyCustomer.CurrentRow.Cells["FSmsMobile"].Value.ToString());
             
             Global.SetFormCenter(this, database);

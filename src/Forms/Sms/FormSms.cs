@@ -8,16 +8,19 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Data;
 using GemBox.ExcelLite;
 
 using Com.TELMEBEX.AppCode.Common;
 using Com.TELMEBEX.AppCode.Sms;
+using Com.TELMEBEX.AppCode.SysParam;
+using Com.Server.AppCode.DAO;
 
 
 
 namespace Com.TELMEBEX.Forms.Sms
 {
-    public class FormSms : System.Windows.Forms.Form
+    public partial class FormSms : System.Windows.Forms.Form
     {
         #region 变量
 
@@ -27,41 +30,17 @@ namespace Com.TELMEBEX.Forms.Sms
         /// </summary>
         private int FontSizeScape = 0;
 
-        /// <summary>
-        /// The count is static, so it is shared by every FormSms and is not reset when a new form
-        /// opens. Code that counts a fresh pass must set it back to zero first.
-        /// </summary>
-        public static int regflag = 0; //遍历次数
-        /// <summary>
-        /// The field is static and null until assigned, so a number list stored here stays after
-        /// the form closes and is seen by the next instance. Concatenating a string onto it while
-        /// it is null gives just the appended text.
-        /// </summary>
-        public static string sMobileList;
-        /// <summary>
-        /// A public field rather than a property, so other code can read or replace the message
-        /// text directly. Each window has its own value.
-        /// </summary>
-        public string SmsCont;
         #endregion
 
         #region 页面布局
 
-        private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Label lblTip;
-        private System.Windows.Forms.ToolTip toolTip;
         private System.Windows.Forms.LinkLabel linkSet;
-        private System.Windows.Forms.CheckBox chkSelect;
-        private System.Windows.Forms.Button btnMobileFile;
         private System.Windows.Forms.Label lblTxtCount;
         private System.Windows.Forms.TextBox txtSMSContentMulti;
-        private System.Windows.Forms.Button btnClear;
         private System.Windows.Forms.Button btnMultiSubmit;
         private System.Windows.Forms.ImageList imgTreeHRMenu;
         private System.Windows.Forms.Panel pnl1;
-        private System.Windows.Forms.DataGridView dgvMyCustomer;
-        private System.Windows.Forms.Label lblSearch;
-        private System.Windows.Forms.TreeView tvCustomer;
         private System.Windows.Forms.Label linkSmsOptDes;
         private System.Windows.Forms.GroupBox gbHelpCenter;
         private System.Windows.Forms.Button btnSelect2Link;
@@ -71,19 +50,11 @@ namespace Com.TELMEBEX.Forms.Sms
         private System.Windows.Forms.TextBox txtSearchDimCus;
         private TextBox txtReceiveMobileMulti;
         private System.Windows.Forms.Button btnReceiverList;
-        private System.Windows.Forms.Button btnCancel;
-        private System.Windows.Forms.Button btnSmsset;
         private System.Windows.Forms.GroupBox gbTradeMedia;
         private System.Windows.Forms.GroupBox gbhel;
         #endregion
 
         #region 初始化界面布局
-        public FormSms()
-        { }
-
-        protected void FormSmsLoad(object sender, System.EventArgs e)
-        {
-        }
         /// <summary>
         /// 多行查询界面配置
         /// </summary>
@@ -100,14 +71,6 @@ namespace Com.TELMEBEX.Forms.Sms
 
         #region 短信内容处理
 
-        protected void BtnClearClick(object sender, System.EventArgs e)
-        {
-
-        }
-
-        protected void BtnMultiSubmitClick(object sender, System.EventArgs e)
-        {
-        }
         /// <summary>
         /// 校验手机号码的真伪
         /// </summary>
@@ -119,96 +82,40 @@ namespace Com.TELMEBEX.Forms.Sms
             return true;
         }
 
-        protected void BtnCancelClick(object sender, System.EventArgs e)
-        {
-
-        }
-
-        protected void TxtSMSContentMultiKeyUp(object sender, KeyEventArgs e)
-        {
-
-        }
-
         /// <summary>
         /// 校验手机号码
         /// </summary>
         /// <returns></returns>
         private bool CheckMobileFile()
         { return true; }
-
-        protected void TxtReceiveMobileMultiLeave(object sender, System.EventArgs e)
-        {
-
-        }
-        protected void TxtSMSContentMultiLeave(object sender, System.EventArgs e)
-        {
-        }
         #endregion
 
         #region 页面按钮操作
 
-        protected void BtnSmssetClick(object sender, System.EventArgs e)
-        {
-        }
         /// <summary>
-        /// 初始化多行彩信联系人列表
+        /// 初始化多行彩信联系人列表: 通讯录, under it 客户, the categories (Tag the category) and
+        /// their customers (Tag "id,mobile").
         /// </summary>
         private void BindTreeView()
-        { }
-
-        protected void TvCustomerAfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
+            tvCustomer.Nodes.Clear();
+            TreeNode cust = tvCustomer.Nodes.Add("通讯录").Nodes.Add("客户");
+            cust.Tag = "客户";
+            foreach (DataRow category in new SysParamService().GetParamList(ParamEnum.Param_Cust).Rows)
+            {
+                TreeNode node = cust.Nodes.Add(category["PARAMNAME"].ToString());
+                node.Tag = node.Text;
+                foreach (DataRow row in new DataOperator().ExecuteDataTable("select Id, UnitName, Mobile from Customer where Category = @p0 order by Id", node.Text).Rows)
+                    node.Nodes.Add(row["UnitName"].ToString()).Tag = row["Id"] + "," + row["Mobile"];
+            }
+            tvCustomer.ExpandAll();
         }
+
         /// <summary>
         /// dgv查询客户信息
         /// </summary>
         private void dgvSelectCustomer()
         { }
-        /// <summary>
-        /// 点击勾选按钮，刷新电话列表
-        /// </summary>
-        protected void ChkSelectCheckedChanged(object sender, System.EventArgs e)
-        {
-        }
-
-        protected void BtnMobileFileClick(object sender, System.EventArgs e)
-        {
-        }
-
-
-        #endregion
-
-        #region 客户联系人地址上传
-
-        protected void BtnSelect2LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
-        {
-        }
-
-        /// <summary>
-        /// 添加客户手机号码到发送电话列表
-        /// </summary>
-        protected void DgvMyCustomerRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
-        {
-
-        }
-        /// <summary>
-        /// 查询dgv
-        /// </summary>
-        protected void LblSearchClick(object sender, System.EventArgs e)
-        {
-
-        }
-
-        #endregion
-
-        #region 清楚资源
-        protected override void Dispose(bool disposing)
-        {
-        }
-
-        private void InitializeComponent()
-        {
-        }
 
         #endregion
 

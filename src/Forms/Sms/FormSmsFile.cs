@@ -3,6 +3,12 @@ using Com.UIGadget;
 using Com.XmlBll;
 using Microsoft.Win32;
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
@@ -49,19 +55,39 @@ namespace Com.TELMEBEX.Forms.Sms
 
         protected void BtnImportClick(object sender, EventArgs e)
         {
-            // Setting DialogResult closes the dialog when it was shown with ShowDialog.
+            // Setting DialogResult closes the dialog when it was shown with ShowDialog; shown with
+            // Show (FormSms), it is closed here.
             FormSms.sMobileList = ReceiveMobileMulti;
             this.DialogResult = DialogResult.OK;
+            if (!this.Modal)
+                this.Close();
         }
 
         /// <summary>
-        /// An empty file name leaves FormSms.sMobileList untouched. Otherwise each comma entry is
-        /// prefixed with a space, so "a,b" becomes " a b".
+        /// An empty file name leaves FormSms.sMobileList untouched. Otherwise the mobile numbers
+        /// of the file's first column (.xls, or .csv and .txt lines) become ReceiveMobileMulti
+        /// ("a,b"), and each entry is prefixed with a space in FormSms.sMobileList (" a b").
         /// </summary>
         private void LoadMobileFile(string fileName)
         {
             if (fileName != "")
             {
+                List<string> mobiles = new List<string>();
+                if (Path.GetExtension(fileName).ToLower() == ".xls")
+                {
+                    using (FileStream stream = File.OpenRead(fileName))
+                    {
+                        ISheet sheet = new HSSFWorkbook(stream).GetSheetAt(0);
+                        foreach (IRow row in sheet)
+                            mobiles.Add(row.GetCell(0) == null ? "" : new DataFormatter().FormatCellValue(row.GetCell(0)));
+                    }
+                }
+                else
+                {
+                    foreach (string line in File.ReadAllLines(fileName))
+                        mobiles.Add(line.Split(',')[0]);
+                }
+                ReceiveMobileMulti = String.Join(",", mobiles.Select(m => m.Trim()).Where(m => Regex.IsMatch(m, @"^1\d{10}$")));
                 FormSms.sMobileList = "";
                 string blacker = " ";
                 //读取联系人列表

@@ -34,5 +34,31 @@ namespace Com.Belvolor.Tools
             double.TryParse(text, out value);
             return value;
         }
+
+        /// <summary>
+        /// The text of the value; "" for null.
+        /// </summary>
+        public static string ToStr(this object value)
+        {
+            return value == null ? "" : value.ToString();
+        }
+
+        /// <summary>
+        /// The text after the n-th start up to the next end (or to the close of the text); ""
+        /// when there is no n-th start.
+        /// </summary>
+        public static string SubstringColumn(this string text, string start, string end, int n)
+        {
+            int from = -start.Length;
+            for (int i = 0; i < n; i++)
+            {
+                from = text.IndexOf(start, from + start.Length);
+                if (from < 0)
+                    return "";
+            }
+            from += start.Length;
+            int to = text.IndexOf(end, from);
+            return to < 0 ? text.Substring(from) : text.Substring(from, to - from);
+        }
     }
 }

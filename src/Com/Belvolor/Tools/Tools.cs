@@ -1,9 +1,12 @@
 using System;
 using System.Configuration;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Drawing;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
+using Com.Server.AppCode.DAO;
 
 namespace Com.Belvolor.Tools
 {
@@ -80,6 +83,53 @@ namespace Com.Belvolor.Tools
                 byte[] cipher = Convert.FromBase64String(text);
                 return Encoding.UTF8.GetString(des.CreateDecryptor().TransformFinalBlock(cipher, 0, cipher.Length));
             }
+        }
+
+        /// <summary>
+        /// The numbers of the text, separated by commas, Chinese commas, semicolons, spaces or new
+        /// lines, as "a,b,c" (no empty entries).
+        /// </summary>
+        public static string ReplaceMobile(string text)
+        {
+            return string.Join(",", Regex.Split(text ?? "", @"[,，;；\s]+").Where(m => m != ""));
+        }
+
+        /// <summary>
+        /// The text that goes out: the content signed with the enterprise name of the SMS
+        /// settings (【name】) when one is set.
+        /// </summary>
+        public static string GetSmsContent(string content)
+        {
+            string name = UserVar.GetSmsParam("FEnterpriseName");
+            return name == "" ? content : content + "【" + name + "】";
+        }
+
+        /// <summary>
+        /// Writes one SysSmsSend row, now, for that send; the receiver is the customer of the
+        /// mobile. A null dataOperator writes on a new one.
+        /// </summary>
+        public static void SmsRecord(DataOperator dataOperator, string content, string mobile, string smsNumber, string smsName, string model, string tel, string status, string siteName, string postNum)
+        {
+            (dataOperator ?? new DataOperator()).ExecuteNonQuery(
+                "insert into SysSmsSend (FSmsTime, FSmsMobile, FModel, FSmsUser, FSmsContent, FTel, FSmsName, FSmsNumber, FPostNum, FStatus, FSiteName) " +
+                "values (now(), @p0, @p1, ifnull((select Contact from Customer where Mobile = @p0 limit 1), ''), @p2, @p3, @p4, @p5, @p6, @p7, @p8)",
+                mobile, model, content, tel, smsName, smsNumber, postNum, status, siteName);
+        }
+
+        /// <summary>
+        /// DESEncrypt of a password that goes into a request.
+        /// </summary>
+        public static string GetDesEncrypt(string text)
+        {
+            return DESEncrypt(text);
+        }
+
+        /// <summary>
+        /// The group (category) of the customer of that id.
+        /// </summary>
+        public static string getGrNameById(string id)
+        {
+            return Convert.ToString(new DataOperator().ExecuteScalar("select Category from Customer where Id = @p0", id));
         }
     }
 }
