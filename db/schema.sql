@@ -429,3 +429,72 @@ CREATE TABLE KeFuWorkState (
   IsWorking INT DEFAULT 0
 );
 INSERT INTO KeFuWorkState VALUES (1, 1);
+
+-- system windows (issue 14): the unit / department tree of FormAddPart (a unit's parent is
+-- FFatherID; level 0 is the whole, companies are level 1, departments their parent's level + 1),
+-- the numbering row of DBForm, and the stored procedures of the Belvolor facade
+-- (ZBusinessFacadeFactory getRows/alterRows: CALL with the "|"-joined values as arguments).
+DROP TABLE IF EXISTS sysunitsection;
+CREATE TABLE sysunitsection (
+  FUnitID VARCHAR(50) PRIMARY KEY,
+  FName VARCHAR(100) NOT NULL DEFAULT '',
+  FFatherID VARCHAR(50) NULL,
+  FFlag VARCHAR(50) DEFAULT '',
+  FLevel INT NOT NULL DEFAULT 0,
+  FCode VARCHAR(50) DEFAULT '',
+  FUnitLvl VARCHAR(10) DEFAULT '0',
+  FMarkRight VARCHAR(10) DEFAULT '0',
+  FOREIGN KEY (FFatherID) REFERENCES sysunitsection (FUnitID)
+);
+INSERT INTO sysunitsection (FUnitID, FName, FFatherID, FFlag, FLevel, FCode) VALUES
+ ('0', '全部单位', NULL, '', 0, 'Fso'),
+ ('01', '总公司', '0', '公司帐套', 1, 'Fso'),
+ ('0101', '财务部', '01', '区域帐套', 2, 'Fso'),
+ ('0102', '销售部', '01', '区域帐套', 2, 'Fso'),
+ ('010201', '销售一组', '0102', '区域帐套', 3, 'Fso');
+CREATE OR REPLACE VIEW sysunitsection_tree AS
+ SELECT FUnitID, FName, FLevel, FFatherID, FFlag FSectionName FROM sysunitsection;
+
+-- the one numbering row (FID 1) that Procedure_Number saves
+DROP TABLE IF EXISTS sysnumber;
+CREATE TABLE sysnumber (
+  FID INT PRIMARY KEY,
+  fNumber INT NOT NULL DEFAULT 0,
+  fSampleName VARCHAR(100) DEFAULT '',
+  fSampleID VARCHAR(50) DEFAULT '',
+  fjson VARCHAR(2000) DEFAULT '',
+  FFormOrder INT NOT NULL DEFAULT 0,
+  fadd_time DATE NULL,
+  tname VARCHAR(100) DEFAULT '',
+  fenabled INT NOT NULL DEFAULT 0
+);
+INSERT INTO sysnumber VALUES (1, 1001, '销售单', 'XS', '{"prefix":"XS","length":6}', 1, CURDATE(), '销售单编号', 1);
+
+DELIMITER //
+-- runs one statement (a SELECT gives its rows); FType is 1 in every call and is not read
+DROP PROCEDURE IF EXISTS Procedure_SqlExec //
+CREATE PROCEDURE Procedure_SqlExec(IN FSql TEXT, IN FType INT)
+BEGIN
+  SET @FSql = FSql;
+  PREPARE stmt FROM @FSql;
+  EXECUTE stmt;
+  DEALLOCATE PREPARE stmt;
+END //
+-- runs one change to the system table Ftblname
+DROP PROCEDURE IF EXISTS Procedure_System_Upd //
+CREATE PROCEDURE Procedure_System_Upd(IN Ftblname VARCHAR(64), IN Fsql TEXT)
+BEGIN
+  SET @Fsql = Fsql;
+  PREPARE stmt FROM @Fsql;
+  EXECUTE stmt;
+  DEALLOCATE PREPARE stmt;
+END //
+-- saves the numbering row
+DROP PROCEDURE IF EXISTS Procedure_Number //
+CREATE PROCEDURE Procedure_Number(IN aNumber INT, IN aSampleName VARCHAR(100), IN aSampleID VARCHAR(50),
+  IN ajson VARCHAR(2000), IN aFormOrder INT, IN aadd_time DATE, IN atname VARCHAR(100), IN aenabled INT)
+BEGIN
+  REPLACE INTO sysnumber (FID, fNumber, fSampleName, fSampleID, fjson, FFormOrder, fadd_time, tname, fenabled)
+   VALUES (1, aNumber, aSampleName, aSampleID, ajson, aFormOrder, aadd_time, atname, aenabled);
+END //
+DELIMITER ;

@@ -11,8 +11,10 @@ namespace Com.TELMEBEX.AppCode.SysParam
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool AddUserRight(RightEntity rightEntity)
         {
-            // Returns true for any entity, including null.
-            return true;
+            // The user's rights are one row: the new one replaces what the user had.
+            DataOperator.ExecuteNonQuery("delete from UserRight where Username = @p0", rightEntity.Username);
+            return DataOperator.ExecuteNonQuery("insert into UserRight (Username, Righttype, Rightscope, Memberid) values (@p0, @p1, @p2, @p3)",
+                rightEntity.Username, rightEntity.Righttype, rightEntity.Rightscope, rightEntity.Memberid) == 1;
         }
         #endregion
 

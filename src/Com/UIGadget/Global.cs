@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+
 namespace Com.UIGadget
 {
     /// <summary>
@@ -12,6 +14,14 @@ namespace Com.UIGadget
         public static string GetFormText(string formName, string defaultText)
         {
             return defaultText;
+        }
+
+        /// <summary>
+        /// Puts the form's texts in the user's language. The program has one language (zh-CN), in
+        /// which the forms are written, so the form stays as it is.
+        /// </summary>
+        public static void SetLanguageForm(Form form, string formText)
+        {
         }
     }
 }

@@ -45,5 +45,18 @@ namespace Com.XmlBll
             dt.TableName = tableName;
             return dt;
         }
+
+        /// <summary>
+        /// Whether a row refers to this key of the table through a foreign key (a child row): such
+        /// a row is in use.
+        /// </summary>
+        public bool IsThereAChild(string tableName, string keyField, string keyValue)
+        {
+            DataTable refs = DataOperator.ExecuteDataTable("select TABLE_NAME, COLUMN_NAME from information_schema.KEY_COLUMN_USAGE where TABLE_SCHEMA = database() and REFERENCED_TABLE_NAME = @p0 and REFERENCED_COLUMN_NAME = @p1", tableName, keyField);
+            foreach (DataRow row in refs.Rows)
+                if (Convert.ToInt64(DataOperator.ExecuteScalar("select count(*) from `" + row[0] + "` where `" + row[1] + "` = @p0", keyValue)) > 0)
+                    return true;
+            return false;
+        }
     }
 }

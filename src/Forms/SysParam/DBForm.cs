@@ -2,8 +2,6 @@ using Com.Belvolor.Tools;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Com.Belvolor.Form;
-using Com.Belvolor.Tools.Licence;
 using Com.XmlBll;
 using Microsoft.Win32;
 using Com.UIGadget;
@@ -63,8 +61,8 @@ namespace Com.TELMEBEX.Forms.SysParam
             // The fields are joined with "|" in the same order as the field list passed below. A
             // "|" inside any text box would shift every later field.
             string a = "" + Number + "|" + sname + "|" + sid + "|" + fjson + "|" + forder + "|" + fadd_time + "|" +
-                "" + tname + "";
-            Com.Belvolor.Business.Common.ZBusinessFacadeFactory.getCommonFacadeInstance().alterRows("Procedure_Number", "fNumber,fSampleName,fSampleID, fjson,FFormOrder,fadd_time,tname", a);
+                "" + tname + "|" + (rdoEnabled.Checked ? 1 : 0);
+            Com.Belvolor.Business.Common.ZBusinessFacadeFactory.getCommonFacadeInstance().alterRows("Procedure_Number", "fNumber,fSampleName,fSampleID, fjson,FFormOrder,fadd_time,tname,fenabled", a);
             MessageBox.Show("修改成功");
             this.Close();
         }
@@ -79,9 +77,21 @@ namespace Com.TELMEBEX.Forms.SysParam
             LoadField();
         }
 
+        /// <summary>
+        /// Fills the boxes from the stored numbering row; the sample name is shown, not edited.
+        /// </summary>
         private void LoadField()
         {
-
+            System.Data.DataTable dt = Com.Belvolor.Business.Common.ZBusinessFacadeFactory.SysFacadeInstance.getRows("Procedure_SqlExec", "FSql", "select fNumber,fSampleName,fSampleID,fjson,FFormOrder,tname,fenabled from sysnumber|1");
+            if (dt.Rows.Count == 0)
+                return;
+            txtNumber.Text = dt.Rows[0]["fNumber"].ToString();
+            lblSampleName.Text = dt.Rows[0]["fSampleName"].ToString();
+            txtSampleId.Text = dt.Rows[0]["fSampleID"].ToString();
+            txtJson.Text = dt.Rows[0]["fjson"].ToString();
+            txtOrder.Text = dt.Rows[0]["FFormOrder"].ToString();
+            txtName.Text = dt.Rows[0]["tname"].ToString();
+            rdoEnabled.Checked = Convert.ToInt32(dt.Rows[0]["fenabled"]) == 1;
         }
 
         private void BtnCloseClick(object e, EventArgs m)

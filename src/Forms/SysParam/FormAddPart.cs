@@ -29,13 +29,17 @@ namespace Com.TELMEBEX.Forms.SysParam
         private Button btnOk;
         private TreeView tvPart;
         private TextBox txtCode;
+        private TextBox txtName;
+        private Button btnAdd;
+        private Label lblCode;
+        private Label lblName;
         private Panel panelBottom;
         private Button btnDelete;
 
         public FormAddPart()
         {
             InitializeComponent();
-            
+            LoadTree();
         }
 
         /// <summary>
@@ -59,55 +63,43 @@ namespace Com.TELMEBEX.Forms.SysParam
         private void LoadTree()
         {
             // The aliases Code, Name and lvl are the names AddTreeNodes reads when x is "lvl".
-            string sql = "select FUnitID Code,FName Name,FLevel lvl,FSectionName from sysunitsection_tree";
+            string sql = "select FUnitID Code,FName Name,FLevel lvl,FFatherID,FSectionName from sysunitsection_tree";
             DataTable dt = ZBusinessFacadeFactory.SysFacadeInstance.getRows("Procedure_SqlExec", "FSql", sql + "|1");
+            tvPart.Nodes.Clear();
             AddTreeNodes(tvPart.Nodes, dt, "lvl");
         }
 
         /// <summary>
-        /// For each row, picks the rows one level deeper. It adds a node only when such a row
-        /// carries the same Code as the current row, then recurses into the new node with the whole
-        /// table.
+        /// Adds the rows in the order of their level, each under the node of its parent id
+        /// (FFatherID) once that node is in the tree, otherwise at the top. A node's Name is the unit
+        /// id; its Tag is "child" (adding under it makes a department), at level 0 "" (adding under
+        /// it makes a company).
         /// </summary>
         private void AddTreeNodes(TreeNodeCollection e, DataTable m, string x)
         {
-            DataRow[] kids;
             int lvl = 1;
-            foreach (DataRow row in m.Rows)
+            foreach (DataRow r in m.Select("", x == "lvl" ? "lvl" : "FLevel"))
             {
+                string id, name;
+
                 if (x == "lvl")
                 {
-                    // A row at level 2 selects its candidates with the filter "lvl=3".
-                    lvl = Convert.ToInt16(row["lvl"]) + 1;
-                    kids = m.Select("lvl=" + lvl + "");
+                    id = r["Code"].ToString();
+                    name = r["Name"].ToString();
+                    lvl = Convert.ToInt16(r["lvl"]);
                 }
                 else
                 {
-                    lvl = Convert.ToInt16(row["FLevel"]);
-                    kids = m.Select("FLevel=" + lvl + "");
+                    id = r["FUnitID"].ToString();
+                    name = r["FName"].ToString();
+                    lvl = Convert.ToInt16(r["FLevel"]);
                 }
-                foreach (DataRow r in kids)
-                {
-                    string id, name;
-
-                    if (x == "lvl")
-                    {
-                        id = r["Code"].ToString();
-                        name = r["Name"].ToString();
-                    }
-                    else
-                    {
-                        id = r["FUnitID"].ToString();
-                        name = r["FName"].ToString();
-                    }
-                    TreeNode tn;
-                    if (row["Code"].ToString() == id)
-                    {
-                        tn = e.Add(id, name);
-                        tn.Expand();
-                        AddTreeNodes(tn.Nodes, m, x);
-                    }
-                }
+                string pid = r["FFatherID"].ToString();
+                TreeNode[] parent = pid.Length == 0 ? new TreeNode[0] : e.Find(pid, true);
+                TreeNode tn = (parent.Length > 0 ? parent[0].Nodes : e).Add(id, name);
+                tn.Tag = lvl > 0 ? "child" : "";
+                if (parent.Length > 0)
+                    parent[0].Expand();
             }
         }
 
@@ -126,7 +118,7 @@ namespace Com.TELMEBEX.Forms.SysParam
 
             if (flag == "child")
             {
-                level = "isnull(FLevel,0)+1";
+                level = "(select ifnull(max(FLevel),0)+1 from sysunitsection where FUnitID='" + current_id.Replace("\\", "\\\\").Replace("'", "''") + "')";
                 if (txtCode.Text.Trim().Length == 0)
                 {
                     MessageBox.Show("部门码不能为空！");
@@ -157,14 +149,12 @@ namespace Com.TELMEBEX.Forms.SysParam
                 {
                     tname = "公司帐套";
                 }
-                // The id comes from btnOk.Text and the name from txtCode. Backslashes are doubled
+                // The id comes from txtCode and the name from txtName. Backslashes are doubled
                 // because MySQL string literals treat them as escapes, and quotes are doubled.
-                // tname and level are constants.
+                // tname is a constant; level is 1 or the parent's level + 1.
                 sql = @"INSERT INTO `sysunitsection` (`FUnitID`, `FName`, `FFatherID`, `FFlag`, `FLevel`, `FCode`, `FUnitLvl`, `FMarkRight`)
-                VALUES('" + btnOk.Text.Replace("\\", "\\\\").Replace("'", "''") + "', '" + txtCode.Text.Replace("\\", "\\\\").Replace("'", "''") + "', '" + current_id.Replace("\\", "\\\\").Replace("'", "''") + "', '" + tname + "', " + level + ", 'Fso', '0', '0')";
-                // The statement runs through Procedure_SqlExec first. It is then passed to
-                // Procedure_System_Upd with the table name before the "|".
-                ZBusinessFacadeFactory.SysFacadeInstance.alterRows("Procedure_SqlExec", "FSql", sql + "|1");
+                VALUES('" + txtCode.Text.Replace("\\", "\\\\").Replace("'", "''") + "', '" + txtName.Text.Replace("\\", "\\\\").Replace("'", "''") + "', '" + current_id.Replace("\\", "\\\\").Replace("'", "''") + "', '" + tname + "', " + level + ", 'Fso', '0', '0')";
+                // The statement runs through Procedure_System_Upd with the table name before the "|".
                 ZBusinessFacadeFactory.SysFacadeInstance.alterRows("Procedure_System_Upd", "Ftblname,Fsql", "sysunitsection|" + sql);
 
                 
@@ -174,7 +164,7 @@ namespace Com.TELMEBEX.Forms.SysParam
             else
             {
                 Com.SmsEntity.CustomerInfo smsEntity = Com.SmsGatewayBLL.CustomerInfomation.GetEntityObjectInfo(null, current_id);
-                smsEntity.FName = btnOk.Text.Trim();
+                smsEntity.FName = txtName.Text.Trim();
                 smsEntity.FCustomerName = txtCode.Text.Trim();
                 smsEntity.FMoileNumber = "sys";//帐套类别
                 smsEntity.FYghtTreeData = flag;//便于并行判断"sys"
@@ -183,7 +173,7 @@ namespace Com.TELMEBEX.Forms.SysParam
                 LoadTree();
             }
             // The inputs are cleared only after a save. The early returns keep what was typed.
-            btnOk.Text = "";
+            txtName.Text = "";
             txtCode.Text = "";
         }
 
@@ -217,6 +207,8 @@ namespace Com.TELMEBEX.Forms.SysParam
 
         private void BtnAddClick(object e, EventArgs m)
         {
+            act = "a";
+            AddChileNode();
         }
 
         /// <summary>
@@ -227,10 +219,10 @@ namespace Com.TELMEBEX.Forms.SysParam
         private void BtnDeleteClick(object e, EventArgs m)
         {
             DataManager dataManager = new DataManager();
-            string fUnitID = tvPart.SelectedNode.Name;
 
             try
             {
+                string fUnitID = tvPart.SelectedNode.Name;
                 if (tvPart.SelectedNode.Nodes.Count > 0)
                 {
                     MessageBox.Show("该单元还有下级单元无法删除!", "删除", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -249,6 +241,7 @@ namespace Com.TELMEBEX.Forms.SysParam
                     // Uses the same backslash and quote escaping as the insert.
                     string sql = "Delete from sysunitsection Where FUnitID='" + fUnitID.Replace("\\", "\\\\").Replace("'", "''") + "'";
                     ZBusinessFacadeFactory.SysFacadeInstance.alterRows("Procedure_System_Upd", "Ftblname,Fsql", "sysunitsection|" + sql);
+                    LoadTree();
                 }
             }
             catch (Exception)
@@ -279,6 +272,10 @@ namespace Com.TELMEBEX.Forms.SysParam
             this.tvPart = new TreeView();
             this.panelBottom = new Panel();
             this.txtCode = new TextBox();
+            this.txtName = new TextBox();
+            this.btnAdd = new Button();
+            this.lblCode = new Label();
+            this.lblName = new Label();
             this.btnOk = new Button();
             this.btnDelete = new Button();
             this.SuspendLayout();
@@ -288,19 +285,36 @@ namespace Com.TELMEBEX.Forms.SysParam
             this.tvPart.AfterSelect += new TreeViewEventHandler(this.TvPartAfterSelect);
             this.tvPart.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.TvPartNodeMouseClick);
 
-            this.txtCode.Location = new Point(8, 10);
-            this.txtCode.Size = new Size(120, 21);
-            this.btnOk.Location = new Point(136, 8);
+            // the new unit's code (its id) and name
+            this.lblCode.AutoSize = true;
+            this.lblCode.Location = new Point(8, 13);
+            this.lblCode.Text = "编码";
+            this.txtCode.Location = new Point(40, 10);
+            this.txtCode.Size = new Size(90, 21);
+            this.lblName.AutoSize = true;
+            this.lblName.Location = new Point(136, 13);
+            this.lblName.Text = "名称";
+            this.txtName.Location = new Point(168, 10);
+            this.txtName.Size = new Size(114, 21);
+            this.btnAdd.Location = new Point(60, 40);
+            this.btnAdd.Size = new Size(70, 25);
+            this.btnAdd.Text = "添加";
+            this.btnAdd.Click += new EventHandler(this.BtnAddClick);
+            this.btnOk.Location = new Point(136, 40);
             this.btnOk.Size = new Size(70, 25);
             this.btnOk.Text = "确定";
             this.btnOk.Click += new EventHandler(this.BtnOkClick);
-            this.btnDelete.Location = new Point(212, 8);
+            this.btnDelete.Location = new Point(212, 40);
             this.btnDelete.Size = new Size(70, 25);
             this.btnDelete.Text = "删除";
             this.btnDelete.Click += new EventHandler(this.BtnDeleteClick);
             this.panelBottom.Dock = DockStyle.Bottom;
-            this.panelBottom.Height = 42;
+            this.panelBottom.Height = 72;
+            this.panelBottom.Controls.Add(this.lblCode);
             this.panelBottom.Controls.Add(this.txtCode);
+            this.panelBottom.Controls.Add(this.lblName);
+            this.panelBottom.Controls.Add(this.txtName);
+            this.panelBottom.Controls.Add(this.btnAdd);
             this.panelBottom.Controls.Add(this.btnOk);
             this.panelBottom.Controls.Add(this.btnDelete);
 
