@@ -33,5 +33,13 @@ namespace Com.UIGadget
         {
             form.Location = new Point(owner.Left + (owner.Width - form.Width) / 2, owner.Top + (owner.Height - form.Height) / 2);
         }
+
+        /// <summary>
+        /// Puts the form's texts in the user's language. The program has one language (zh-CN), in
+        /// which the forms are written, so the form stays as it is.
+        /// </summary>
+        public static void SetLanguageForm(Form form, string formText)
+        {
+        }
     }
 }
