@@ -20,10 +20,6 @@ namespace Enterprise.Tests
         readonly DataOperator db = new DataOperator();
         readonly List<string> shown = new List<string>();
 
-        static void Call(object owner, string method, params object[] args)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
-        }
 
         // While the test waits in a modal loop: closes each message box, keeping its text, and hands each new T to act.
         Timer Watch<T>(Action<T> act = null) where T : Form

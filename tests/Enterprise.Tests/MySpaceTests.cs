@@ -10,6 +10,7 @@ using Com.TELMEBEX.BLL.TelCommon;
 using Com.TELMEBEX.Forms.MySpace;
 using Com.TELMEBEX.Forms.Sys;
 using Xunit;
+using static Enterprise.Tests.StartTests;
 
 namespace Enterprise.Tests
 {
@@ -20,27 +21,6 @@ namespace Enterprise.Tests
         public MySpaceTests()
         {
             PubShare.UserName = "admin";
-        }
-
-        static object Call(object owner, string name, params object[] args)
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (m != null)
-                    return m.Invoke(owner, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args);
-            }
-            throw new MissingMethodException(name);
-        }
-
-        static T Get<T>(object owner, string name)
-        {
-            for (Type t = owner.GetType(); ; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (f != null)
-                    return (T)f.GetValue(owner);
-            }
         }
 
         /// <summary>
@@ -79,10 +59,10 @@ namespace Enterprise.Tests
         public void OpeningFillsTheSimWeekAndTeamFiguresFromTheData()
         {
             var space = new UCMySpace();
-            Assert.Equal("未开通SIM卡：2 张", Get<Label>(space, "label2").Text);
-            Assert.Equal("团队：华东代理　成员：2 人　开户：2 户", Get<Label>(space, "label10").Text);
+            Assert.Equal("未开通SIM卡：2 张", Field<Label>(space, "label2").Text);
+            Assert.Equal("团队：华东代理　成员：2 人　开户：2 户", Field<Label>(space, "label10").Text);
             new WeekOpenStat(space);
-            Assert.Equal("本周开户：" + db.ExecuteScalar("select count(*) from AppFeeDetail where stateDT >= CURDATE() - INTERVAL WEEKDAY(CURDATE()) DAY") + " 户", Get<Label>(space, "label3").Text);
+            Assert.Equal("本周开户：" + db.ExecuteScalar("select count(*) from AppFeeDetail where stateDT >= CURDATE() - INTERVAL WEEKDAY(CURDATE()) DAY") + " 户", Field<Label>(space, "label3").Text);
         }
 
         [Fact]
@@ -92,12 +72,12 @@ namespace Enterprise.Tests
             using (Host(space))
             {
                 Assert.Equal(new[] { "admin", "华东代理账户", "43200 分", "1250.00", "200.00", "在岗" },
-                    new[] { "tb_password", "label7", "label5", "label11", "label27", "label31" }.Select(n => Get<Control>(space, n).Text));
+                    new[] { "tb_password", "label7", "label5", "label11", "label27", "label31" }.Select(n => Field<Control>(space, n).Text));
                 try
                 {
                     db.ExecuteNonQuery("update UserAccount set FeeUnitType = '2', FeeValue = '3' where UserName = 'admin'");
                     space.UCMySpaceVisibleChanged(null, null);
-                    Assert.Equal("180 次", Get<Label>(space, "label5").Text);
+                    Assert.Equal("180 次", Field<Label>(space, "label5").Text);
                 }
                 finally
                 {
@@ -116,8 +96,8 @@ namespace Enterprise.Tests
                 var space = new UCMySpace();
                 using (Host(space))
                 {
-                    var grid = Get<DataGridView>(space, "DgvSeeNow");
-                    Assert.Equal(service.GetNoticeList("").Rows.Count + " 件", Get<Label>(space, "label24").Text);
+                    var grid = Field<DataGridView>(space, "DgvSeeNow");
+                    Assert.Equal(service.GetNoticeList("").Rows.Count + " 件", Field<Label>(space, "label24").Text);
                     grid.CurrentCell = grid.Rows[0].Cells[1];
                     Call(space, "DgvSeeNowCellClick", null, null);
                     Assert.Equal("13300000001", UCMySpace.seeid);
@@ -127,17 +107,17 @@ namespace Enterprise.Tests
                     Assert.Equal("公告管理", WhileOpen(() => Call(space, "LnkNoticeManageClicked", null, null), f => f.Text));
 
                     grid.CurrentCell = grid.Rows[0].Cells[1];
-                    Assert.Equal("开户预约", WhileOpen(() => Call(space, "DgvSeeNowCellDoubleClick", null, null), f => Get<TextBox>(f, "txtContent").Text));
+                    Assert.Equal("开户预约", WhileOpen(() => Call(space, "DgvSeeNowCellDoubleClick", null, null), f => Field<TextBox>(f, "txtContent").Text));
                     using (var manage = new AgentNoticeManageForm("9101"))
                     {
-                        Get<TextBox>(manage, "txtContent").Text = "开户预约已改";
+                        Field<TextBox>(manage, "txtContent").Text = "开户预约已改";
                         Call(manage, "BtnSaveClick");
                         Assert.Equal("开户预约已改", service.getNoticeInfo("9101").Noticecontent);
                     }
 
                     using (var add = new FormNotice())
                     {
-                        Get<TextBox>(add, "txtContent").Text = "新建的通知";
+                        Field<TextBox>(add, "txtContent").Text = "新建的通知";
                         Call(add, "BtnSaveClick");
                         Assert.Equal(DialogResult.OK, add.DialogResult);
                     }
@@ -157,17 +137,17 @@ namespace Enterprise.Tests
             var space = new UCMySpace();
             using (Host(space))
             {
-                var grid = Get<DataGridView>(space, "DgvMyWeightCust");
+                var grid = Field<DataGridView>(space, "DgvMyWeightCust");
                 Assert.Equal(new[] { "1001" }, grid.Rows.Cast<DataGridViewRow>().Where(r => r.Cells[3].Style.BackColor == Color.LightGreen).Select(r => r.Cells["EmpId"].Value.ToString()));
                 int mine = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["EmpId"].Value.ToString() == "1001").Index;
-                Assert.Equal("华东贸易有限公司", WhileOpen(() => Call(space, "DgvMyWeightCustCellClick", grid, new DataGridViewCellEventArgs(3, mine)), f => Get<TextBox[]>(f, "boxes")[0].Text));
+                Assert.Equal("华东贸易有限公司", WhileOpen(() => Call(space, "DgvMyWeightCustCellClick", grid, new DataGridViewCellEventArgs(3, mine)), f => Field<TextBox[]>(f, "boxes")[0].Text));
 
                 Call(space, "Label29Click", null, null);
-                Assert.Equal(Get<Panel>(space, "panel11").Size, grid.Size);
+                Assert.Equal(Field<Panel>(space, "panel11").Size, grid.Size);
             }
             using (var edit = new FormEditCustomer("2"))
             {
-                Get<TextBox[]>(edit, "boxes")[2].Text = "13900000000";
+                Field<TextBox[]>(edit, "boxes")[2].Text = "13900000000";
                 Call(edit, "BtnSaveClick");
             }
             Assert.Equal("13900000000", db.ExecuteScalar("select Mobile from Customer where Id = 2"));
@@ -175,7 +155,7 @@ namespace Enterprise.Tests
         }
         static int Rows(Form form, string grid)
         {
-            return Get<DataGridView>(form, grid).Rows.Count;
+            return Field<DataGridView>(form, grid).Rows.Count;
         }
 
         [Fact]
@@ -184,7 +164,7 @@ namespace Enterprise.Tests
             using (var form = new FormTelStatic())
             {
                 form.Show();
-                var agent = Get<ComboBox>(form, "comboBox1");
+                var agent = Field<ComboBox>(form, "comboBox1");
                 Assert.Equal("全部", agent.Text);
                 Assert.Equal(4, Rows(form, "datatelstatic"));
                 agent.SelectedValue = 2;
@@ -192,18 +172,18 @@ namespace Enterprise.Tests
                 agent.SelectedIndex = 0;
                 Assert.Equal(4, Rows(form, "datatelstatic"));
 
-                Get<TextBox>(form, "textBox1").Text = DateTime.Today.ToString("yyyy-M-1");
-                Get<TextBox>(form, "textBox2").Text = DateTime.Today.AddDays(-8).ToString("yyyy-MM-dd");
+                Field<TextBox>(form, "textBox1").Text = DateTime.Today.ToString("yyyy-M-1");
+                Field<TextBox>(form, "textBox2").Text = DateTime.Today.AddDays(-8).ToString("yyyy-MM-dd");
                 Call(form, "Panel_middleMouseDown", null, null);
                 Call(form, "Button1Click");
-                Assert.True(Get<DataGridView>(form, "datatelstatic").Visible);
+                Assert.True(Field<DataGridView>(form, "datatelstatic").Visible);
                 Assert.Equal(db.ExecuteScalar("select count(*) from AppFeeDetail where stateDT between @p0 and @p1", DateTime.Today.ToString("yyyy-MM-01"), DateTime.Today.AddDays(-8)), (long)Rows(form, "datatelstatic"));
 
                 Call(form, "DtpTimeEnter");
-                Assert.True(Get<MonthCalendar>(form, "monthCalendar1").Visible);
-                Get<MonthCalendar>(form, "monthCalendar1").SetDate(DateTime.Today.AddDays(-2));
+                Assert.True(Field<MonthCalendar>(form, "monthCalendar1").Visible);
+                Field<MonthCalendar>(form, "monthCalendar1").SetDate(DateTime.Today.AddDays(-2));
                 Call(form, "MonthCalendar1MouseLeave");
-                Assert.Equal(DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd"), Get<TextBox>(form, "textBox2").Text);
+                Assert.Equal(DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd"), Field<TextBox>(form, "textBox2").Text);
             }
         }
 
@@ -212,8 +192,8 @@ namespace Enterprise.Tests
         {
             using (var form = new FormSalStatic())
             {
-                var grid = Get<DataGridView>(form, "datasalstatic");
-                Assert.Equal(new[] { "奖励积分", "消费金额", "新装" }, new[] { grid.Columns[7].HeaderText, grid.Columns[6].HeaderText, Get<ToolStripComboBox>(form, "tsCmbSetupType").Text });
+                var grid = Field<DataGridView>(form, "datasalstatic");
+                Assert.Equal(new[] { "奖励积分", "消费金额", "新装" }, new[] { grid.Columns[7].HeaderText, grid.Columns[6].HeaderText, Field<ToolStripComboBox>(form, "tsCmbSetupType").Text });
                 Assert.Equal(new[] { "13300000003", "13300000004" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TelInformationId"].Value.ToString()));
                 Assert.Equal(new[] { "10.00", "" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RewardScore"].FormattedValue.ToString()));
 
@@ -226,14 +206,14 @@ namespace Enterprise.Tests
                     {
                         WhileOpen(() => Call(form, "TsBtnEditClick"), edit =>
                         {
-                            Get<TextBox[]>(edit, "boxes")[7].Text = "已核对";
+                            Field<TextBox[]>(edit, "boxes")[7].Text = "已核对";
                             Call(edit, "BtnSaveClick");
                             db.ExecuteNonQuery("update WeightStatisticEmployeeDetail set WeightStatisticSumAmount = 6000 where EmpId = 1001");
                             return null;
                         });
                         Assert.Equal("已核对", db.ExecuteScalar("select Remark from EmpUsedFee where TelInformationId = '13300000004'"));
                         Assert.Equal("已核对", grid.Rows[1].Cells["Remark"].Value);
-                        Assert.Contains(Get<DataGridView>(space, "DgvMyWeightCust").Rows.Cast<DataGridViewRow>(), r => r.Cells[3].FormattedValue.ToString() == "6000.00");
+                        Assert.Contains(Field<DataGridView>(space, "DgvMyWeightCust").Rows.Cast<DataGridViewRow>(), r => r.Cells[3].FormattedValue.ToString() == "6000.00");
                     }
                     finally
                     {
@@ -242,7 +222,7 @@ namespace Enterprise.Tests
                     }
                 }
                 foreach (string button in new[] { "TsBtnAddClick", "TsBtnExportClick" })
-                    Assert.Equal("未取得软件授权，不能使用此功能。", WhileOpen(() => Call(form, button), box => Get<string>(box, "msgbox_text")));
+                    Assert.Equal("未取得软件授权，不能使用此功能。", WhileOpen(() => Call(form, button), box => Field<string>(box, "msgbox_text")));
             }
         }
 
@@ -256,8 +236,8 @@ namespace Enterprise.Tests
             using (var form = new FormAllPro())
             {
                 form.Show();
-                var grid = Get<DataGridView>(form, "dataGridView1");
-                var combo = Get<ComboBox>(form, "cmbBirthday");
+                var grid = Field<DataGridView>(form, "dataGridView1");
+                var combo = Field<ComboBox>(form, "cmbBirthday");
                 foreach (var day in new Func<DateTime, bool>[] { d => d == DateTime.Today, d => d == DateTime.Today.AddDays(-1), d => d >= monday && d < monday.AddDays(7) })
                 {
                     Call(form, "BtnSearchClick");
@@ -275,14 +255,14 @@ namespace Enterprise.Tests
             using (var form = new FormDhxg())
             {
                 form.Show();
-                var ddn = Get<ComboBox>(form, "cmbDDN");
+                var ddn = Field<ComboBox>(form, "cmbDDN");
                 Assert.Equal(3, ddn.Items.Count);
                 Assert.Equal(5, Rows(form, "dgvList"));
                 ddn.SelectedIndex = 2;
                 Assert.Equal(3, Rows(form, "dgvList"));
-                Get<ComboBox>(form, "cmbType").SelectedIndex = 1;
-                Get<TextBox>(form, "txtName").Text = "回访";
-                Assert.Equal("电话回访", Get<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Single().Cells[2].Value);
+                Field<ComboBox>(form, "cmbType").SelectedIndex = 1;
+                Field<TextBox>(form, "txtName").Text = "回访";
+                Assert.Equal("电话回访", Field<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Single().Cells[2].Value);
                 Call(form, "Delete_Click");
                 Assert.Equal(3, Rows(form, "dgvList"));
             }

@@ -8,6 +8,7 @@ using Com.TELMEBEX.AppCode.Notice;
 using Com.TELMEBEX.Forms;
 using Com.TELMEBEX.Forms.Notice;
 using Xunit;
+using static Enterprise.Tests.StartTests;
 
 namespace Enterprise.Tests
 {
@@ -31,10 +32,6 @@ namespace Enterprise.Tests
             return done();
         }
 
-        static void Call(object owner, string name)
-        {
-            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
-        }
 
         /// <summary>
         /// Clicks 提交 and closes the message box it shows.

@@ -7,6 +7,7 @@ using Com.TELMEBEX;
 using Com.TELMEBEX.AppCode.Salerecord;
 using Com.TELMEBEX.Forms.Salerecord;
 using Xunit;
+using static Enterprise.Tests.StartTests;
 
 namespace Enterprise.Tests
 {
@@ -19,15 +20,7 @@ namespace Enterprise.Tests
             Program.SetCulture();
         }
 
-        static void Call(object owner, string name, params object[] args)
-        {
-            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-        }
 
-        static T F<T>(object owner, string name)
-        {
-            return StartTests.Field<T>(owner, name);
-        }
 
         // Hosts the sales tab in a shown window (which runs its Load) and filters it by a keyword.
         static UCSalerecord Open(Form host, string keyword)
@@ -35,7 +28,7 @@ namespace Enterprise.Tests
             UCSalerecord uc = new UCSalerecord();
             host.Controls.Add(uc);
             host.Show();
-            F<TextBox>(uc, "textBox4").Text = keyword;
+            Field<TextBox>(uc, "textBox4").Text = keyword;
             return uc;
         }
 
@@ -63,24 +56,24 @@ namespace Enterprise.Tests
                 using (Form host = new Form())
                 {
                     UCSalerecord uc = Open(host, "i12page");
-                    DataGridView grid = F<DataGridView>(uc, "dataGridView1");
+                    DataGridView grid = Field<DataGridView>(uc, "dataGridView1");
                     Assert.Equal(28, grid.Rows.Count);
                     Assert.Equal(2, UCSalerecord.allPages);
-                    Assert.Equal("共 30 条", F<Label>(uc, "label33").Text);
+                    Assert.Equal("共 30 条", Field<Label>(uc, "label33").Text);
                     Call(uc, "LinkLabel3LinkClicked", null, null);
                     Assert.Equal(2, grid.Rows.Count);
-                    Assert.False(F<LinkLabel>(uc, "linkLabel3").Enabled);
+                    Assert.False(Field<LinkLabel>(uc, "linkLabel3").Enabled);
 
-                    ComboBox product = F<ComboBox>(uc, "comboBox2");
+                    ComboBox product = Field<ComboBox>(uc, "comboBox2");
                     product.SelectedIndex = product.Items.IndexOf("碳粉盒");
                     Assert.Equal(10, grid.Rows.Count);
-                    F<TextBox>(uc, "textBox1").Text = "2001-01-01";
-                    F<TextBox>(uc, "textBox2").Text = "2001-01-10";
-                    F<CheckBox>(uc, "checkBox1").Checked = true;
+                    Field<TextBox>(uc, "textBox1").Text = "2001-01-01";
+                    Field<TextBox>(uc, "textBox2").Text = "2001-01-10";
+                    Field<CheckBox>(uc, "checkBox1").Checked = true;
                     Assert.Equal(3, grid.Rows.Count);
-                    F<ComboBox>(uc, "comboBox1").SelectedValue = 2;
+                    Field<ComboBox>(uc, "comboBox1").SelectedValue = 2;
                     Assert.Equal(1, grid.Rows.Count);
-                    F<TextBox>(uc, "textBox4").Text = "x' or '1'='1";
+                    Field<TextBox>(uc, "textBox4").Text = "x' or '1'='1";
                     Assert.Equal(0, grid.Rows.Count);
                 }
             }
@@ -119,13 +112,13 @@ namespace Enterprise.Tests
                 using (Form host = new Form())
                 {
                     UCSalerecord uc = Open(host, "");
-                    F<ComboBox>(uc, "comboBox1").SelectedValue = 1;
-                    F<TextBox>(uc, "textBox3").Text = "2001-02-03";
+                    Field<ComboBox>(uc, "comboBox1").SelectedValue = 1;
+                    Field<TextBox>(uc, "textBox3").Text = "2001-02-03";
                     Answer<FormSelectProduct>(pick => Call(pick, "DgvSelectProductCellDoubleClick", null, new DataGridViewCellEventArgs(0, 1)));
                     Call(uc, "Button2Click", null, EventArgs.Empty);
                     var row = db.ExecuteDataTable("select * from Salerecord where Saledate = '2001-02-03'").Rows.Cast<System.Data.DataRow>().Single();
                     Assert.Equal(new object[] { 1, "华东贸易有限公司", "激光打印机", 1200m, 0m, 1200m }, new[] { row["Seeid"], row["Custname"], row["Productname"], row["Receivable"], row["Collections"], row["Arrears"] });
-                    Assert.Contains(F<DataGridView>(uc, "dataGridView1").Rows.Cast<DataGridViewRow>(), r => r.Cells["Productname"].Value.Equals("激光打印机"));
+                    Assert.Contains(Field<DataGridView>(uc, "dataGridView1").Rows.Cast<DataGridViewRow>(), r => r.Cells["Productname"].Value.Equals("激光打印机"));
                 }
             }
             finally
@@ -143,7 +136,7 @@ namespace Enterprise.Tests
                 using (Form host = new Form())
                 {
                     UCSalerecord uc = Open(host, "i12edit");
-                    DataGridView grid = F<DataGridView>(uc, "dataGridView1");
+                    DataGridView grid = Field<DataGridView>(uc, "dataGridView1");
                     grid.CurrentCell = grid.Rows[0].Cells["Collections"];
                     Call(uc, "DataGridView1CellDoubleClick", null, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
                     Assert.True(grid.IsCurrentCellInEditMode);
@@ -176,7 +169,7 @@ namespace Enterprise.Tests
                         Call(uc, "LabelClick", null, EventArgs.Empty);
                         Assert.Equal(answer == DialogResult.Yes ? 0L : 1L, (long)db.ExecuteScalar(count));
                     }
-                    Assert.Equal(0, F<DataGridView>(uc, "dataGridView1").Rows.Count);
+                    Assert.Equal(0, Field<DataGridView>(uc, "dataGridView1").Rows.Count);
                 }
             }
             finally
@@ -190,7 +183,7 @@ namespace Enterprise.Tests
         {
             FormSelectProduct form = new FormSelectProduct();
             form.Show();
-            Assert.Equal((long)db.ExecuteScalar("select count(*) from Product"), F<DataGridView>(form, "dgvSelectProduct").Rows.Count);
+            Assert.Equal((long)db.ExecuteScalar("select count(*) from Product"), Field<DataGridView>(form, "dgvSelectProduct").Rows.Count);
             Call(form, "DgvSelectProductCellDoubleClick", null, new DataGridViewCellEventArgs(0, 2));
             Assert.Equal("A4复印纸", form.selected_productName);
             Assert.Equal(DialogResult.OK, form.DialogResult);

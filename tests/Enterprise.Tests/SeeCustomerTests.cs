@@ -19,10 +19,6 @@ namespace Enterprise.Tests
             return Convert.ToInt64(db.ExecuteScalar("select count(*) from SeeCustomer where " + where, args));
         }
 
-        static void Call(object owner, string name, params object[] args)
-        {
-            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(owner, args);
-        }
 
         /// <summary>Runs act on the first open form that matches, once the code under test shows it.</summary>
         static void WhenShown(Func<Form, bool> match, Action<Form> act)

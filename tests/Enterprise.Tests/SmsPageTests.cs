@@ -18,10 +18,6 @@ namespace Enterprise.Tests
 {
     public class SmsPageTests
     {
-        private static void Call(object owner, string name, params object[] args)
-        {
-            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(owner, args);
-        }
 
         private static Form OpenForm(string name)
         {

@@ -21,10 +21,6 @@ namespace Enterprise.Tests
         static readonly string Outbox = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sms_outbox.txt");
         readonly DataOperator db = new DataOperator();
 
-        static void Call(object owner, string name, params object[] args)
-        {
-            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
-        }
 
         // A shown FormSms whose message boxes are answered Yes (their texts kept); its test rows go.
         void WithForm(Action<FormSms, List<string>> test)

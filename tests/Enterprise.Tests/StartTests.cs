@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -15,9 +16,31 @@ namespace Enterprise.Tests
 {
     public class StartTests
     {
+        /// <summary>
+        /// The field of that name, declared by the owner's class or one of its bases.
+        /// </summary>
         internal static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
+            for (Type t = owner.GetType(); ; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (f != null)
+                    return (T)f.GetValue(owner);
+            }
+        }
+
+        /// <summary>
+        /// Calls the method of that name; an event handler called with no arguments gets (null, EventArgs.Empty).
+        /// </summary>
+        internal static object Call(object owner, string name, params object[] args)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (m != null)
+                    return m.Invoke(owner, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args);
+            }
+            throw new MissingMethodException(name);
         }
 
         [Fact]
