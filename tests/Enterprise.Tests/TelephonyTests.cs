@@ -48,9 +48,16 @@ namespace Enterprise.Tests
                     var contact = Assert.IsType<FormContactsOri>(Assert.Single(main.OwnedForms));
                     Assert.Equal("李娜", Field<TextBox>(contact, "txtName").Text);
                     Assert.Equal(DateTime.Today, Convert.ToDateTime(db.ExecuteScalar("select CustomerDate from CustomerPhone where Telephone = '01000000401'")));
+                    main.ShowFormShow("02087654321");
+                    var known = Assert.IsType<FormCustomerPhoneOri>(main.OwnedForms[1]);
+                    Assert.Equal(3, Field<ComboBox>(known, "cmbCustomer").SelectedValue);
                     main.ShowFormShow("01000000402");
-                    var phone = Assert.IsType<FormCustomerPhoneOri>(main.OwnedForms[1]);
+                    var phone = Assert.IsType<FormCustomerPhoneOri>(main.OwnedForms[2]);
                     Assert.Equal("01000000402", Field<TextBox>(phone, "txtTelephone").Text);
+                    Assert.Equal(-1, Field<ComboBox>(phone, "cmbCustomer").SelectedIndex);
+                    Field<ComboBox>(phone, "cmbCustomer").SelectedValue = 2;
+                    Call(phone, "BtnSaveClick");
+                    Assert.Equal(2, db.ExecuteScalar("select CustomerId from CustomerPhone where Telephone = '01000000402'"));
                     main.Close();
                 }
             }

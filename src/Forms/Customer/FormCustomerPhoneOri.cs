@@ -15,6 +15,7 @@ namespace Com.TELMEBEX.Forms.Customer
         private TextBox txtTelephone = new TextBox();
         private ComboBox cmbCustomer = new ComboBox();
         private DateTimePicker dtpDate = new DateTimePicker();
+        private int customerId;
 
         public FormCustomerPhoneOri(int customerId, string phone)
         {
@@ -42,8 +43,18 @@ namespace Com.TELMEBEX.Forms.Customer
             btnSave.Click += new EventHandler(this.BtnSaveClick);
             table.Controls.Add(btnSave, 1, boxes.Length);
             this.Controls.Add(table);
+            this.customerId = customerId;
+        }
+
+        /// <summary>
+        /// The combo box binds when the window is shown, so the customer passed in (none for 0)
+        /// is chosen here.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
             this.cmbCustomer.SelectedIndex = -1;
-            this.cmbCustomer.SelectedValue = customerId;
+            this.cmbCustomer.SelectedValue = this.customerId;
         }
 
         private void BtnSaveClick(object sender, EventArgs e)
