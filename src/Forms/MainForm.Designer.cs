@@ -147,8 +147,7 @@ namespace Com.TELMEBEX.Forms
 			currentFunction = caption;
 			if (typeof(Form).IsAssignableFrom(type))
 			{
-				using (Form form = (Form)Activator.CreateInstance(type))
-					form.ShowDialog(this);
+				((Form)Activator.CreateInstance(type)).ShowDialog(this);
 				return;
 			}
 			FieldInfo flag = typeof(MainForm).GetField(type.Name.Substring(2).ToLower() + "flag", BindingFlags.Public | BindingFlags.Static);

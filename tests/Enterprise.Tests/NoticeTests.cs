@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.Notice;
 using Com.TELMEBEX.Forms;
+using Com.TELMEBEX.Forms.MySpace;
 using Com.TELMEBEX.Forms.Notice;
 using Xunit;
 using static Enterprise.Tests.StartTests;
@@ -118,13 +119,22 @@ namespace Enterprise.Tests
                     Pump(() => status.Text != "", 4);
                     Assert.Equal("", status.Text);
 
+                    using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
+                    {
+                        timer.Tick += delegate { foreach (Form open in Application.OpenForms.OfType<FormAllPro>().ToList()) open.Close(); };
+                        timer.Start();
+                        form.OpenModule("生日客户", "Com.TELMEBEX.Forms.MySpace.FormAllPro");
+                    }
+                    service.AddNotice(new NoticeEntity { Tid = "8302", Noticeobject = "1", Noticecontent = "关闭对话框后的通知" });
+                    Assert.True(Pump(() => status.Text == "通知：关闭对话框后的通知", 10));
+
                     var thread = StartTests.Field<Thread>(form, "noticeThread");
                     NoticeService.Library.NotifyStop();
                     Assert.True(thread.Join(2000));
                 }
                 finally
                 {
-                    service.deleteNotice("Tid = 8301");
+                    service.deleteNotice("Tid in (8301, 8302)");
                 }
             }
         }
