@@ -125,6 +125,17 @@ namespace Enterprise.Tests
                     Assert.Equal(new[] { "张伟 13800138001 上海市浦东新区世纪大道100号", "李娜 13900139002 天津市河西区友谊路20号" }, receivers);
                     Assert.Equal(UserVar.UserName, Field<TextBox>(kdmc, "txtSender").Text);
                 }
+
+                // A second round: one 选择 column, whose boxes show the clicks.
+                Call(page, "BtnFoundClick", null, null);
+                Call(page, "BtnFilterClick", null, null);
+                Call(page, "DgvSmsCellClick", null, new DataGridViewCellEventArgs(1, 1));
+                var dgv = Field<DataGridView>(page, "dgvSms");
+                Assert.Single(dgv.Columns.Cast<DataGridViewColumn>(), c => c.DataPropertyName == "FSelect");
+                Assert.Equal(new object[] { false, true, false }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FSelect"].Value));
+                Call(page, "BtnDownloadClick", null, null);
+                using (Form kdmc = OpenForm("FormKdmc"))
+                    Assert.Equal(new object[] { "13900139002" }, Field<DataGridView>(kdmc, "dgvReceiver").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value));
             });
         }
 

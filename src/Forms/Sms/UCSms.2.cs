@@ -114,6 +114,9 @@ namespace Com.TELMEBEX.Forms.Sms
             SqlCommand = Tools.DESEncrypt(SqlCommand);
             DataManager dataManager = new DataManager();
             DataTable dt = dataManager.NewSysBllDataManager().GetTableBySqlcommand(SqlCommand, "SysSmsSend");
+            // The 选择 column of the last 筛选 belongs to the old table; 筛选 adds it anew.
+            if (dgvSms.Columns.Contains("FSelect"))
+                dgvSms.Columns.Remove("FSelect");
             dgvSms.DataSource = dt;
 
             showSmsGridView();
