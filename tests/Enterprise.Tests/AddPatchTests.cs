@@ -152,13 +152,20 @@ namespace Enterprise.Tests
                 Assert.False(Import(new[] { "9999", "30", "3", "importtest" }));
                 Assert.Contains("9999 号机不存在", shown.Last());
 
-                clsSetAddpatch.agenpaypower = true;
-                Assert.True(Import(new[] { "1003", "30", "7%", "importtest" }));
+                // 补录管理 → 导入 follows the stored switch, with 补录 never opened.
+                db.ExecuteNonQuery("update SysParam set PARAMVALUE = 'True' where PARAMGROUP = 'addpatch' and PARAMNAME = 'agentrebatepower'");
+                Assert.False(Import(new[] { "1004", "30", "3", "importtest" }));
+                Assert.EndsWith("- 外拨号码 ～！", shown.Last());
+                using (var owner = new FormAddPatches())
+                using (Watch<FormExplorer>(f => f.Close()))
+                    Call(owner, "BtnImportClick");
+                Assert.True(Import(new[] { "1004", "30", "3", "importtest" }));
                 Assert.Equal(2, Imported());
             }
             finally
             {
-                clsSetAddpatch.agenpaypower = false;
+                db.ExecuteNonQuery("update SysParam set PARAMVALUE = 'False' where PARAMGROUP = 'addpatch'");
+                clsSetAddpatch.agentrebatepower = false;
                 db.ExecuteNonQuery("delete from AddPatch where Dealer = 'importtest'");
                 File.Delete(path);
             }

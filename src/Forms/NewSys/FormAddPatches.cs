@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.SysParam;
+using Com.TELMEBEX.AppCode.Utils;
 using Com.TELMEBEX.BLL.Sys;
 
 namespace Com.TELMEBEX.Forms.NewSys
@@ -94,6 +95,7 @@ namespace Com.TELMEBEX.Forms.NewSys
 		{
 			FormExplorer.flag = "0";
 			FormExplorer.entryMode = "1";
+			new clsSetAddpatch().SetAddpatch();
 			using (FormExplorer form = new FormExplorer())
 			{
 				form.Text = "导入补录";
