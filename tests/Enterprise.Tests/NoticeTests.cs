@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.Notice;
 using Com.TELMEBEX.Forms;
-using Com.TELMEBEX.Forms.MySpace;
 using Com.TELMEBEX.Forms.Notice;
 using Xunit;
 using static Enterprise.Tests.StartTests;
@@ -35,9 +34,9 @@ namespace Enterprise.Tests
 
 
         /// <summary>
-        /// Clicks 提交 and closes the message box it shows.
+        /// Runs act, closing every other window it opens (a message box, a dialog) from a timer.
         /// </summary>
-        static void Submit(Form form)
+        static void ClosingOthers(Form form, Action act)
         {
             using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
@@ -47,8 +46,16 @@ namespace Enterprise.Tests
                         open.Close();
                 };
                 timer.Start();
-                Call(form, "BtnNoticeSubmitClick");
+                act();
             }
+        }
+
+        /// <summary>
+        /// Clicks 提交 and closes the message box it shows.
+        /// </summary>
+        static void Submit(Form form)
+        {
+            ClosingOthers(form, () => Call(form, "BtnNoticeSubmitClick"));
         }
 
         [Fact]
@@ -119,12 +126,7 @@ namespace Enterprise.Tests
                     Pump(() => status.Text != "", 4);
                     Assert.Equal("", status.Text);
 
-                    using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
-                    {
-                        timer.Tick += delegate { foreach (Form open in Application.OpenForms.OfType<FormAllPro>().ToList()) open.Close(); };
-                        timer.Start();
-                        form.OpenModule("生日客户", "Com.TELMEBEX.Forms.MySpace.FormAllPro");
-                    }
+                    ClosingOthers(form, () => form.OpenModule("生日客户", "Com.TELMEBEX.Forms.MySpace.FormAllPro"));
                     service.AddNotice(new NoticeEntity { Tid = "8302", Noticeobject = "1", Noticecontent = "关闭对话框后的通知" });
                     Assert.True(Pump(() => status.Text == "通知：关闭对话框后的通知", 10));
 
