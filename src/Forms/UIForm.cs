@@ -24,7 +24,11 @@ namespace Com.TELMEBEX.Forms
         #region 初始化化页面布局
 
         protected override void Dispose(bool disposing)
-        { }
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
 
         private void InitializeComponent()
         { }

@@ -144,6 +144,17 @@ namespace Enterprise.Tests
 
                 Call(space, "Label29Click", null, null);
                 Assert.Equal(Field<Panel>(space, "panel11").Size, grid.Size);
+
+                // An operator with no permission row: the click opens nothing.
+                db.ExecuteNonQuery("delete from userpower");
+                try
+                {
+                    Assert.Null(WhileOpen(() => Call(space, "DgvMyWeightCustCellClick", grid, new DataGridViewCellEventArgs(3, mine)), f => "opened"));
+                }
+                finally
+                {
+                    db.ExecuteNonQuery("insert into userpower values (1, 21, '1')");
+                }
             }
             using (var edit = new FormEditCustomer("2"))
             {
@@ -184,6 +195,7 @@ namespace Enterprise.Tests
                 Field<MonthCalendar>(form, "monthCalendar1").SetDate(DateTime.Today.AddDays(-2));
                 Call(form, "MonthCalendar1MouseLeave");
                 Assert.Equal(DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd"), Field<TextBox>(form, "textBox2").Text);
+                Assert.True(Field<DataGridView>(form, "datatelstatic").Visible);
             }
         }
 
@@ -246,6 +258,12 @@ namespace Enterprise.Tests
                         combo.SelectedIndex++;
                 }
                 Assert.Contains("星光文具店", born(d => d == DateTime.Today));
+
+                // The divider point is stored in the form's coordinates wherever the form stands.
+                form.Location = new Point(150, 120);
+                var middle = Field<Panel>(form, "Panel_middle");
+                Call(form, "Panel_middleMouseDown", middle, new MouseEventArgs(MouseButtons.Left, 1, 5, 10, 0));
+                Assert.Equal(new Point(middle.Left + 5, middle.Top + 10), Field<Point>(form, "Panel_rightLOC"));
             }
         }
 

@@ -99,10 +99,10 @@ namespace Com.TELMEBEX.Forms.MySpace
 			//客户联系人切换左右栏
 			try
 			{
-				// Offsets the mouse point by Panel_middle's position before converting it. For
-				// example, (5,10) in a panel at (200,0) becomes (205,10). Any exception, such as
+				// Converts the mouse point from Panel_middle to Panel_right's parent. For example,
+				// (5,10) in a panel at (200,0) becomes (205,10). Any exception, such as
 				// Panel_right having no parent, is swallowed and the location stays unchanged.
-				this.Panel_rightLOC = this.Panel_right.Parent.PointToClient(new Point(e.X + this.Panel_middle.Left, e.Y + this.Panel_middle.Top));
+				this.Panel_rightLOC = this.Panel_right.Parent.PointToClient(this.Panel_middle.PointToScreen(e.Location));
 
                 
 			}

@@ -109,7 +109,7 @@ namespace Com.TELMEBEX.Forms.MySpace
            
             }
 			#region 行号
-			SolidBrush brush = new SolidBrush(Color.Black);
+			Brush brush = Brushes.Black;
             String RowIndex = (e.RowIndex + 1).ToString();
             if (RowIndex == "0")
             {
@@ -133,6 +133,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			{
 				form = new FormSalStaticEdit(this);
 				form.ShowDialog();
+				form.Dispose();
 				foreach (Form open in Application.OpenForms) foreach (Control space in open.Controls.Find("UCMySpace", true)) ((UCMySpace)space).updatecf();
 			}
 		}
@@ -153,6 +154,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			{
 				form = new FormSalStaticEdit(this, null);
 				form.ShowDialog();
+				form.Dispose();
 				foreach (Form open in Application.OpenForms) foreach (Control space in open.Controls.Find("UCMySpace", true)) ((UCMySpace)space).updatecf();
 			}
 		}

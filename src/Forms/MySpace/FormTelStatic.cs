@@ -124,7 +124,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 		#region Rows Number
 		void DatatelstaticRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
-			SolidBrush brush = new SolidBrush(Color.Black);
+			Brush brush = Brushes.Black;
             String RowIndex = (e.RowIndex + 1).ToString();
             if (RowIndex == "0")
             {

@@ -248,7 +248,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 		#region DataGrideView
 		protected void DgvSeeNowRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
-			SolidBrush brush = new SolidBrush(Color.Black);
+			Brush brush = Brushes.Black;
             String RowIndex = (e.RowIndex + 1).ToString();
             if (RowIndex == "0")
             {
@@ -278,7 +278,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 		
 		protected void DgvMyWeightCustRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
-			SolidBrush brush = new SolidBrush(Color.Black);
+			Brush brush = Brushes.Black;
             String RowIndex = (e.RowIndex + 1).ToString();
             int YSpace = 3;
             RectangleF rect = new RectangleF(e.RowBounds.Left + 2, e.RowBounds.Top + YSpace, this.DgvMyWeightCust.RowHeadersWidth - 4, e.RowBounds.Height - YSpace);
@@ -286,7 +286,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 		}
 		protected void DgvMyWeightCustCellClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if(DbHelperSQL.Query("select Power from userpower where Uid = "+ToolLicense.ProcInjection(seeuserid.ToString())+" and Wid=21").Rows[0]["Power"].ToString().Equals("1")){
+			if(DbHelperSQL.Query("select Power from userpower where Uid = "+ToolLicense.ProcInjection(seeuserid.ToString())+" and Wid=21").Select("Power = '1'").Length > 0){
 				if(e.ColumnIndex==3){
 					new FormEditCustomer(this.DgvMyWeightCust.Rows[e.RowIndex].Cells[0].Value.ToString()).ShowDialog();
 				}

@@ -154,7 +154,8 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 			// an ID containing ' inside the SQL literal.
 			string ss = " select 客户名称 as 名称 from 终端客户 where 代码 = '"+(""+seecustomerv.CustID).Replace("'", "''")+"' ";
 			DataTable dt2 = VariableDAO.NewInstance().GetName(ss);
-			// Needs at least one matching 终端客户 row. With none, Rows[0] throws.
+			// A record with no matching 终端客户 row is skipped; the others are still written back.
+			if(dt2.Rows.Count==0) continue;
 			string name =dt2.Rows[0]["名称"].ToString().Trim();
 				// The two calls differ only in the fourth argument: "N" when no 客户 row existed at
 				// closing, "Y" otherwise.
