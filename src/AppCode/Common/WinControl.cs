@@ -274,7 +274,7 @@ namespace Com.TELMEBEX.AppCode.Common
 
             DataGridViewComboBoxCell dgvComboBoxCell = new DataGridViewComboBoxCell();
             dgvComboBoxCell.DataSource = dt;
-            dgvComboBoxCell.Value = dt.Rows[0]["ID"];
+            if (dt.Rows.Count > 0) dgvComboBoxCell.Value = dt.Rows[0][ValueMember];
             dgvColumn.CellTemplate = dgvComboBoxCell;
 
             dgv.Columns.Add(dgvColumn);
@@ -622,7 +622,7 @@ namespace Com.TELMEBEX.AppCode.Common
                 toolTip.AutoPopDelay = 10000;
                 toolTip.SetToolTip(label, PubShare.GetMessageFromXml("tooltip_" + labelName));
             }
-            label.BackColor = Color.Transparent;
+            label.BackColor = color;
             label.BorderStyle = BorderStyle.None;
             label.TextAlign = alignment;
             label.Size = new System.Drawing.Size(width, height);
@@ -734,7 +734,7 @@ namespace Com.TELMEBEX.AppCode.Common
             DateTimePicker dateTimePicker = new DateTimePicker();
             dateTimePicker.Name = dateTimePickerName;
             dateTimePicker.Text = dateTimePickerText;
-            dateTimePicker.CustomFormat = "yyyy-MM-dd";
+            dateTimePicker.CustomFormat = CustomFormat;
             dateTimePicker.Format = DateTimePickerFormat.Custom;
             return dateTimePicker;
         }
@@ -750,7 +750,7 @@ namespace Com.TELMEBEX.AppCode.Common
             Label label = new Label();
             label.Text = labelText;
             label.Name = labelName;
-            label.BackColor = Color.Transparent;
+            label.BackColor = color;
             label.TextAlign = alignment;
             label.Size = new System.Drawing.Size(width, height);
             label.Location = new Point(x, y);
