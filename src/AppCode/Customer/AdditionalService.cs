@@ -54,7 +54,7 @@ namespace Com.TELMEBEX.AppCode.Customer
                         {
                             if (!new IOperator().FileSecurity(Convert.ToInt32(filedetails.Rows[index]["FileSize"])))
                             {
-                                this.PrintUploadResult(filedetails.Rows[index]["Path"].ToString(), filedetails.Rows[index]["name"].ToString());
+                                HttpRequest.Printf("上传文件过大！");
                             }
                             else
                             {
@@ -101,7 +101,7 @@ namespace Com.TELMEBEX.AppCode.Customer
                             new FileToMemberService().AddFileToMember(list);
                         }
                         entity3 = new WorkLogEntity();
-                        entity3.CONTENT = "发送任务'<a onclick=OpenMenu('/Admin/Plan/Task_Detail.aspx?mainkey=" + base.Request.Forms["pagetaskid"] + "')>" + entity2.Subject + "</a>'附件，描述为：" + base.Request.Forms["pagedescribe"] + "，查看路径为<a href=DownEmail/" + additioinDetails.Path + ">附件</a>";
+                        entity3.CONTENT = "发送任务'<a onclick=OpenMenu('/Admin/Plan/Task_Detail.aspx?mainkey=" + HttpRequest.UrlEncode(base.Request.Forms["pagetaskid"]) + "')>" + entity2.Subject + "</a>'附件，描述为：" + System.Web.HttpUtility.HtmlEncode(base.Request.Forms["pagedescribe"]) + "，查看路径为<a href=DownEmail/" + additioinDetails.Path + ">附件</a>";
                         entity3.Quota = 0.1M;
                         entity3.To = base.Request.Forms["pagetaskid"];
                         entity3.Nick = LoginService.curUser.username;
@@ -175,7 +175,7 @@ namespace Com.TELMEBEX.AppCode.Customer
                         {
                             if (!new IOperator().FileSecurity(Convert.ToInt32(filedetails.Rows[index]["FileSize"])))
                             {
-                                this.PrintUploadResult(filedetails.Rows[index]["Path"].ToString(), filedetails.Rows[index]["name"].ToString());
+                                HttpRequest.Printf("上传文件过大！");
                             }
                             else
                             {
@@ -342,7 +342,6 @@ namespace Com.TELMEBEX.AppCode.Customer
                                 HttpRequest.Printf(LoginService.curUser.GetRoleTid());
                                 if (LoginService.curUser.isAdmin() || ("6210af93-2ae2-4e2d-8d36-c87ce43a1fb1,a4ae7cf7-3788-44a2-ae96-8a0f2264e3a9".IndexOf(LoginService.curUser.GetRoleTid()) >= 0))
                                 {
-                                    additionalEntity.Path = "";
                                     additionalEntity.Flag = true;
                                     accepted = true;
                                 }
@@ -364,8 +363,8 @@ namespace Com.TELMEBEX.AppCode.Customer
                             if (accepted)
                             {
                                 HttpRequest.Printf(additionalEntity.Path);
+                                this.PrintUploadResult(additionalEntity.Path, additionalEntity.FileName);
                             }
-                            this.PrintUploadResult(additionalEntity.Path, additionalEntity.FileName);
                         }
                     }
                     else

@@ -147,7 +147,7 @@ namespace Com.TELMEBEX.AppCode.Customer
                 }
                 if (base.DataOperator.OqlInsert(ResourceStrings.Get(0x497c), stu.GetFields(), stu.GetValues()))
                 {
-                    this.InsertTrackRecord("Customer", "seen,seet,todo", "0,'" + ((stu.Linker1 != null) ? (stu.Linker1.Length + ",N'" + stu.Linker1 + "'") : ("1,'" + stu.Linker2 + "'")) + "," + ((stu.Homephone != "") ? "2,'" + stu.Linker1 + "'" : "3,''") + ",8,N'" + stu.CurrSta + "','" + stu.UnitName + "'", stu.Seeid);
+                    this.InsertTrackRecord("Customer", "seen,seet,todo", "0,'" + ((stu.Linker1 != null) ? ("1,N'" + stu.Linker1 + "'") : ("1,'" + stu.Linker2 + "'")) + "," + ((stu.Homephone != "") ? "2,'" + stu.Homephone + "'" : "3,''") + ",8,N'" + stu.CurrSta + "','" + stu.UnitName + "'", stu.Seeid);
                     return true;
                 }
                 flag = false;
@@ -380,32 +380,28 @@ namespace Com.TELMEBEX.AppCode.Customer
                     stu = list[i];
                     if (info.Name.ToString() == ResourceStrings.Get(0x4c58))
                     {
-                        str4 = str4 + str.Get_TimeStamp();
+                        str4 = str.Get_TimeStamp();
                         this.CheckField(stu, info.Name);
                     }
                     else if (!this.CheckField(stu, info.Name))
                     {
-                        str4 = str4 + info.GetValue(stu).ToString();
+                        str4 = info.GetValue(stu).ToString();
                         this.CheckField(stu, info.Name);
                     }
                     else
                     {
-                        str4 = str4 + "''";
+                        str4 = "";
                         this.CheckField(stu, info.Name);
                     }
                     list[i] = stu;
                     if (info.Name.ToString() == ResourceStrings.Get(0x4c98))
                     {
-                        strText = stu.Seeid;
+                        strText = strText + ((i == 0) ? "@p" : ",@p") + i.ToString();
                     }
-                    if (i != (list.Count - 1))
+                    else
                     {
-                        str4 = str4 + ",";
+                        base.DataOperator.ExecuteNonQuery("UPDATE " + ResourceStrings.Get(0x497c) + " SET " + info.Name.ToString() + " = @p0 WHERE Seeid = @p1", str4, stu.Seeid);
                     }
-                }
-                if (info.Name.ToString() != ResourceStrings.Get(0x4c98))
-                {
-                    base.DataOperator.ExecuteNonQuery("UPDATE " + ResourceStrings.Get(0x497c) + " SET " + info.Name.ToString() + " = " + str4 + " WHERE " + list[0].Seeid);
                 }
             }
             string telType = base.Request.Forms[ResourceStrings.Get(0x4ce8)];
@@ -415,17 +411,17 @@ namespace Com.TELMEBEX.AppCode.Customer
             }
             else if (telType == ResourceStrings.Get(0x4d05))
             {
-                str2 = @"t_tel=ifnull((case when Linker1 != '' then Linker1 else Linker2 end else Linker1 )),";
+                str2 = @"t_tel=ifnull((case when Linker1 != '' then Linker1 else Linker2 end), Linker1),";
             }
             else if (telType == ResourceStrings.Get(0x4c3c))
             {
-                str2 = @"t_tel=ifnull((case when Homephone != '' then Homephone else (case when Linker1 != '' then Linker1 else Linker2 end else Linker1 )),";
+                str2 = @"t_tel=ifnull((case when Homephone != '' then Homephone else (case when Linker1 != '' then Linker1 else Linker2 end) end), Linker1),";
             }
             else
             {
                 str2 = "";
             }
-            base.DataOperator.ExecuteNonQuery("UPDATE " + ResourceStrings.Get(0x497c) + " SET CFinished='0', Current=3109, " + str2 + " seer='" + this.GetSessionValue(20) + "',seeT = '" + str.Get_TimeStamp() + "' WHERE Seeid in " + strText);
+            base.DataOperator.ExecuteNonQuery("UPDATE " + ResourceStrings.Get(0x497c) + " SET CFinished='0', Current=3109, " + str2 + " seer='" + this.GetSessionValue(20) + "',seeT = '" + str.Get_TimeStamp() + "' WHERE Seeid in (" + strText + ")", list.ConvertAll<object>(delegate (CFEntity e) { return e.Seeid; }).ToArray());
             return (list[0].Cname + "," + list[0].UnitName + "," + list[0].Address + "," + list.Count.ToString() + "," + list[0].Csr);
         }
 
@@ -479,7 +475,7 @@ namespace Com.TELMEBEX.AppCode.Customer
         public DataTable GetNeedCFList()
         {
             DataTable table = base.DataOperator.ExecuteDataTable("select * from CF,CFProfile where CF.cftableid=CFProfile.cftableid and CF.cfflag = '2' and CF.isneedcf ='" + (((base.Request.Forms["type"] != null) ? SqlText(base.Request.Forms["type"]) : "0")) + "' order by CF.cfid desc");
-            return ((!(table.Rows[0]["count"].ToString() == "0") || (base.Request.Forms["type"] != "0")) ? table : base.DataOperator.ExecuteDataTable("select * from CF,CFProfile where CF.cftableid=CFProfile.cftableid and CF.cfflag = '2' and CF.isneedcf in ('" + ((base.Request.Forms["type"] != null) ? SqlText(base.Request.Forms["type"]) : "0") + "') order by CF.cfid desc"));
+            return (((table.Rows.Count != 0) || (base.Request.Forms["type"] != "0")) ? table : base.DataOperator.ExecuteDataTable("select * from CF,CFProfile where CF.cftableid=CFProfile.cftableid and CF.cfflag = '2' and CF.isneedcf in ('" + ((base.Request.Forms["type"] != null) ? SqlText(base.Request.Forms["type"]) : "0") + "') order by CF.cfid desc"));
         }
 
         public string GetCounts(string vwhere)
@@ -586,11 +582,13 @@ namespace Com.TELMEBEX.AppCode.Customer
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
                 Printer.Write("Export record finished");
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -643,16 +641,17 @@ namespace Com.TELMEBEX.AppCode.Customer
             {
                 if (table.Rows[i]["InPutSource"].ToString() == "1")
                 {
-                    fields = fields + ((i == (table.Rows.Count - 2)) ? (table.Rows[i]["CFeild"].ToString() + ",CFtemp.md,CFtemp.ismd," + ((table2.Rows.Count > 0) ? "CFtemp.ismd,Customer.EndSource" : "CFtemp.ismd")) : (table.Rows[i]["CFeild"].ToString() + ','));
+                    fields = fields + table.Rows[i]["CFeild"].ToString() + ',';
                 }
             }
+            fields = fields + "CFtemp.md,CFtemp.ismd" + ((table2.Rows.Count > 0) ? ",Customer.EndSource" : "");
             if (base.DataOperator.OqlInsert(ResourceStrings.Get(0x497c), fields, "CFtemp"))
             {
                 base.DataOperator.ExecuteNonQuery("Insert into CFmdinfo select CFtemp.SeeID,Customer.FromGroup,Customer.Usergroup,Customer.CSR,Customer.FromNick,Customer.CreateTime,Customer.simple,Customer.fullname,Customer.telpnumber,Customer.address from CFtemp LEFT JOIN Customer ON CFtemp.SeeID = Customer.Seeid WHERE CFtemp.ismd = 1 and currentstatus=0");
-                base.DataOperator.ExecuteNonQuery("Insert into CFmdinfo select Customer.Seeid,'','','','',Customer.createtime,'','','','' from Customer where seeid in (select CFtemp.Seeid from cftemp LEFT JOIN CFmdinfo ON CFtemp.Seeid = CFmdinfo.SeeidById)  and currentstatus=0");
+                base.DataOperator.ExecuteNonQuery("Insert into CFmdinfo select Customer.Seeid,'','','','',Customer.createtime,'','','','' from Customer where seeid in (select CFtemp.Seeid from cftemp LEFT JOIN CFmdinfo ON CFtemp.Seeid = CFmdinfo.SeeidById WHERE CFmdinfo.SeeidById is null)  and currentstatus=0");
                 base.DataOperator.ExecuteNonQuery(@"UPDATE CFmdinfo,Customer SET CFmdinfo.FGroup = Customer.FromGroup,CFmdinfo.User = Customer.Usergroup,CFmdinfo.Csr=Customer.CSR, CFmdinfo.Nick =Customer.FromNick ,CFmdinfo.OperTime = Customer.CreateTime,CFmdinfo.simple = Customer.simple,CFmdinfo.fullname = Customer.fullname,CFmdinfo.Tel=Customer.telpnumber,CFmdinfo.Adress=Customer.address WHERE CFmdinfo.SeeidById = customer.SeeId");
                 base.DataOperator.ExecuteNonQuery(ResourceStrings.Get(0x5000) + ResourceStrings.Get(0x5026) + ResourceStrings.Get(0x503b) + ResourceStrings.Get(0x504a));
-                num = int.Parse(base.DataOperator.ExecuteDataTable("select count(Seeid) from CFtmp").Rows[0][0].ToString());
+                num = int.Parse(base.DataOperator.ExecuteDataTable("select count(Seeid) from CFtemp").Rows[0][0].ToString());
             }
             return num;
         }

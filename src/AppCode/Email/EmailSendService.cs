@@ -28,7 +28,7 @@ namespace Com.TELMEBEX.AppCode.Email
         public bool AddEmail(EmailSendEntity objEmail)
         {
             base.DataOperator.OqlInsert(ResourceStrings.Get(0x17f9), objEmail.GetFields(), objEmail.GetValues());
-            DataTable table = base.DataOperator.OqlSelect(ResourceStrings.Get(0x1732), ResourceStrings.Get(0x1809), "EmailNick='" + objEmail.From + "'");
+            DataTable table = base.DataOperator.ExecuteDataTable("select " + ResourceStrings.Get(0x1809) + " from " + ResourceStrings.Get(0x1732) + " where EmailNick = @p0", objEmail.From);
             string str = "";
             if (table.Rows.Count > 0)
             {
