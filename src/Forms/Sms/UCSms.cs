@@ -214,7 +214,6 @@ namespace Com.TELMEBEX.Forms.Sms
             this.dataGridViewClient.TabIndex = 1;
             this.dataGridViewClient.SelectionChanged += new System.EventHandler(this.DataGridViewClientSelectionChanged);
             this.dataGridViewClient.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DoOnShowCustomerInfo);
-            this.dataGridViewClient.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.NewAddSmsButtonClick);
             this.dataGridViewClient.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.DGVServicePlanRowPostPaint);
             // 
             // timerUpdateLog
@@ -310,7 +309,6 @@ namespace Com.TELMEBEX.Forms.Sms
             this.panelControl.Name = "panelControl";
             this.panelControl.Size = (new System.Drawing.Size(693, 472));
             this.panelControl.TabIndex = 30;
-            this.panelControl.Paint += new System.Windows.Forms.PaintEventHandler(this.ButtonNewTmpClick);
             // 
             // buttonClassIDSelect
             // 
@@ -576,11 +574,10 @@ namespace Com.TELMEBEX.Forms.Sms
 			this.panelSelectClientOther.Controls.Clear();
 			this.panelSelectClientOther.Controls.Add(this.panelChildSelect);
 		
-			this.panelSelectClientOther.Controls.Add(this.panelControl);
+			this.panelSelectClientOther.Controls.Add(this.panelSelect);
 
 			this.panelUrl.Hide();
-			this.panelControl.Hide();
-			this.panelChildSelect.Hide();
+			this.panelControl.Show();
 			this.panelSelect.Show();
 			
 			//树的绑定
@@ -590,6 +587,7 @@ namespace Com.TELMEBEX.Forms.Sms
 			// always a node 0 to expand.
 			if(GetTreeEntity!=null)
 			{
+				this.selectTreeView.Nodes.Clear();
 				this.selectTreeView.Nodes.Add(createTreeNode(GetTreeEntity));
 				this.selectTreeView.Nodes[0].Expand();		
 			}
