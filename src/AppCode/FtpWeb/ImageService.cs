@@ -14,15 +14,16 @@ namespace Com.TELMEBEX.AppCode.FtpWeb
 
         public bool Upload(string sFiles, string seeid)
         {
-            curr_imageName = this.Get_fileName(sFiles);
-            this.UpLoad_Image(seeid, curr_imageName);
+            string imageName = this.Get_fileName(sFiles);
+            curr_imageName = imageName;
+            this.UpLoad_Image(seeid, imageName);
             return true;
         }
 
         public void localhostImage(string sFiles, string seeid, string sFileName)
         {
             curr_imageName = sFileName;
-            this.UpLoad_Image(seeid, curr_imageName);
+            this.UpLoad_Image(seeid, sFileName);
         }
 
         public bool DownLoad(string seeid, string upfileName)

@@ -44,16 +44,16 @@ namespace Com.TELMEBEX.AppCode.Link
 
         public Com.AppCode.Link.LinkEntity GetLinkEntity(string fun)
         {
-            ParamGroup = base.Request.Forms["parameter"];
-            ParamName = ResourceStrings.Get(0x1ece);
-            string str = base.DataOperator.OqlSelectValue("Param", "url", "ParamGroup = '" + SqlText(ParamGroup) + "' and ParamName = '" + SqlText(ParamName) + "'");
-            SubMenu = base.Request.Forms["submenu"];
-            if (SubMenu == null)
+            string paramGroup = base.Request.Forms["parameter"];
+            string paramName = ResourceStrings.Get(0x1ece);
+            string str = base.DataOperator.OqlSelectValue("Param", "url", "ParamGroup = '" + SqlText(paramGroup) + "' and ParamName = '" + SqlText(paramName) + "'");
+            string subMenu = base.Request.Forms["submenu"];
+            if (subMenu == null)
             {
-                SubMenu = ResourceStrings.Get(0x1ef8);
+                subMenu = ResourceStrings.Get(0x1ef8);
             }
-            Remark = base.DataOperator.OqlSelectValue("Param", "remark", "ParamGroup = '" + SqlText(ParamGroup) + "' and ParamName = '" + SqlText(ParamName) + "'");
-            return new Com.AppCode.Link.LinkEntity(ParamGroup, SubMenu, Remark, str);
+            string remark = base.DataOperator.OqlSelectValue("Param", "remark", "ParamGroup = '" + SqlText(paramGroup) + "' and ParamName = '" + SqlText(paramName) + "'");
+            return new Com.AppCode.Link.LinkEntity(paramGroup, subMenu, remark, str);
         }
 
         public DataTable GetMenuName(string paramGroup)
