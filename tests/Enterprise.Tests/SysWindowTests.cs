@@ -50,6 +50,9 @@ namespace Enterprise.Tests
                     Assert.Equal("0", tree.Nodes.Cast<TreeNode>().Single().Name);
                     Assert.Equal(new[] { "0101", "0102" }, Node(form, "01").Nodes.Cast<TreeNode>().Select(n => n.Name));
                     Assert.Equal("销售一组", Node(form, "0102").Nodes[0].Text);
+                    Assert.Null(tree.SelectedNode);
+                    Click(form, "BtnOkClick");
+                    Click(form, "BtnAddClick");
 
                     tree.SelectedNode = Node(form, "0102");
                     StartTests.Field<TextBox>(form, "txtCode").Text = "t14a";
@@ -142,6 +145,8 @@ namespace Enterprise.Tests
                 {
                     Click(form, "DBFormLoad");
                     Assert.Equal("1001", StartTests.Field<TextBox>(form, "txtNumber").Text);
+                    StartTests.Field<TextBox>(form, "txtOrder").Text = "";
+                    Click(form, "BtnSaveClick");
                     Assert.Equal("销售单", StartTests.Field<Label>(form, "lblSampleName").Text);
                     Assert.True(StartTests.Field<RadioButton>(form, "rdoEnabled").Checked);
                     StartTests.Field<TextBox>(form, "txtNumber").Text = "2002";

@@ -45,13 +45,17 @@ namespace Com.TELMEBEX.Forms.SysParam
 
         private void BtnSaveClick(object e, EventArgs m)
         {
-            // Convert.ToInt32 throws on empty or non-numeric text. Nothing catches it, so the save
-            // stops before any database call.
-            int Number = Convert.ToInt32(txtNumber.Text);
+            // Empty or non-numeric text in the number or order box stops the save with a message,
+            // before any database call.
+            int Number, forder;
+            if (!int.TryParse(txtNumber.Text, out Number) || !int.TryParse(txtOrder.Text, out forder))
+            {
+                MessageBox.Show("编号和顺序须为整数！");
+                return;
+            }
             string sname = lblSampleName.Text;
             string sid = txtSampleId.Text;
             string fjson = txtJson.Text;
-            int forder = Convert.ToInt32(txtOrder.Text);
             string tname = txtName.Text;
 
             // The date comes from the database server, not the local clock.

@@ -40,14 +40,17 @@ namespace Com.TELMEBEX.Forms.SysParam
         {
             InitializeComponent();
             LoadTree();
+            SetFormLanguage();
         }
 
         /// <summary>
-        /// Needs a selected node, otherwise SelectedNode is null. The node's Name holds the unit
-        /// id, set as the key in AddTreeNodes.
+        /// Does nothing until a node is selected. The node's Name holds the unit id, set as the key
+        /// in AddTreeNodes.
         /// </summary>
         private void BtnOkClick(object e, EventArgs m)
         {
+            if (tvPart.SelectedNode == null)
+                return;
             current_id = tvPart.SelectedNode.Name;
             current_text = tvPart.SelectedNode.Text;
             selectValue = current_id;
@@ -109,6 +112,8 @@ namespace Com.TELMEBEX.Forms.SysParam
         /// </summary>
         protected void AddChileNode()
         {
+            if (tvPart.SelectedNode == null)
+                return;
             current_id = tvPart.SelectedNode.Name;
             current_text = tvPart.SelectedNode.Text;
 
