@@ -119,6 +119,8 @@ namespace Enterprise.Tests
                 Assert.True(Press("1.25", '3').Handled);
                 Assert.True(Press("1", 'a').Handled);
                 Assert.False(Press("1.2", '5').Handled);
+                box.MaxLength = 4;
+                Assert.False(Press("1234", '\b').Handled);
                 Assert.Equal(new[] { "保存失败！", "小数点后不超过2位！" }, shown);
             }
         }
@@ -127,11 +129,12 @@ namespace Enterprise.Tests
         public void ImportAddsAllowedRowsAndNamesTheRefusedOne()
         {
             string path = Path.Combine(Path.GetTempPath(), "addpatch-import.xls");
+            var head = new[] { "TelInformationId", "IncomShare", "AgenPay", "Dealer" };
             bool Import(params string[][] rows)
             {
                 var book = new HSSFWorkbook();
                 var sheet = book.CreateSheet("Sheet1");
-                var all = new[] { new[] { "TelInformationId", "IncomShare", "AgenPay", "Dealer" } }.Concat(rows).ToArray();
+                var all = new[] { head }.Concat(rows).ToArray();
                 for (int r = 0; r < all.Length; r++)
                 {
                     var row = sheet.CreateRow(r);
@@ -146,8 +149,12 @@ namespace Enterprise.Tests
             try
             {
                 Assert.False(Import(new[] { "1002", "30", "3", "importtest" }, new[] { "1003", "30", "7%", "importtest" }));
-                Assert.Equal(1, Imported());
+                Assert.Equal(0, Imported());
                 Assert.Equal("很抱歉,此行 [1003] 未按要求录入　- 代理付费 ～！", shown.Single());
+                head[3] = "经销商";
+                Assert.False(Import(new[] { "1002", "30", "3", "importtest" }));
+                Assert.Equal("很抱歉,此行 [1002] 保存失败 ～！", shown.Last());
+                head[3] = "Dealer";
 
                 Assert.False(Import(new[] { "9999", "30", "3", "importtest" }));
                 Assert.Contains("9999 号机不存在", shown.Last());
@@ -160,7 +167,7 @@ namespace Enterprise.Tests
                 using (Watch<FormExplorer>(f => f.Close()))
                     Call(owner, "BtnImportClick");
                 Assert.True(Import(new[] { "1004", "30", "3", "importtest" }));
-                Assert.Equal(2, Imported());
+                Assert.Equal(1, Imported());
             }
             finally
             {

@@ -91,7 +91,7 @@ namespace Com.TELMEBEX.Forms.NewSys
 				}else{
 					DgvNew.Rows[ii].Cells["executestateDT"].Style.BackColor=Color.YellowGreen;
 				}
-			    SolidBrush brush = new SolidBrush(Color.Black);
+			    Brush brush = Brushes.Black;
             String RowIndex = (e.RowIndex + 1).ToString();
             if (RowIndex == "0")
             {

@@ -135,7 +135,7 @@ namespace Com.TELMEBEX.Forms.NewSys
 			}
 			#region 限制小数点位
 			int ab=this.ObjTextBox.Text.Length;
-			if(((ab>=this.ObjTextBox.MaxLength)&((num>(ab-2))))&(!this.ObjTextBox.Text.Contains(".")))
+			if(((ab>=this.ObjTextBox.MaxLength)&((num>(ab-2))))&(!this.ObjTextBox.Text.Contains("."))&(e.KeyChar != '\b'))
 			{
 				MessageBox.Show("小数点后不超过2位！");
 				e.Handled = true;

@@ -156,7 +156,15 @@ namespace Com.TELMEBEX.Forms.NewSys
 							return false;
 						}
 					}
-					addPatch.DataTableToDB(Tabr);
+				}
+				// Rows are written only once every row has passed the checks above.
+				foreach (DataRow Tabr in dt.Rows)
+				{
+					if (!addPatch.DataTableToDB(Tabr))
+					{
+						MessageBox.Show("很抱歉,此行 [" + Tabr["TelInformationId"].ToString() + "] 保存失败 ～！");
+						return false;
+					}
 				}
 				return true;
 			}
@@ -218,7 +226,7 @@ namespace Com.TELMEBEX.Forms.NewSys
 						cmdParms.Add(new OleDbParameter(parameterName, stringvalue));
 				}
 			}
-		    string sql = "INSERT INTO AddPatch (" + strArray[0] + "," + strArray[1] + "," + strArray[2] + "," + strArray[3] + "," + strArray[4] + "," + strArray[5] + "," + strArray[6] + "," + strArray[7] + "," + strArray[8] + "," + strArray[9] + "," + strArray[10] + "," + strArray[11] + "," + strArray[12] + "," + strArray[13] + "," + strArray[14] + "height," + strArray[15] + "height," + strArray[16] + "," + strArray[17] + "," + strArray[18] + "," + strArray[19] + "," + strArray[20] + ")" + " values (" + strArray[0] + "," + strArray[1] + "," + strArray[2] + "," + strArray[3] + "," + strArray[4] + "," + strArray[5] + "," + strArray[6] + "," + strArray[7] + "," + strArray[8] + "," + strArray[9] + "," + strArray[10] + "," + strArray[11] + "," + strArray[12] + "," + strArray[13] + "," + strArray[14] + "height," + strArray[15] + "height," + strArray[16] + "," + strArray[17] + "," + strArray[18] + "," + strArray[19] + "," + strArray[20] + ")";
+		    string sql = "INSERT INTO AddPatch (" + strArray[0] + "," + strArray[1] + "," + strArray[2] + "," + strArray[3] + "," + strArray[4] + "," + strArray[5] + "," + strArray[6] + "," + strArray[7] + "," + strArray[8] + "," + strArray[9] + "," + strArray[10] + "," + strArray[11] + "," + strArray[12] + "," + strArray[13] + "," + strArray[14] + "," + strArray[15] + "," + strArray[16] + "," + strArray[17] + "," + strArray[18] + "," + strArray[19] + "," + strArray[20] + ")" + " values (" + strArray[0] + "," + strArray[1] + "," + strArray[2] + "," + strArray[3] + "," + strArray[4] + "," + strArray[5] + "," + strArray[6] + "," + strArray[7] + "," + strArray[8] + "," + strArray[9] + "," + strArray[10] + "," + strArray[11] + "," + strArray[12] + "," + strArray[13] + "," + strArray[14] + "," + strArray[15] + "," + strArray[16] + "," + strArray[17] + "," + strArray[18] + "," + strArray[19] + "," + strArray[20] + ")";
 			Com.TELMEBEX.Tool.Common.DbHelperOleDb.ExecuteSql(sql, cmdParms.ToArray());
 		}
 		#endregion
