@@ -248,11 +248,9 @@ namespace Enterprise.Tests
             WithDivide((divide, db) =>
             {
                 var users = Field<DataGridView>(divide, "dgvUser");
-                foreach (int row in new[] { 0, 1 })
-                {
-                    users.CurrentCell = users.Rows[row].Cells[1];
-                    Call(divide, "DgvUserCellContentClick", users, new DataGridViewCellEventArgs(1, row));
-                }
+                // Row 1 is selected without a click on its content.
+                users.CurrentCell = users.Rows[0].Cells[1];
+                Call(divide, "DgvUserCellContentClick", users, new DataGridViewCellEventArgs(1, 0));
                 users.Rows[0].Selected = users.Rows[1].Selected = true;
                 Field<DiaoduScript>(divide, "diaodu").SampleDt.Columns.Add("21").Caption = "华东省区";
                 Field<TextBox>(divide, "txtCount").Text = "3";

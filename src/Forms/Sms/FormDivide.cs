@@ -208,6 +208,12 @@ namespace Com.TELMEBEX.Forms.Sms
                 DataRow[] rows = checkingDT.Select(" FSourceID='" + strCustomerID.Replace("'", "''") + "' ");
                 if (rows.Length > 0)
                   {
+                    // A customer selected without a click on its cell content gets its column here,
+                    // as the click gives it.
+                    if (checkingDT.Columns.Contains(strCustomerID) == false)
+                      {
+                        checkingDT.Columns.Add(strCustomerID, typeof(int)).Caption = dgvUser.SelectedRows[i].Cells["FCustomerName"].Value.ToString();
+                      }
                     foreach (DataRow dr in rows)
                       {
                         // Empty boxes are filled with 0 and 0.00 on screen before parsing, so the
@@ -220,9 +226,6 @@ namespace Com.TELMEBEX.Forms.Sms
                           {
                             txtAmount.Text = "0.00";
                           }
-                        // A column named by this customer id must already exist in SampleDt, added
-                        // by a click. DataRow's string indexer throws for an unknown column, and
-                        // nothing here catches it.
                         dr[strCustomerID] = txtCount.Text.Trim().ToInt();
                         dr["FCZJE"] = txtAmount.Text.Trim().ToDouble();
                         dr["FCreateComputer"] = UserVar.ComputerName;

@@ -283,7 +283,7 @@ namespace Com.TELMEBEX.Forms.Sms
             {
                 foreach (DataRow dr in zDt.Rows)
                 {
-                    if (dr[0].ToString().Trim().Length > 0)
+                    if (dr[0].ToString().Trim().Length > 0 && blackIndex == -1)
                     {
                         blackIndex = Array.IndexOf(blackKey, dr[0].ToString().Trim());
                     }
