@@ -19,19 +19,16 @@ namespace Com.TELMEBEX.AppCode
         public static string StatusText = "";
         #region « ## 初始化：用户分组账户列表 ## »
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void InitUserGroup()
         {
         }
         #endregion
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string GetUserNick(string username)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string GetGroupName(string usergroup)
         {
             return null;
@@ -42,7 +39,6 @@ namespace Com.TELMEBEX.AppCode
         /// Takes an object so it can be passed directly as a ParameterizedThreadStart. The argument
         /// is not read.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void InitSystemData(object objtd)
         {
         }
@@ -53,7 +49,6 @@ namespace Com.TELMEBEX.AppCode
         /// <summary>
         /// 短信预警（检测到数据后调用短信发送）
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int AlarmCount()
         {
             // Returns 0 on every call.
@@ -65,7 +60,6 @@ namespace Com.TELMEBEX.AppCode
         /// <summary>
         /// 获取待发送规则：查询未发送数据库记录后，调用安逸网接口发送短信 
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void SearchAndSendSms()
         {
         }
@@ -76,7 +70,6 @@ namespace Com.TELMEBEX.AppCode
         /// 发送短信：发送消息到手机上，按接口规则； 
         /// </summary>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool SendSms(string sMobile30, string sSmsContent)
         {
             // Returns true for every mobile number and content, empty or null included.
@@ -85,7 +78,6 @@ namespace Com.TELMEBEX.AppCode
         #endregion
 
         #region 发送短信：使用spopt的接口系统
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string GetSmsNum()
         {
             // Returns null, so callers that display or parse the count must test for null first.
@@ -94,14 +86,12 @@ namespace Com.TELMEBEX.AppCode
         #endregion
 
         #region « ## 发送Email & Sms（请使用Email）  ## »
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void GetUserSetupParam()
         {
         }
         #endregion
 
         #region 将短信预警，启用email方式
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void SendEmailMessage(StringBuilder sbMailCont)
         {
         }

@@ -17,7 +17,6 @@ namespace Com.TELMEBEX.AppCode.Common
     public class DataExplorerService : BusinessRule
     {
         #region 动态显示TAB
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int ShowExplorerControl(string tbname, Panel frmPanel)
         {
             // Returns 0 and adds nothing to frmPanel.
@@ -29,64 +28,54 @@ namespace Com.TELMEBEX.AppCode.Common
         /// <summary>
         /// Does not open sFileName, so a missing file raises no error here.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void BeginImporter(Panel frmPanel, string sFileName, string tbname, string selectField, string condition)
         {
         }
         #endregion
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void UpdateImportTable(DataTable dt, string tbname, string mapField)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void BeginImportData(string importFileName, string tbname)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool CheckTableFields(string tbname, string fields)
         {
             // Returns true for any tbname and fields.
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private DataTable CreateImportTable(string tbname, string tmpTable)
         {
             // Returns null for any tbname and tmpTable.
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ClearTempTable(string tmpTable)
         {
             
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool CreateExportTable(string tbname)
         {
             // Returns true for any tbname.
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private DataTable GetCustomerInfo(string vtable, string cond)
         {
             // Returns null, so callers must check before reading rows.
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool ClearImportData()
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool deleteCFtmp()
         {
             // Returns true on every call.

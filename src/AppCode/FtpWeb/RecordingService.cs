@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 namespace Com.TELMEBEX.AppCode.FtpWeb
 {
 	/// <summary>
@@ -19,16 +18,13 @@ namespace Com.TELMEBEX.AppCode.FtpWeb
 
 		private string localPath;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RecordingService()
 		{
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetFileName(string sFiles)
 		{
 			return null;
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool DownLoad(string upfileName, string toFiles)
 		{
 			return true;

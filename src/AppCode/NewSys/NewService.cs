@@ -33,11 +33,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
 
         static int Tid;
 
-        /// <summary>
-        /// NoInlining keeps this method as its own call frame, so the JIT never folds it into its
-        /// callers.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetNewName(string dtable)
         {
             // Always returns an empty string, whatever dtable holds. Callers must treat "" as "no
@@ -46,7 +41,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
             
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetNewNameList(string paramgroup, string paramvalue)
         {
             // Always returns null, so callers must check for null before reading rows.
@@ -54,19 +48,16 @@ namespace Com.TELMEBEX.AppCode.NewSys
         }
 
        
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetTabNameList(string mainFrom_table)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetMainTabNameList(string maintab_tables)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool SaveData_NewEntity(List<ColumnEntity> listNew, string vtable, string remark, string act)
         {
             // act "add" inserts a row; any other act is the Tid of the row to update. An empty value is saved as null.
@@ -92,12 +83,10 @@ namespace Com.TELMEBEX.AppCode.NewSys
                 return false;
             }
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetAllFields(string dtable)
         {
             return "";
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetAllFields(string cond, string dtable, out DataTable dtColumn)
         {
             // An out parameter must be assigned on every path before return, hence the explicit
@@ -107,7 +96,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
 
             return "";
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetAllFields(string cond, out DataTable dtColumn)
         {
             dtColumn = null;
@@ -115,13 +103,11 @@ namespace Com.TELMEBEX.AppCode.NewSys
         }
 
         #region 查询服务
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetList(string vdata, string cond)
         {
             // Returns null for any vdata and cond.
             return null;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetList(string vtable, string vdata, string cond)
         {
             return null;           
@@ -129,30 +115,25 @@ namespace Com.TELMEBEX.AppCode.NewSys
         #endregion
 
         #region NewEntity数据表插入数据
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool InsertInfo(NewEntity newEntity)
         {
             // Returns true for any newEntity, including null.
             return true;
            
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool InsertVBPane(NewEntity newEntity)
         {
             return true;           
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool InsertSearch(NewEntity newEntity)
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool InsertStatic(NewEntity newEntity)
         {
             return true;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool InsertVBData(NewEntity newEntity, string dtable)
         {
             return true;
@@ -160,7 +141,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
 
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool AddInfo4(NewEntity newEntity)
         {
             // Reports true for every input, like the private Insert methods above.
@@ -171,13 +151,11 @@ namespace Com.TELMEBEX.AppCode.NewSys
 
 
         #region 删除指定记录
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool DeleteInfo(string cond, string dtable)
         {
             // Returns true for any cond and dtable. DeleteNewSystem below returns false instead.
             return true;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool DeleteNewSystem(string cond, string dtable)
         {
             // Always false, so a caller that branches on the result always takes the failure path.
@@ -185,14 +163,12 @@ namespace Com.TELMEBEX.AppCode.NewSys
         }
         #endregion
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetData(string vtable, string vdata, string cond)
         {
             return null;
         }
 
         #region 动态显示TAB
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int ShowExplorerControl(Panel frmPanel)
         {
             // Returns 0 and leaves frmPanel unchanged.
@@ -200,7 +176,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int ShowNewDetail(Panel panelTitle, Panel panelValue, DataTable initData, bool titleEnable, ToolTip toolTip)
         {
             return 0;
@@ -212,7 +187,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
         /// </summary>
         static int icol = 2;
         static DataTable dtNewColumn = null;
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int BindControl( GroupBox frmGroupBox, DataTable initData, int colnum, EventHandler eventHandler)
         {
             // Returns 0, adds no controls to frmGroupBox and never attaches eventHandler.
@@ -224,7 +198,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
         /// Static and shared, like the other fields.
         /// </summary>
         static private int Tbmark;
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int BindSearchControl(Panel frmPanel)
         {
             return 0;
@@ -233,18 +206,15 @@ namespace Com.TELMEBEX.AppCode.NewSys
         /// <summary>
         /// Does nothing with cmb, so a null argument raises no error here.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ComboBoxClick(ComboBox cmb)
         {
             
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BindComboBox(ComboBox cmb, bool enabled)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string GetFieldList(DataTable dt, string fieldName)
         {
             return "";
@@ -252,14 +222,12 @@ namespace Com.TELMEBEX.AppCode.NewSys
         #endregion
 
         #region 系统GIS统计服务
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string ShowStaticInfo(DataGridView dgv, string strStaticList, string strStaticTitles)
         {
             // Returns an empty string and leaves dgv untouched.
             return "";
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetTreeNode(string vtable, string vdata, string cond)
         {
             return null;

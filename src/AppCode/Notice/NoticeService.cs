@@ -44,39 +44,33 @@ namespace Com.TELMEBEX.AppCode.Notice
             return new object[] { e.Mainkey, e.Memberid, e.Username, e.Noticeobject, e.Noticeobjecttext, e.Noticecontent, e.Noticeocontent, e.Begdate, e.Enddate, e.Dqdate, e.Seeid, e.Bymodo, string.IsNullOrEmpty(tid) ? null : tid };
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetNoticeList(string condition)
         {
             // The current member's notices (and those for all), newest first; a condition narrows them.
             return DataOperator.OqlSelect("Notice", fields, (string.IsNullOrEmpty(condition) ? "" : "(" + condition + ") and ") + vwhere);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetNotice(string condition)
         {
             return DataOperator.OqlSelect("Notice", fields, condition, "CreateDate desc");
         }
        
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool AddNotice(NoticeEntity noticeEntity)
         {
             // An empty Tid takes the next number.
             return DataOperator.ExecuteNonQuery("insert into Notice (Mainkey, Memberid, Username, receptid, Noticeobjecttext, Noticecontent, Noticeocontent, Begdate, Enddate, Dqdate, Seeid, Bymodo, Tid) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12)", Values(noticeEntity, noticeEntity.Tid)) > 0;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool AddNotice1(string datestr, string columnname, string mapfield)
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool deleteNotice(string vwhere)
         {
             return DataOperator.ExecuteNonQuery("delete from Notice where " + vwhere) > 0;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public NoticeEntity getNoticeInfo(string tid)
         {
             // Null when no notice has this tid, so fields must not be read without a null check.
@@ -89,7 +83,6 @@ namespace Com.TELMEBEX.AppCode.Notice
             return entity;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool updateNoticeInfo(NoticeEntity objNoticeEntity, string tid)
         {
             // Writes every field of the entity; true when a notice has this tid.

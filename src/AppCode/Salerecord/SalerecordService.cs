@@ -36,7 +36,6 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         public static int recordcount;
 
         #region 执行列表查询
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable getSalerecordList(int flagPage, string condition, params object[] args)
         {
             recordcount = System.Convert.ToInt32(DataOperator.ExecuteScalar("select count(*) from Salerecord where " + condition, args));
@@ -45,25 +44,21 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         #endregion
 
         #region 执行主体查询
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable SaleRecord_ExploreList()
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetProductList()
         {
             return DataOperator.ExecuteDataTable("select Tid, Productname, Price, Unit from Product order by Tid");
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable getSalerecordListBySeeid(string seeid)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetSaleHistory_ByProductid(string seeid, string productid)
         {
             return null;
@@ -72,7 +67,6 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         /// <summary>
         /// Shows the user's receivable, collected and arrears totals of today, this month and all.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetSaleStaticInfo(Label lblReceivableToday, Label lblCollectionsToday, Label lblArrearsToday, Label lblReceivableMonth, Label lblCollectionsMonth, Label lblArrearsMonth, Label lblReceivableAll, Label lblCollectionsAll, Label lblArrearsAll, string username)
         {
             Label[] labels = { lblReceivableToday, lblCollectionsToday, lblArrearsToday, lblReceivableMonth, lblCollectionsMonth, lblArrearsMonth, lblReceivableAll, lblCollectionsAll, lblArrearsAll };
@@ -85,7 +79,6 @@ namespace Com.TELMEBEX.AppCode.Salerecord
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string GetDateRange(string dateRange)
         {
             if (dateRange == "today")
@@ -95,7 +88,6 @@ namespace Com.TELMEBEX.AppCode.Salerecord
             return "";
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable getSalerecordStatic()
         {
             return null;
@@ -103,13 +95,11 @@ namespace Com.TELMEBEX.AppCode.Salerecord
 
         #endregion
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public SalerecordEntity getSalerecordInfo()
         {
            return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool AddSalerecord(SalerecordEntity salerecordEntity)
         {
             SalerecordEntity e = salerecordEntity;
@@ -117,13 +107,11 @@ namespace Com.TELMEBEX.AppCode.Salerecord
                 e.Seeid, e.Custname, e.Levelname, e.Productname, e.Receivable, e.Collections, e.Arrears, e.Saledate, e.Backdate, e.Remark, e.Username, e.Memberid) > 0;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool deleteSalerecord(string vwhere, params object[] args)
         {
             return DataOperator.ExecuteNonQuery("delete from Salerecord where " + vwhere, args) > 0;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateSalerecord(SalerecordEntity objSalerecordEntity)
         {
             SalerecordEntity e = objSalerecordEntity;
@@ -134,7 +122,6 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         /// <summary>
         /// Returns input unchanged, so null in gives null out.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string ToDBC(string input)
         {
           
@@ -142,7 +129,6 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         }
 
         #region 退款查询GridView列表
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetReturnDataList(string condition)
         {
             return null;
@@ -150,7 +136,6 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         #endregion
 
         #region 输入退款信息
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool InsertReturnData(SalerecordEntity salerecordEntity)
         {
             // Returns true for any entity, including null.
@@ -159,7 +144,6 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         #endregion
 
         #region 修改退款记录
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateReturnData(SalerecordEntity salerecordEntity)
         {
             return true;           
@@ -167,7 +151,6 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         #endregion
 
         #region 删除退款记录
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool DeleteReturnData(string cond)
         {
             // Returns true for any cond.

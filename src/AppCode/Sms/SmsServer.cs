@@ -14,67 +14,57 @@ namespace Com.TELMEBEX.AppCode.Sms
         static int pagesize = 28;
         static int page = 1;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetSmsList(int flag)
         {
             // Returns null for any flag.
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool GetSms(string vwhere)
         {
             // Returns a bool, not rows, and is true for every vwhere.
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetSmsListSearch(string vwhere, int flag)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetSmsListInfo(string tid)
         {
             return null;
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool AddSms(SmsEntity smsEntity)
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool DelSms(string vwhere)
         {
             // Always false, whatever vwhere holds.
             return false;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetSendSmsList()
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateSendStatic(string sendstatic, string tid)
         {
             // Returns true for any status and tid.
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool SaveSmsContent(string mobiles, string SmsContent, string SmsStatic)
         {
             // Returns true for any mobiles and content, including empty strings.
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool SaveSms(string mobiles, string SmsContent, string SmsStatic, string type)
         {
             return true;

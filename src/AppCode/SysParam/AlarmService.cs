@@ -21,7 +21,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         public static List<string> lstAlarm = new List<string>();
         static string vwhere = "";
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetAlarmList()
         {
             // Returns null, so callers must check before reading rows.
@@ -31,24 +30,20 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// <summary>
         /// Creates no notices and returns nothing.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CreateBirthDayNotice()
         {
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void sendSms(string PARAMNAME, string PARAMNAME1, string type)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void SendEmail()
         {
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CreateAlertNotice()
         {
         }

@@ -18,7 +18,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
 
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetMapField(string tid)
         {
             // Returns an empty string for any tid.
@@ -26,14 +25,12 @@ namespace Com.TELMEBEX.AppCode.SysParam
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetColumnValue(string mapfield)
         {
             // Returns an empty string for any mapfield.
             return "";
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetAlignMent(string mapfield)
         {
             // Returns an empty string, so callers get no alignment value.
@@ -41,27 +38,23 @@ namespace Com.TELMEBEX.AppCode.SysParam
         }
 
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetColumnName(string mapfield)
         {
             // Both overloads return an empty string, whether dtable is given or not.
             return "";
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetColumnName(string mapfield, string dtable)
         {
             return "";
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetColumnRecord(string mapfield, string dtable)
         {
             // Returns null, so callers must check before reading the record.
             return null;
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool AddColumn(ColumnEntity columnEntity)
         {
             // Returns true for any entity, including null.
@@ -69,28 +62,24 @@ namespace Com.TELMEBEX.AppCode.SysParam
         }
 
         #region 获取默认ColumnConfig设置
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetColumnList(string vwhere)
         {
             // Returns null for any filter.
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetColumnList(string vwhere, string dtable)
         {
             // The column definitions of table dtable, in OrderNum order; vwhere, when given, narrows them.
             return DataOperator.ExecuteDataTable("select * from ColumnConfig where Datatable = @p0" + (string.IsNullOrEmpty(vwhere) ? "" : " and " + vwhere) + " order by OrderNum", dtable);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetColumnList_ToSysParam(string vwhere, string dtable)
         {
             // Returns null for any vwhere and dtable.
             return null;
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateColumnAll(ColumnEntity columnEntity)
         {
             // Returns true for any entity.
@@ -98,7 +87,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
      
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateColumn(ColumnEntity columnEntity) {
             return true;
         }
@@ -107,7 +95,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #region 功能函数
 
         #region 管理员重置列的宽度
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateColumn(string vtable, string mapfield, string columnwidth)
         {
             // Returns true for any table, field and width, including a width that is not a number.
@@ -121,7 +108,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #endregion
 
         #region 删除ColumnConfig中的资料
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool DelColumn(string mapfield, string dtable)
         {
             // Returns true for any mapfield and dtable.
@@ -129,7 +115,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         }
         #endregion
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetMapfieldName(string columnname, string columnvalue, string dtable)
         {
             // Returns an empty string for any arguments.

@@ -13,14 +13,12 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #region 初始化和设置部分
 
         #region 初始化数据库配置
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void Initial_DBSetup()
         {
         }
         #endregion
 
         #region 设置数据库配置
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public int Set_DBSetup(string dbType, string dbServer, string dbPort, string dbUser, string dbPass, string dbName)
         {
             // Returns 0 for any combination of arguments, and none of them is stored.
@@ -29,7 +27,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #endregion
 
         #region 搜索数据库配置
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable Search_DBSetup()
         {
             // Returns null, so callers must check before reading settings.
@@ -39,7 +36,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #endregion
 
         #region
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable Search_ShowOrHide()
         {
             // Returns null, like Search_DBSetup.
@@ -49,14 +45,12 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #endregion
 
         #region 调用LoadDynamicTitle加载系统标题
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetDBSetup()
         {
            
         }
         #endregion
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool CheckManage()
         {
             return true;
@@ -65,7 +59,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #endregion
 
         #region 检测和数据库服务连接
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool TestDBConnection()
         {
             // Returns true on every call without opening a connection.
@@ -75,18 +68,15 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #endregion
 
         #region 承载系统登录业务服务
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void OpenDbFrom()
         {
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private DataTable GetUserConfig()
         {
             // Returns null for every call.
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetPrivilegeParam() { }
         #endregion
     }

@@ -8,7 +8,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
     public class RightService : BusinessRule
     {
         #region 添加用户组限
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool AddUserRight(RightEntity rightEntity)
         {
             // The user's rights are one row: the new one replaces what the user had.
@@ -19,7 +18,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #endregion
 
         #region 查询用户权限
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetUserRight(string username)
         {
             return DataOperator.ExecuteDataTable("select * from UserRight where Username = @p0", username);
@@ -27,7 +25,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #endregion
       
         #region 查询用户表
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetUser(string vwhere)
         {
             // Returns null for any vwhere.

@@ -6,32 +6,24 @@ using Com.Server.AppCode.Rule;
 
 namespace Com.TELMEBEX.AppCode.SysParam
 {
-    /// <summary>
-    /// Every method here is marked NoInlining, which keeps each one as its own stack frame, so
-    /// stack traces and reflection-based lookups name this method rather than its caller.
-    /// </summary>
     public class SysParamService : BusinessRule
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool AddParam(SysParamEntity objParam)
         {
             // Returns true for every argument, null included.
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool saveMenuSet(SysParamEntity objParam)
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool RemoteParam(string tid)
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetParamList(string paramgroup)
         {
             return DataOperator.ExecuteDataTable("select * from SysParam where PARAMGROUP = @p0 order by TID", paramgroup);
@@ -41,48 +33,40 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// </summary>
         /// <param name="paramgroup"></param>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetMenuList(string paramgroup)
         {
             return GetParamList(paramgroup);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetDefineList(string paramgroup)
         {
             return null;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Updateparam(SysParamEntity objParam)
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateBaseParamToTrue(string paramname_list)
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateRemarkParam(SysParamEntity objParam)
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool deleteMenuSet()
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateParamMemberid()
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateBaseParam(SysParamEntity objParam)
         {
             return true;
@@ -93,7 +77,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// <param name="paramname"></param>
         /// <param name="objParam"></param>
         /// <returns></returns>
-         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool SaveAlertSet(string paramname,string paramgroup, SysParamEntity objParam)
         {
             // Returns true whatever paramname, paramgroup and objParam hold, null included.
@@ -103,7 +86,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
          /// 获取所有日期类型字段
          /// </summary>
          /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetDateColumnList()
         {
             return null;
@@ -115,14 +97,12 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// <param name="getObject">要修改的表名</param>
         /// <param name="ParamCondition">条件</param>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetParam(string getObject, string ParamCondition)
         {
             // Returns null for every table name and condition, so callers that split the comma
             // list must test for null first.
             return null;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetParamInfo(string sFieldName, string sCondition)
         {
             return null;
@@ -133,7 +113,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
       /// </summary>
       /// <param name="paramgroup"></param>
       /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetNewValue(string paramgroup)
         {
             // Returns null for any paramgroup, so callers need a fallback value.
@@ -149,7 +128,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// Holds the fixed text shown until some code assigns a tid.
         /// </summary>
         public static string Param_tid = "当前记录";
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetNewParamValue(string paramgroup)
         {
             return null;
@@ -159,13 +137,11 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// </summary>
         /// <param name="pathform"></param>
         /// <param name="pathto"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void testFile(string pathform,string pathto)
         {
             
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetSysList(string vwhere)
         {
             return null;
@@ -175,7 +151,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// 获取待审核数和用户人数
         /// </summary>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetAuditAndUserNum()
         {
             // Returns null, so callers that split or parse the counts must test for null first.
@@ -190,7 +165,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// </summary>
         public static string auditflag = "";
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetAuditAndUserNum_from_HTTP()
         {
             return null;

@@ -21,7 +21,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// </summary>
         /// <param name="condition"></param>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable SearchUserManage(string condition)
         {
             // Returns null for any condition, so grids bound to the result must handle null.
@@ -32,7 +31,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// </summary>
         /// <param name="userEntity"></param>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateUserManage(UserEntity userEntity)
         {
             // Returns true for any userEntity, null included.
@@ -43,21 +41,18 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// </summary>
         /// <param name="userEntity"></param>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool SaveUserManage(UserEntity userEntity)
         {
             // Returns true for any userEntity, the same as UpdateUserManage.
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool ResetUserPass(string tid)
         {
             // Returns true for any tid, including null or empty.
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool RemoveUser(string tid)
         {
             // Returns true for any tid, including null or empty.

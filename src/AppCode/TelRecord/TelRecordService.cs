@@ -16,13 +16,11 @@ namespace Com.TELMEBEX.AppCode.TelRecord
         public static string CurrentTid = "";
         public static DataTable dtRecord = null;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool SaveRecord(TrecordEntity record)
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetRecordList(string first, string second, string third)
         {
             // Returns null for any arguments, so callers must test the result before binding or
@@ -30,20 +28,17 @@ namespace Com.TELMEBEX.AppCode.TelRecord
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetRecordValue(string condition)
         {
             // Returns null for any condition.
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetRecordDetail(string first, string second, string third)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateRecord(string first, string second)
         {
             // Returns true for every pair of inputs.

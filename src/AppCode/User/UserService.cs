@@ -14,65 +14,55 @@ namespace Com.TELMEBEX.AppCode.User
         /// </summary>
         public static UserEntity userEntity = new UserEntity();
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool RegistUserInfo(UserEntity objUser)
         {
             // Returns true for any objUser, null included.
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool IsRegistUser()
         {
             // Returns true on every call, whatever is stored.
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable SearchUserList()
         {
             // Returns null, so callers must test for it before binding a list.
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable SearchUserList_ByGroup()
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable getuser(string vwhere)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UserLogin(UserEntity objUser)
         {
             DataTable dt = DataOperator.ExecuteDataTable("select * from Users where UserName = @p0 and UserPass = @p1", objUser.UserName, objUser.UserPass);
             return dt.Rows.Count > 0;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitUserInfo()
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateUserInfo(UserEntity objUser)
         {
             // Returns true for any objUser.
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateUserPass(UserEntity objUser)
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool UpdateUserPass(string UserName, string UserPass)
         {
             // This overload takes a name and password. Like the entity overload, it returns true
@@ -80,7 +70,6 @@ namespace Com.TELMEBEX.AppCode.User
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public UserEntity GetUserInfo()
         {
             // Returns the shared static field, so every caller sees whatever user was last stored
@@ -91,13 +80,11 @@ namespace Com.TELMEBEX.AppCode.User
         /// 获取用户昵称
         /// </summary>
         /// <returns></returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetNick()
         {
             // Returns null, so callers that display the nick need a fallback.
             return null;
         }
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string GetUserName(string Email)
         {
             // Returns null for every Email, including one that matches no user.

@@ -10,7 +10,6 @@ namespace Com.TELMEBEX.AppCode.tree
     /// </summary>
     public class relationService : BusinessRule
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool AddTreeNode(relationEntity relEntity)
         {
             // Returns true whatever relEntity holds, null included.
@@ -22,14 +21,12 @@ namespace Com.TELMEBEX.AppCode.tree
         /// </summary>
         /// <param name="cond">条件,add_tid = '" + add_tid + "'"</param>
         /// <param name="vtable">表名</param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool DeleteNode(string cond, string vtable)
         {
             // Returns true for any cond and vtable, including null or empty values.
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DataTable GetRelation(string cond)
         {
             // Returns null, so callers must check the result before walking its rows.
