@@ -7,15 +7,8 @@ using System.Windows.Forms;
 
 namespace Com.TELMEBEX.AppCode
 {
-    /// <summary>
-    /// All members are static, so StatusText and the other state are process-wide and shared across
-    /// threads.
-    /// </summary>
     public class SysService : BusinessRule
     {
-        /// <summary>
-        /// Starts empty, not null.
-        /// </summary>
         public static string StatusText = "";
         #region « ## 初始化：用户分组账户列表 ## »
 
@@ -35,10 +28,6 @@ namespace Com.TELMEBEX.AppCode
         }  
 
         #region « ## Thread:系统数据初始化 ## »
-        /// <summary>
-        /// Takes an object so it can be passed directly as a ParameterizedThreadStart. The argument
-        /// is not read.
-        /// </summary>
         public static void InitSystemData(object objtd)
         {
         }
@@ -51,7 +40,6 @@ namespace Com.TELMEBEX.AppCode
         /// </summary>
         public static int AlarmCount()
         {
-            // Returns 0 on every call.
             return 0;
         }
         #endregion
@@ -72,7 +60,6 @@ namespace Com.TELMEBEX.AppCode
         /// <returns></returns>
         public static bool SendSms(string sMobile30, string sSmsContent)
         {
-            // Returns true for every mobile number and content, empty or null included.
             return true;
         }
         #endregion
@@ -80,7 +67,6 @@ namespace Com.TELMEBEX.AppCode
         #region 发送短信：使用spopt的接口系统
         public static string GetSmsNum()
         {
-            // Returns null, so callers that display or parse the count must test for null first.
             return null;
         }
         #endregion

@@ -19,15 +19,11 @@ namespace Com.TELMEBEX.AppCode.Common
         #region 动态显示TAB
         public int ShowExplorerControl(string tbname, Panel frmPanel)
         {
-            // Returns 0 and adds nothing to frmPanel.
             return 0;
 
         }
         #endregion
         #region 数据导入
-        /// <summary>
-        /// Does not open sFileName, so a missing file raises no error here.
-        /// </summary>
         public void BeginImporter(Panel frmPanel, string sFileName, string tbname, string selectField, string condition)
         {
         }
@@ -44,13 +40,11 @@ namespace Com.TELMEBEX.AppCode.Common
 
         private bool CheckTableFields(string tbname, string fields)
         {
-            // Returns true for any tbname and fields.
             return true;
         }
 
         private DataTable CreateImportTable(string tbname, string tmpTable)
         {
-            // Returns null for any tbname and tmpTable.
             return null;
         }
 
@@ -61,13 +55,11 @@ namespace Com.TELMEBEX.AppCode.Common
 
         private bool CreateExportTable(string tbname)
         {
-            // Returns true for any tbname.
             return true;
         }
 
         private DataTable GetCustomerInfo(string vtable, string cond)
         {
-            // Returns null, so callers must check before reading rows.
             return null;
         }
 
@@ -78,7 +70,6 @@ namespace Com.TELMEBEX.AppCode.Common
 
         public bool deleteCFtmp()
         {
-            // Returns true on every call.
             return true;
         }
     }

@@ -1,11 +1,3 @@
-/*
- * Gathers process-wide helpers for configuration, text conversion, validation and data-scope
- * conditions as static members, next to three static fields that every caller shares. Memberid and
- * SoftName are filled once, during static initialization, before the first static field is read.
- * SoftName gets its value by calling GetCopyright with the node name "softname". UserName is the
- * only writable shared value, so whatever one form stores there is what every other caller reads
- * afterwards.
- */
 using System;
 using System.Security.Cryptography;
 using System.Net.Sockets;
@@ -18,29 +10,10 @@ using Com.TELMEBEX.AppCode.User;
 
 namespace Com.TELMEBEX.AppCode.Common
 {
-    /// <summary>
-    /// The class holds no instance state. Every member is static, so nothing here is tied to a
-    /// particular form or window.
-    /// </summary>
     public class PubShare
     {
-        /// <summary>
-        /// Starts as an empty string rather than null, so callers can compare or concatenate it
-        /// before anything assigns a name. Any code can overwrite it by direct assignment, and the
-        /// last write wins for the whole process.
-        /// </summary>
         public static string UserName = "";
-        /// <summary>
-        /// Read from the application's appSettings under the key MemberId, and AppSettings gives
-        /// null when that key is absent. Because the field is readonly and set only at type
-        /// initialization, later edits to the config file are not seen while the process runs.
-        /// </summary>
         public readonly static string Memberid = System.Configuration.ConfigurationSettings.AppSettings["MemberId"];
-        /// <summary>
-        /// Static initializers run in the order they are written, so Memberid is already set when
-        /// GetCopyright is called here. If GetCopyright ever read SoftName itself, it would see
-        /// null during this first call.
-        /// </summary>
         public readonly static string SoftName = PubShare.GetCopyright("softname");
 
         /// <summary>

@@ -1,7 +1,3 @@
-/*
- * Plain data holder for warranty and extended-warranty records: every value, including the money
- * amount, is kept as a string, and Sfiles carries several file names joined by commas.
- */
 namespace Com.TELMEBEX.AppCode.Customer
 {
     /// <summary>

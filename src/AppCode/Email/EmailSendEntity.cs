@@ -1,10 +1,3 @@
-/*
- * Holds one e-mail record as a plain data object. Every value sits in a private field and is read
- * and written through a matching property, with no checks or conversions on the way. Dates and the
- * send flag are kept as strings, so any format rules belong to whoever fills or reads the object.
- * The address list is the only reference-typed collection, and the entity shares it with its
- * callers rather than copying it.
- */
 using System;
 using System.Collections;
 
@@ -18,10 +11,6 @@ namespace Com.TELMEBEX.AppCode.Email
 		#region ☆☆☆☆☆ 变量 ☆☆☆☆☆
 		private string type;
 		private string receiveObject;
-		/// <summary>
-		/// The list is untyped, so nothing here stops non-string items from being added. Readers
-		/// must cast each element and handle a failed cast.
-		/// </summary>
 		private ArrayList mailTo;
 		private string memberid;
 		private string sendObject;
@@ -29,15 +18,7 @@ namespace Com.TELMEBEX.AppCode.Email
 		private string ccObject;
 		private string username;
 		private string emailContent;
-		/// <summary>
-		/// Dates are kept as text, not as DateTime. Comparing two of these values compares
-		/// characters, which matches time order only when every value uses the same fixed-width
-		/// format.
-		/// </summary>
 		private string sendDate;
-		/// <summary>
-		/// The flag is stored exactly as given, and no set of allowed values is enforced.
-		/// </summary>
 		private string sendFlag;
 		private string gDate;
         private string accessory;
@@ -67,9 +48,6 @@ namespace Com.TELMEBEX.AppCode.Email
         /// </summary>
         public ArrayList MailTo
         {
-            // The getter returns the stored list itself, so adding to or clearing the result
-            // changes this entity. Like every field here, the list is null until a caller assigns
-            // one.
             get { return mailTo; }
             set { mailTo = value; }
         }
@@ -155,10 +133,6 @@ namespace Com.TELMEBEX.AppCode.Email
             set { gDate = value; }
         }
      
-        /// <summary>
-        /// Unlike the other properties, this one has no summary. It is still a plain pass-through
-        /// to its field and is null until set.
-        /// </summary>
         public string Accessory
         {
             get

@@ -1,9 +1,5 @@
 namespace Com.TELMEBEX.AppCode.FtpWeb
 {
-	/// <summary>
-	/// Holds one server's address, remote folder, credentials and local folder. GetFileName is
-	/// static and uses none of them.
-	/// </summary>
 	public class RecordingService
 	{
 		private string serverAddress;

@@ -1,39 +1,16 @@
 namespace Com.TELMEBEX.AppCode.NewSys
 {
-    /// <summary>
-    /// Plain holder for one member row. Every value is a string and there is no constructor, so
-    /// each property reads null until it is assigned. The setters store whatever they are given,
-    /// including null, empty or whitespace, with no trimming, length limit or format check. Any
-    /// rules on these values belong to the code that fills or saves the object. Equals and
-    /// GetHashCode are not overridden, so two instances holding identical values still compare
-    /// unequal and count as separate keys in a dictionary or set.
-    /// </summary>
     public class NewEntity
     {
-        /// <summary>
-        /// Identifiers are kept as strings, so leading zeros and non-numeric text survive
-        /// unchanged. Sorting them orders by character, not by number: "10" sorts before "9".
-        /// </summary>
         private string tid;
         private string memberid;
         private string username;
         private string seeid;
         private string remark;
-        /// <summary>
-        /// The registration date is text, not DateTime, so no culture or format is applied here.
-        /// Comparing two values as strings only follows calendar order when both use the same
-        /// fixed-width, year-first layout.
-        /// </summary>
         private string regdate;
         private string datasys;
         private string vtable;
         private string mainkey;
-        /// <summary>
-        /// The fifty custom fields are separate members, not an array or list, so a fifty-first
-        /// needs its own field and property, and nothing here loops over them. Names always carry
-        /// two digits: index 7 maps to cf07 and Cf07, never cf7, so any name built from a number
-        /// must be zero-padded.
-        /// </summary>
         private string cf01;
         private string cf02;
         private string cf03;
@@ -85,11 +62,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
         private string cf49;
         private string cf50;
 
-        /// <summary>
-        /// Each Cf property passes straight through to its matching field. Nothing ties one Cf
-        /// value to another or to the member fields, so setting Cf01 leaves every other value
-        /// untouched.
-        /// </summary>
         public string Cf01
         {
             get
@@ -762,9 +734,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
             }
         }
 
-        /// <summary>
-        /// Tid and Memberid are independent strings; setting one never fills or checks the other.
-        /// </summary>
         public string Tid
         {
             get

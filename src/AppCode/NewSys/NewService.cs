@@ -10,24 +10,12 @@ using Com.TELMEBEX.AppCode.SysParam;
 using Com.TELMEBEX.AppCode.Common;
 namespace Com.TELMEBEX.AppCode.NewSys
 {
-    /// <summary>
-    /// Service for custom entity tables. Every member shown but SaveData_NewEntity returns a fixed
-    /// value, so no other result depends on the arguments passed in.
-    /// </summary>
     public class NewService : BusinessRule
     {
-        /// <summary>
-        /// These fields are static, so every NewService instance shares one copy. A value set
-        /// through one instance is seen by all the others.
-        /// </summary>
         static string mainkey = "";
         static string mainName = "";
         static string seeid;
         static string condition;
-        /// <summary>
-        /// pagesize starts at 18 and pageflag at 1. Both are shared across all instances, like the
-        /// fields above.
-        /// </summary>
         static int pagesize = 18, pageflag=1;
         static string DataSys;
 
@@ -35,15 +23,12 @@ namespace Com.TELMEBEX.AppCode.NewSys
 
         public string GetNewName(string dtable)
         {
-            // Always returns an empty string, whatever dtable holds. Callers must treat "" as "no
-            // name".
             return "";
             
         }
 
         public DataTable GetNewNameList(string paramgroup, string paramvalue)
         {
-            // Always returns null, so callers must check for null before reading rows.
             return null;
         }
 
@@ -89,8 +74,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
         }
         public string GetAllFields(string cond, string dtable, out DataTable dtColumn)
         {
-            // An out parameter must be assigned on every path before return, hence the explicit
-            // null.
             dtColumn = null;
       
 
@@ -105,7 +88,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
         #region 查询服务
         public DataTable GetList(string vdata, string cond)
         {
-            // Returns null for any vdata and cond.
             return null;
         }
         public DataTable GetList(string vtable, string vdata, string cond)
@@ -117,7 +99,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
         #region NewEntity数据表插入数据
         private bool InsertInfo(NewEntity newEntity)
         {
-            // Returns true for any newEntity, including null.
             return true;
            
         }
@@ -143,7 +124,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
 
         public bool AddInfo4(NewEntity newEntity)
         {
-            // Reports true for every input, like the private Insert methods above.
             return true;
         }
 
@@ -153,12 +133,10 @@ namespace Com.TELMEBEX.AppCode.NewSys
         #region 删除指定记录
         public bool DeleteInfo(string cond, string dtable)
         {
-            // Returns true for any cond and dtable. DeleteNewSystem below returns false instead.
             return true;
         }
         public bool DeleteNewSystem(string cond, string dtable)
         {
-            // Always false, so a caller that branches on the result always takes the failure path.
             return false;
         }
         #endregion
@@ -171,7 +149,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
         #region 动态显示TAB
         public int ShowExplorerControl(Panel frmPanel)
         {
-            // Returns 0 and leaves frmPanel unchanged.
             return 0;
 
         }
@@ -181,31 +158,20 @@ namespace Com.TELMEBEX.AppCode.NewSys
             return 0;
         }
 
-        /// <summary>
-        /// icol starts at 2 and dtNewColumn at null. Being static, both keep their values between
-        /// calls made on different instances.
-        /// </summary>
         static int icol = 2;
         static DataTable dtNewColumn = null;
         public int BindControl( GroupBox frmGroupBox, DataTable initData, int colnum, EventHandler eventHandler)
         {
-            // Returns 0, adds no controls to frmGroupBox and never attaches eventHandler.
             return 0;
 
         }
 
-        /// <summary>
-        /// Static and shared, like the other fields.
-        /// </summary>
         static private int Tbmark;
         public int BindSearchControl(Panel frmPanel)
         {
             return 0;
         }
 
-        /// <summary>
-        /// Does nothing with cmb, so a null argument raises no error here.
-        /// </summary>
         public void ComboBoxClick(ComboBox cmb)
         {
             
@@ -224,7 +190,6 @@ namespace Com.TELMEBEX.AppCode.NewSys
         #region 系统GIS统计服务
         public string ShowStaticInfo(DataGridView dgv, string strStaticList, string strStaticTitles)
         {
-            // Returns an empty string and leaves dgv untouched.
             return "";
         }
 

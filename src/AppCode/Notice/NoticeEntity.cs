@@ -1,34 +1,17 @@
 namespace Com.TELMEBEX.AppCode.Notice
 {
-    /// <summary>
-    /// Notice record built the same way: all fields are strings and there is no constructor, so
-    /// unset values read null, and the setters accept any text without checks.
-    /// </summary>
     public class NoticeEntity
     {
         private string dqdate;
         private string noticeobjecttext;
-        /// <summary>
-        /// noticeocontent and noticecontent are two separate fields one letter apart. Writing
-        /// Noticecontent never changes Noticeocontent, so a caller must set whichever one the
-        /// reading code reads.
-        /// </summary>
         private string noticeocontent;
         private string publicdate;
-        /// <summary>
-        /// noticeobject and noticeobjecttext are also stored apart, and nothing keeps them in step
-        /// when one of them changes.
-        /// </summary>
         private string noticeobject;
         private string tid;
         private string mainkey;
         private string username;
         private string memberid;
         private string noticecontent;
-        /// <summary>
-        /// Begdate and Enddate are plain strings. Nothing here parses them or requires the start to
-        /// come before the end, and a null or empty end is stored as given.
-        /// </summary>
         private string begdate;
         private string enddate;
         private string seeid;

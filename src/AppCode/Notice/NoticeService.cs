@@ -18,15 +18,8 @@ namespace Com.TELMEBEX.AppCode.Notice
             public static System.Action NotifyStop;
         }
 
-        /// <summary>
-        /// Static, so it is shared by every NoticeService instance.
-        /// </summary>
         static string noticeContent = "";
 
-        /// <summary>
-        /// The static initializer runs once, when the type is first used. A later change to
-        /// PubShare.Memberid is not reflected in this string.
-        /// </summary>
         static string vwhere = string.Format("(receptid like '%{0}%' or receptid='' or receptid is null) order by CreateDate desc", PubShare.Memberid);
 
         /// <summary>

@@ -1,10 +1,5 @@
 namespace Com.TELMEBEX.AppCode.Salerecord
 {
-	/// <summary>
-	/// A plain data holder in which every field is a string, even amounts and dates. Parse
-	/// Receivable, Arrears and Collections before any arithmetic, and parse dates before comparing
-	/// them.
-	/// </summary>
 	public class SalerecordEntity
 	{
 		public string Tid

@@ -14,15 +14,7 @@ namespace Com.TELMEBEX.AppCode.Salerecord
     /// </summary>
     public class SalerecordService : BusinessRule
     {
-        /// <summary>
-        /// In SQL, c2_sign != '1' is not true when c2_sign is NULL, which is why the null case is
-        /// listed as its own branch. The cast makes p_to_time sort as a date rather than character
-        /// by character.
-        /// </summary>
         static string vwhere = "((((c1_sign!='1' and c2_sign is null) or (c1_sign!='1' and c2_sign!='1'))  order by cast(p_to_time as datetime) desc )";
-        /// <summary>
-        /// Static, so shared by all SalerecordService instances.
-        /// </summary>
         static string seeid;
         static string mainkey;
         static string flag;
@@ -119,9 +111,6 @@ namespace Com.TELMEBEX.AppCode.Salerecord
                 e.Tid, e.Custname, e.Productname, e.Receivable, e.Collections, e.Arrears, e.Saledate, e.Backdate, e.Remark) > 0;
         }
     
-        /// <summary>
-        /// Returns input unchanged, so null in gives null out.
-        /// </summary>
         public static string ToDBC(string input)
         {
           
@@ -138,7 +127,6 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         #region 输入退款信息
         public bool InsertReturnData(SalerecordEntity salerecordEntity)
         {
-            // Returns true for any entity, including null.
             return true;
         }
         #endregion
@@ -153,7 +141,6 @@ namespace Com.TELMEBEX.AppCode.Salerecord
         #region 删除退款记录
         public bool DeleteReturnData(string cond)
         {
-            // Returns true for any cond.
             return true;
         }
         #endregion

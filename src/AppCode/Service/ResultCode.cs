@@ -1,15 +1,7 @@
 namespace Com.TELMEBEX.AppCode.Service
 {
-	/// <summary>
-	/// Codes are compared by value. Zero means success, negatives are errors and positives are
-	/// statuses, so callers can test the sign alone.
-	/// </summary>
 	internal class ResultCode
 	{
-		/// <summary>
-		/// Each error code is the negation of its suffix, e.g. Error9 is -9. Error200 (-200) and
-		/// Status200 (200) differ only in sign.
-		/// </summary>
 		public const int Error9 = -9;
 		public const int Error10 = -10;
 		public const int Error11 = -11;
@@ -53,19 +45,9 @@ namespace Com.TELMEBEX.AppCode.Service
 		public const int Error198 = -198;
 		public const int Error199 = -199;
 		public const int Error200 = -200;
-		/// <summary>
-		/// Success and Ok are both 0, so one switch statement cannot use both as case labels.
-		/// </summary>
 		public const int Success = 0;
 		public const int Ok = 0;
-		/// <summary>
-		/// Failure is -1 and the error codes start at -9, so -2 to -8 have no constant here.
-		/// </summary>
 		public const int Failure = -1;
-		/// <summary>
-		/// Status numbers skip some values: 10 to 13, 22, 24, 33, 50 to 100, 107 and 109 to 199
-		/// have no constant here.
-		/// </summary>
 		public const int Status1 = 1;
 		public const int Status2 = 2;
 		public const int Status3 = 3;

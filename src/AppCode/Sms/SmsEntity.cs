@@ -1,8 +1,5 @@
 namespace Com.TELMEBEX.AppCode.Sms
 {
-	/// <summary>
-	/// Every field is a string, so SENDDATE and SENDSTATIC get no type checking here.
-	/// </summary>
 	public class SmsEntity
 	{
 		public string TID

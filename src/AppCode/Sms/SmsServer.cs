@@ -7,22 +7,16 @@ namespace Com.TELMEBEX.AppCode.Sms
     /// </summary>
     public class SmsServer : BusinessRule
     {
-        /// <summary>
-        /// pagesize (28) and page (1) are static, so every instance reads and changes the same
-        /// paging state.
-        /// </summary>
         static int pagesize = 28;
         static int page = 1;
 
         public DataTable GetSmsList(int flag)
         {
-            // Returns null for any flag.
             return null;
         }
 
         public bool GetSms(string vwhere)
         {
-            // Returns a bool, not rows, and is true for every vwhere.
             return true;
         }
 
@@ -44,7 +38,6 @@ namespace Com.TELMEBEX.AppCode.Sms
 
         public bool DelSms(string vwhere)
         {
-            // Always false, whatever vwhere holds.
             return false;
         }
 
@@ -55,13 +48,11 @@ namespace Com.TELMEBEX.AppCode.Sms
 
         public bool UpdateSendStatic(string sendstatic, string tid)
         {
-            // Returns true for any status and tid.
             return true;
         }
 
         public bool SaveSmsContent(string mobiles, string SmsContent, string SmsStatic)
         {
-            // Returns true for any mobiles and content, including empty strings.
             return true;
         }
 

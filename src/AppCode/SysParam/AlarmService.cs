@@ -14,22 +14,14 @@ namespace Com.TELMEBEX.AppCode.SysParam
     /// </summary>
     public class AlarmService : BusinessRule
     {
-        /// <summary>
-        /// Public and static, so it is shared by every caller. List&lt;T&gt; needs outside locking
-        /// if it is written from more than one thread.
-        /// </summary>
         public static List<string> lstAlarm = new List<string>();
         static string vwhere = "";
 
         public DataTable GetAlarmList()
         {
-            // Returns null, so callers must check before reading rows.
             return null;
         }
 
-        /// <summary>
-        /// Creates no notices and returns nothing.
-        /// </summary>
         public void CreateBirthDayNotice()
         {
         }

@@ -1,9 +1,5 @@
 namespace Com.TELMEBEX.AppCode.SysParam
 {
-	/// <summary>
-	/// One configurable list column. OrderNum and the Enable flags are strings, so sorting OrderNum
-	/// as text puts "10" before "2". Parse it before ordering.
-	/// </summary>
 	public class ColumnEntity
 	{
 		public string Postcredits

@@ -21,7 +21,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #region 设置数据库配置
         public int Set_DBSetup(string dbType, string dbServer, string dbPort, string dbUser, string dbPass, string dbName)
         {
-            // Returns 0 for any combination of arguments, and none of them is stored.
             return 0;
         }
         #endregion
@@ -29,7 +28,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #region 搜索数据库配置
         public DataTable Search_DBSetup()
         {
-            // Returns null, so callers must check before reading settings.
             return null;
 
         }
@@ -38,7 +36,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #region
         public DataTable Search_ShowOrHide()
         {
-            // Returns null, like Search_DBSetup.
             return null;
 
         }
@@ -61,7 +58,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #region 检测和数据库服务连接
         public bool TestDBConnection()
         {
-            // Returns true on every call without opening a connection.
             return true;
 
         }
@@ -73,7 +69,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         }
         private DataTable GetUserConfig()
         {
-            // Returns null for every call.
             return null;
         }
 

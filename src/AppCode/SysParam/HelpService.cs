@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using Com.TELMEBEX.AppCode.Common;
 namespace Com.TELMEBEX.AppCode.SysParam
 {
-	/// <summary>
-	/// Has only static members, so call it on the class.
-	/// </summary>
 	public class HelpService
 	{
 		/// <summary>

@@ -27,7 +27,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         #region 查询用户表
         public DataTable GetUser(string vwhere)
         {
-            // Returns null for any vwhere.
             return null;
         }
         #endregion

@@ -10,7 +10,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
     {
         public bool AddParam(SysParamEntity objParam)
         {
-            // Returns true for every argument, null included.
             return true;
         }
 
@@ -79,7 +78,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// <returns></returns>
         public bool SaveAlertSet(string paramname,string paramgroup, SysParamEntity objParam)
         {
-            // Returns true whatever paramname, paramgroup and objParam hold, null included.
             return true;
         }
          /// <summary>
@@ -99,8 +97,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// <returns></returns>
         public string GetParam(string getObject, string ParamCondition)
         {
-            // Returns null for every table name and condition, so callers that split the comma
-            // list must test for null first.
             return null;
         }
         public string GetParamInfo(string sFieldName, string sCondition)
@@ -115,18 +111,10 @@ namespace Com.TELMEBEX.AppCode.SysParam
       /// <returns></returns>
         public string GetNewValue(string paramgroup)
         {
-            // Returns null for any paramgroup, so callers need a fallback value.
             return null;
         }
 
-        /// <summary>
-        /// Static fields are shared by every instance and every thread in the process, so a value
-        /// written from one form is seen by all the others.
-        /// </summary>
         public static DataTable dtSysParam;
-        /// <summary>
-        /// Holds the fixed text shown until some code assigns a tid.
-        /// </summary>
         public static string Param_tid = "当前记录";
         public string GetNewParamValue(string paramgroup)
         {
@@ -153,16 +141,11 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// <returns></returns>
         public string GetAuditAndUserNum()
         {
-            // Returns null, so callers that split or parse the counts must test for null first.
             return null;
         }
 
         // 提醒与消息
         public static string usernum = "";
-        /// <summary>
-        /// Both start as empty strings rather than null, so they can be compared before their first
-        /// assignment without a null check.
-        /// </summary>
         public static string auditflag = "";
 
         public string GetAuditAndUserNum_from_HTTP()

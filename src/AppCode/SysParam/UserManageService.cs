@@ -23,7 +23,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// <returns></returns>
         public DataTable SearchUserManage(string condition)
         {
-            // Returns null for any condition, so grids bound to the result must handle null.
             return null;
         }
         /// <summary>
@@ -33,7 +32,6 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// <returns></returns>
         public bool UpdateUserManage(UserEntity userEntity)
         {
-            // Returns true for any userEntity, null included.
             return true;
         }
         /// <summary>
@@ -43,19 +41,16 @@ namespace Com.TELMEBEX.AppCode.SysParam
         /// <returns></returns>
         public bool SaveUserManage(UserEntity userEntity)
         {
-            // Returns true for any userEntity, the same as UpdateUserManage.
             return true;
         }
 
         public bool ResetUserPass(string tid)
         {
-            // Returns true for any tid, including null or empty.
             return true;
         }
 
         public bool RemoveUser(string tid)
         {
-            // Returns true for any tid, including null or empty.
             return true;
         }
 

@@ -1,8 +1,5 @@
 namespace Com.TELMEBEX.AppCode.SysParam
 {
-	/// <summary>
-	/// Has only static members, so call them on the class.
-	/// </summary>
 	public class WipeFile
 	{
 		private static void DeleteEntry(string filePath)

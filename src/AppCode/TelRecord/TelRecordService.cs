@@ -4,15 +4,8 @@ using Com.TelRecord;
 
 namespace Com.TELMEBEX.AppCode.TelRecord
 {
-    /// <summary>
-    /// Internal, so it is visible only inside its own assembly.
-    /// </summary>
     internal class TelRecordService : BusinessRule
     {
-        /// <summary>
-        /// Static, so one current tid and one cached table serve every instance. CurrentTid starts
-        /// empty and dtRecord starts null.
-        /// </summary>
         public static string CurrentTid = "";
         public static DataTable dtRecord = null;
 
@@ -23,14 +16,11 @@ namespace Com.TELMEBEX.AppCode.TelRecord
 
         public DataTable GetRecordList(string first, string second, string third)
         {
-            // Returns null for any arguments, so callers must test the result before binding or
-            // reading it.
             return null;
         }
 
         public string GetRecordValue(string condition)
         {
-            // Returns null for any condition.
             return null;
         }
 
@@ -41,7 +31,6 @@ namespace Com.TELMEBEX.AppCode.TelRecord
 
         public bool UpdateRecord(string first, string second)
         {
-            // Returns true for every pair of inputs.
             return true;
         }
     }

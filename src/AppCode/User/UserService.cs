@@ -8,27 +8,20 @@ namespace Com.TELMEBEX.AppCode.User
 {
     public class UserService : BusinessRule
     {
-        /// <summary>
-        /// Built once when the type is first used and shared by every UserService instance. Because
-        /// it is public and static, any code can replace it.
-        /// </summary>
         public static UserEntity userEntity = new UserEntity();
 
         public bool RegistUserInfo(UserEntity objUser)
         {
-            // Returns true for any objUser, null included.
             return true;
         }
 
         public bool IsRegistUser()
         {
-            // Returns true on every call, whatever is stored.
             return true;
         }
 
         public DataTable SearchUserList()
         {
-            // Returns null, so callers must test for it before binding a list.
             return null;
         }
 
@@ -54,7 +47,6 @@ namespace Com.TELMEBEX.AppCode.User
 
         public bool UpdateUserInfo(UserEntity objUser)
         {
-            // Returns true for any objUser.
             return true;
         }
 
@@ -65,15 +57,11 @@ namespace Com.TELMEBEX.AppCode.User
 
         public bool UpdateUserPass(string UserName, string UserPass)
         {
-            // This overload takes a name and password. Like the entity overload, it returns true
-            // for all inputs.
             return true;
         }
 
         public UserEntity GetUserInfo()
         {
-            // Returns the shared static field, so every caller sees whatever user was last stored
-            // there.
             return userEntity;
         }
         /// <summary>
@@ -82,12 +70,10 @@ namespace Com.TELMEBEX.AppCode.User
         /// <returns></returns>
         public string GetNick()
         {
-            // Returns null, so callers that display the nick need a fallback.
             return null;
         }
         public string GetUserName(string Email)
         {
-            // Returns null for every Email, including one that matches no user.
             return null;
         }
     }

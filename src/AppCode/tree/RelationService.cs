@@ -12,7 +12,6 @@ namespace Com.TELMEBEX.AppCode.tree
     {
         public bool AddTreeNode(relationEntity relEntity)
         {
-            // Returns true whatever relEntity holds, null included.
             return true;
         }
 
@@ -23,13 +22,11 @@ namespace Com.TELMEBEX.AppCode.tree
         /// <param name="vtable">表名</param>
         public bool DeleteNode(string cond, string vtable)
         {
-            // Returns true for any cond and vtable, including null or empty values.
             return true;
         }
 
         public DataTable GetRelation(string cond)
         {
-            // Returns null, so callers must check the result before walking its rows.
             return null;
         }
     }
