@@ -29,8 +29,7 @@ namespace Com.TELMEBEX.AppCode.Common
         /// <returns></returns>
         public static string GetMessageFromXml(string MCode)
         {
-            string message = MCode;
-            return message;
+            return MCode;
         }
         /// <summary>
         /// 打开文件
@@ -74,9 +73,7 @@ namespace Com.TELMEBEX.AppCode.Common
             XmlElement xe1 = (XmlElement)root;
             if (xe1 == null)
                 return "";
-            string result = xe1.GetElementsByTagName(Node).Item(0).InnerText.ToString();
-
-            return result;
+            return xe1.GetElementsByTagName(Node).Item(0).InnerText;
         }
         /// <summary>
         /// 设定xml中当前登录人信息

@@ -682,14 +682,14 @@ namespace Com.TELMEBEX.AppCode.Common
 
         public static TextBox SetControl_TextBox(string textBoxName, string textBoxText, int textBoxLength, int maxlength)
         {
-            TextBox textBox2 = new TextBox();
-            textBox2.Name = textBoxName;
-            textBox2.Text = textBoxText;
-            textBox2.MaxLength = maxlength;
-            textBox2.Width = textBoxLength;
+            TextBox textBox = new TextBox();
+            textBox.Name = textBoxName;
+            textBox.Text = textBoxText;
+            textBox.MaxLength = maxlength;
+            textBox.Width = textBoxLength;
 
-            textBox2.BackColor = SystemColors.Window;
-            return textBox2;
+            textBox.BackColor = SystemColors.Window;
+            return textBox;
         }
         /// <summary>
         /// 添加ComboBox控件
@@ -771,16 +771,16 @@ namespace Com.TELMEBEX.AppCode.Common
 
         public static TextBox SetControl_TextBox(string textBoxName, string textBoxText, int textBoxLength, int x, int y, int maxlength)
         {
-            TextBox textBox2 = new TextBox();
-            textBox2.Name = textBoxName;
-            textBox2.Text = textBoxText;
-            textBox2.MaxLength = maxlength;
-            textBox2.Size = new System.Drawing.Size(textBoxLength, 21);
-            textBox2.Location = new Point(x, y);
+            TextBox textBox = new TextBox();
+            textBox.Name = textBoxName;
+            textBox.Text = textBoxText;
+            textBox.MaxLength = maxlength;
+            textBox.Size = new System.Drawing.Size(textBoxLength, 21);
+            textBox.Location = new Point(x, y);
 
-            textBox2.BackColor = SystemColors.Window;
-            textBox2.BorderStyle = BorderStyle.FixedSingle;
-            return textBox2;
+            textBox.BackColor = SystemColors.Window;
+            textBox.BorderStyle = BorderStyle.FixedSingle;
+            return textBox;
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace Com.TELMEBEX.AppCode.SysParam
     /// </summary>
     public class ColumnService : BusinessRule
     {
-        static string mapfieldList =("2012");
+        static string mapfieldList = "2012";
         static string mapfieldNew = "";
 
 
