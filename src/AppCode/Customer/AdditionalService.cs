@@ -28,26 +28,26 @@ namespace Com.TELMEBEX.AppCode.Customer
 
         public void AddFiles()
         {
-            string str = this.GetSessionValue(0);
+            string directoryName = this.GetSessionValue(0);
             if ((base.Request.Forms["pagesize"] != "dirop") && (base.Request.Forms["pagesize"] != "fileopen"))
             {
                 try
                 {
                     ListFilesTo sendto;
-                    List<ListFilesTo> list;
-                    TaskEntity entity2;
-                    List<MemberEntity> list2;
-                    WorkLogEntity entity3;
+                    List<ListFilesTo> filesTo;
+                    TaskEntity task;
+                    List<MemberEntity> members;
+                    WorkLogEntity workLog;
                     DataTable filedetails = base.Request.GetFileDetails();
                     AdditionalEntity additioinDetails = new AdditionalEntity();
-                    additioinDetails.HostPath = sLocalPath + str;
+                    additioinDetails.HostPath = sLocalPath + directoryName;
                     additioinDetails.SeeCustomerID = base.Request.Forms["seeID"];
                     additioinDetails.Source = base.Request.Forms["source"];
                     additioinDetails.Description = base.Request.Forms["remark"];
                     additioinDetails.Dir = base.Request.Forms["dir"];
                     additioinDetails.DocumentMainKey = new WorkLogService().Add_WorkLog(base.Request.Forms.Get("source_mainkey"));
-                    string str2 = base.Request.Forms["OAckeystr"];
-                    if ((((str2 == null) || (str2 == "undefined")) || ((str2 == "null") || (str2 == ""))) && (filedetails != null))
+                    string ackeyStr = base.Request.Forms["OAckeystr"];
+                    if ((((ackeyStr == null) || (ackeyStr == "undefined")) || ((ackeyStr == "null") || (ackeyStr == ""))) && (filedetails != null))
                     {
                         int index = 0;
                         while (index < filedetails.Rows.Count)
@@ -69,48 +69,48 @@ namespace Com.TELMEBEX.AppCode.Customer
                         additioinDetails.Source = "问题";
                         additioinDetails.DocumentMainKey = "";
                     }
-                    int num2 = additioinDetails.Source.IndexOf("(");
-                    if (num2 >= 0)
+                    int parenIndex = additioinDetails.Source.IndexOf("(");
+                    if (parenIndex >= 0)
                     {
-                        additioinDetails.Source = additioinDetails.Source.Substring(0, num2);
+                        additioinDetails.Source = additioinDetails.Source.Substring(0, parenIndex);
                     }
                     new AdditionalService().Add_Additional(additioinDetails);
                     HttpRequest.Printf(JSON.Encode(additioinDetails));
                     if ((base.Request.Forms["source"].ToString() == "WF-任务单") && (base.Request.Forms["savebutton"].ToString() == "2"))
                     {
-                        list = new List<ListFilesTo>();
-                        entity2 = new TaskEntity();
-                        new TaskCenterUI().GetListFilesTo(base.Request.Forms["pagetaskid"], ref entity2);
-                        list2 = new List<MemberEntity>();
-                        new TaskCenterUI().GetMemberEntity(entity2.EmaillPeopleTag, out list2);
-                        int num3 = 0;
-                        while (num3 < list2.Count)
+                        filesTo = new List<ListFilesTo>();
+                        task = new TaskEntity();
+                        new TaskCenterUI().GetListFilesTo(base.Request.Forms["pagetaskid"], ref task);
+                        members = new List<MemberEntity>();
+                        new TaskCenterUI().GetMemberEntity(task.EmaillPeopleTag, out members);
+                        int i = 0;
+                        while (i < members.Count)
                         {
                             sendto = new ListFilesTo();
                             sendto.FilesName = additioinDetails.Path;
-                            sendto.ToNickName = list2[num3].Nick;
+                            sendto.ToNickName = members[i].Nick;
                             sendto.SeeCustomerID = "";
-                            sendto.ToID = list2[num3].Sysid.ToString();
+                            sendto.ToID = members[i].Sysid.ToString();
                             sendto.TaskID = base.Request.Forms["pagetaskid"];
                             sendto.FileDescription = base.Request.Forms["pagedescribe"];
-                            list.Add(sendto);
-                            num3++;
+                            filesTo.Add(sendto);
+                            i++;
                         }
-                        if (list.Count > 0)
+                        if (filesTo.Count > 0)
                         {
-                            new FileToMemberService().AddFileToMember(list);
+                            new FileToMemberService().AddFileToMember(filesTo);
                         }
-                        entity3 = new WorkLogEntity();
-                        entity3.CONTENT = "发送任务'<a onclick=OpenMenu('/Admin/Plan/Task_Detail.aspx?mainkey=" + HttpRequest.UrlEncode(base.Request.Forms["pagetaskid"]) + "')>" + entity2.Subject + "</a>'附件，描述为：" + System.Web.HttpUtility.HtmlEncode(base.Request.Forms["pagedescribe"]) + "，查看路径为<a href=DownEmail/" + additioinDetails.Path + ">附件</a>";
-                        entity3.Quota = 0.1M;
-                        entity3.To = base.Request.Forms["pagetaskid"];
-                        entity3.Nick = LoginService.curUser.username;
-                        entity3.DocLinks = entity2.Subject;
-                        entity3.QualityOutLinks = entity2.Subject;
-                        entity3.ResumeOutLinks = "";
-                        entity3.Source = "WF-任务";
-                        entity3.LinkMain = base.Request.Forms["pagetaskid"];
-                        new WorkLogService().SaveMemberWorkLog(entity3);
+                        workLog = new WorkLogEntity();
+                        workLog.CONTENT = "发送任务'<a onclick=OpenMenu('/Admin/Plan/Task_Detail.aspx?mainkey=" + HttpRequest.UrlEncode(base.Request.Forms["pagetaskid"]) + "')>" + task.Subject + "</a>'附件，描述为：" + System.Web.HttpUtility.HtmlEncode(base.Request.Forms["pagedescribe"]) + "，查看路径为<a href=DownEmail/" + additioinDetails.Path + ">附件</a>";
+                        workLog.Quota = 0.1M;
+                        workLog.To = base.Request.Forms["pagetaskid"];
+                        workLog.Nick = LoginService.curUser.username;
+                        workLog.DocLinks = task.Subject;
+                        workLog.QualityOutLinks = task.Subject;
+                        workLog.ResumeOutLinks = "";
+                        workLog.Source = "WF-任务";
+                        workLog.LinkMain = base.Request.Forms["pagetaskid"];
+                        new WorkLogService().SaveMemberWorkLog(workLog);
                     }
                 }
                 catch (Exception exception)
@@ -120,14 +120,14 @@ namespace Com.TELMEBEX.AppCode.Customer
             }
             else if (base.Request.Forms["pagesize"] == "dirop")
             {
-                string str3 = sLocalPath + str;
-                if (!Directory.Exists(str3))
+                string dirPath = sLocalPath + directoryName;
+                if (!Directory.Exists(dirPath))
                 {
-                    Directory.CreateDirectory(str3);
+                    Directory.CreateDirectory(dirPath);
                 }
                 else
                 {
-                    HttpRequest.Write(("path:" + str3) + "已经存在，请重新开一个文件夹!");
+                    HttpRequest.Write(("path:" + dirPath) + "已经存在，请重新开一个文件夹!");
                 }
             }
             else if (base.Request.Forms["pagesize"] == "fileopen")
@@ -167,8 +167,8 @@ namespace Com.TELMEBEX.AppCode.Customer
                     additioinDetails.Description = base.Request.Forms["remark"];
                     additioinDetails.Dir = base.Request.Forms["dir"];
                     additioinDetails.DocumentMainKey = document_Mainkey;
-                    string str2 = base.Request.Forms["OAckeystr"];
-                    if ((((str2 == null) || (str2 == "undefined")) || ((str2 == "null") || (str2 == ""))) && (filedetails != null))
+                    string ackeyStr = base.Request.Forms["OAckeystr"];
+                    if ((((ackeyStr == null) || (ackeyStr == "undefined")) || ((ackeyStr == "null") || (ackeyStr == ""))) && (filedetails != null))
                     {
                         int index = 0;
                         while (index < filedetails.Rows.Count)
@@ -190,10 +190,10 @@ namespace Com.TELMEBEX.AppCode.Customer
                         additioinDetails.Source = "问题";
                         additioinDetails.DocumentMainKey = "";
                     }
-                    int num3 = additioinDetails.Source.IndexOf("(");
-                    if (num3 >= 0)
+                    int parenIndex = additioinDetails.Source.IndexOf("(");
+                    if (parenIndex >= 0)
                     {
-                        additioinDetails.Source = additioinDetails.Source.Substring(0, num3);
+                        additioinDetails.Source = additioinDetails.Source.Substring(0, parenIndex);
                     }
                     new AdditionalService().Add_Additional(additioinDetails);
                 }
@@ -204,14 +204,14 @@ namespace Com.TELMEBEX.AppCode.Customer
             }
             else if (base.Request.Forms["pagesize"] == "dirop")
             {
-                string str3 = sLocalPath + this.GetSessionValue(0);
-                if (!Directory.Exists(str3))
+                string dirPath = sLocalPath + this.GetSessionValue(0);
+                if (!Directory.Exists(dirPath))
                 {
-                    Directory.CreateDirectory(str3);
+                    Directory.CreateDirectory(dirPath);
                 }
                 else
                 {
-                    HttpRequest.Write(("path:" + str3) + "已经存在，请重新开一个文件夹!");
+                    HttpRequest.Write(("path:" + dirPath) + "已经存在，请重新开一个文件夹!");
                 }
             }
             else if (base.Request.Forms["pagesize"] == "fileopen")
@@ -308,29 +308,29 @@ namespace Com.TELMEBEX.AppCode.Customer
                 try
                 {
                     HttpRequest.Printf(additionalEntity.HostPath + @"\" + additionalEntity.Path);
-                    string str = additionalEntity.HostPath + @"\" + additionalEntity.Path;
-                    if (File.Exists(str))
+                    string filePath = additionalEntity.HostPath + @"\" + additionalEntity.Path;
+                    if (File.Exists(filePath))
                     {
-                        int num;
+                        int i;
                         bool formatAllowed = true;
-                        string str2 = System.Web.HttpContext.Current.Request["fileformat"];
-                        HttpRequest.Printf(str2);
-                        if ((str2 != null) && (str2 != ""))
+                        string fileFormat = System.Web.HttpContext.Current.Request["fileformat"];
+                        HttpRequest.Printf(fileFormat);
+                        if ((fileFormat != null) && (fileFormat != ""))
                         {
-                            string[] strArray = str2.Split(new char[] { ';' });
-                            HttpRequest.Printf(strArray.Length.ToString());
-                            num = 0;
-                            while (num < strArray.Length)
+                            string[] formats = fileFormat.Split(new char[] { ';' });
+                            HttpRequest.Printf(formats.Length.ToString());
+                            i = 0;
+                            while (i < formats.Length)
                             {
-                                if ((strArray[num] != null) && (strArray[num] != ""))
+                                if ((formats[i] != null) && (formats[i] != ""))
                                 {
-                                    string[] strArray2 = strArray[num].Split(new char[] { '.' });
-                                    if (str.EndsWith(strArray2[strArray2.Length - 1]))
+                                    string[] parts = formats[i].Split(new char[] { '.' });
+                                    if (filePath.EndsWith(parts[parts.Length - 1]))
                                     {
                                         additionalEntity.Flag = true;
                                     }
                                 }
-                                num++;
+                                i++;
                             }
                             formatAllowed = additionalEntity.Flag;
                         }
@@ -351,7 +351,7 @@ namespace Com.TELMEBEX.AppCode.Customer
                                 }
                                 else
                                 {
-                                    File.Delete(str);
+                                    File.Delete(filePath);
                                     additionalEntity.Flag = false;
                                     new IOperator().RecordTask("failTask", "上传文件", this.GetSessionValue(0) + additionalEntity.Path);
                                     HttpRequest.Printf("上传文件过大！");
@@ -389,25 +389,25 @@ namespace Com.TELMEBEX.AppCode.Customer
 
         private void PrintUploadResult(string path, string name)
         {
-            string str = this.GetSessionValue(0);
+            string directoryName = this.GetSessionValue(0);
             HttpRequest.Printf("Upload success!");
-            HttpRequest.Printf(@"{""success"":true, ""path"":" + JSON.Encode(str + path) + "}");
+            HttpRequest.Printf(@"{""success"":true, ""path"":" + JSON.Encode(directoryName + path) + "}");
         }
 
         public void OpenFile(AdditionalEntity additionalEntity)
         {
-            string str = sLocalPath + @"\" + additionalEntity.Path;
-            HttpRequest.Printf(str);
-            if (File.Exists(str) && (sLocalPath != null) && Path.GetFullPath(str).StartsWith(Path.GetFullPath(sLocalPath), StringComparison.OrdinalIgnoreCase))
+            string filePath = sLocalPath + @"\" + additionalEntity.Path;
+            HttpRequest.Printf(filePath);
+            if (File.Exists(filePath) && (sLocalPath != null) && Path.GetFullPath(filePath).StartsWith(Path.GetFullPath(sLocalPath), StringComparison.OrdinalIgnoreCase))
             {
                 try
                 {
                     HttpRequest.Printf(@"{""success"":true, ""path"":" + JSON.Encode(this.GetSessionValue(0) + additionalEntity.Path) + "}");
-                    Process process2 = new Process();
-                    process2.StartInfo = new ProcessStartInfo(str);
-                    process2.Start();
-                    process2.WaitForExit();
-                    process2.Dispose();
+                    Process process = new Process();
+                    process.StartInfo = new ProcessStartInfo(filePath);
+                    process.Start();
+                    process.WaitForExit();
+                    process.Dispose();
                     HttpRequest.PrintEnd();
                 }
                 catch (Exception)

@@ -45,17 +45,17 @@ namespace Com.TELMEBEX.AppCode.Customer
                 {
                     stu.Seeid = sOther;
                 }
-                foreach (Com.TELMEBEX.AppCode.SysParam.ColumnEntity entity2 in listCF)
+                foreach (Com.TELMEBEX.AppCode.SysParam.ColumnEntity column in listCF)
                 {
-                    if (entity2.Controls != "ConfigSDate")
+                    if (column.Controls != "ConfigSDate")
                     {
-                        foreach (KeyValuePair<FieldInfo, List<object>> pair in entity2.FieldData)
+                        foreach (KeyValuePair<FieldInfo, List<object>> pair in column.FieldData)
                         {
                             FieldInfo key = pair.Key;
                             string str = "";
-                            for (int i = 0; i < entity2.Columns; i++)
+                            for (int i = 0; i < column.Columns; i++)
                             {
-                                switch (entity2.Controls)
+                                switch (column.Controls)
                                 {
                                     case "ConfigCheckboxList":
                                     {
@@ -110,10 +110,10 @@ namespace Com.TELMEBEX.AppCode.Customer
                                         stu.Linker2 = str;
                                     }
                                 }
-                                FieldInfo info2 = typeof(CFEntity).GetField(key.Name);
-                                if (info2 != null)
+                                FieldInfo field = typeof(CFEntity).GetField(key.Name);
+                                if (field != null)
                                 {
-                                    info2.SetValue(stu, str.Trim());
+                                    field.SetValue(stu, str.Trim());
                                 }
                             }
                         }
@@ -168,38 +168,38 @@ namespace Com.TELMEBEX.AppCode.Customer
 
         private bool InsertTrackRecord(string strtable, string strFieldName, string strFieldValue, string seeid)
         {
-            string[] strArray = strFieldName.Split(new char[] { ',' });
-            string[] strArray2 = strFieldValue.Split(new char[] { ',' });
-            if (strArray.Length != strArray2.Length)
+            string[] fieldNames = strFieldName.Split(new char[] { ',' });
+            string[] fieldValues = strFieldValue.Split(new char[] { ',' });
+            if (fieldNames.Length != fieldValues.Length)
             {
                 return false;
             }
             List<string> list = new List<string>();
-            for (int i = 0; i < strArray2.Length; i++)
+            for (int i = 0; i < fieldValues.Length; i++)
             {
-                if (strArray[i] != "3")
+                if (fieldNames[i] != "3")
                 {
-                    list.Add("'" + strArray[i] + "'," + strArray2[i]);
+                    list.Add("'" + fieldNames[i] + "'," + fieldValues[i]);
                     continue;
                 }
-                if (strArray[i] == "3")
+                if (fieldNames[i] == "3")
                 {
-                    if (Array.IndexOf(strArray, "3") > 0)
+                    if (Array.IndexOf(fieldNames, "3") > 0)
                     {
-                        strArray2[i] = "'" + strArray2[Array.IndexOf(strArray, "3")];
+                        fieldValues[i] = "'" + fieldValues[Array.IndexOf(fieldNames, "3")];
                     }
                     else
                     {
-                        strArray2[i] = "'''";
+                        fieldValues[i] = "'''";
                     }
-                    for (int j = 0; j < strArray.Length; j++)
+                    for (int j = 0; j < fieldNames.Length; j++)
                     {
-                        if ((strArray[j] == "2") && (Array.IndexOf(strArray, "3") > 0))
+                        if ((fieldNames[j] == "2") && (Array.IndexOf(fieldNames, "3") > 0))
                         {
-                            strArray2[i] = strArray2[i] + strArray2[j].Replace("'", "");
+                            fieldValues[i] = fieldValues[i] + fieldValues[j].Replace("'", "");
                         }
                     }
-                    list.Add("'" + strArray[i] + "'," + strArray2[i] + "'");
+                    list.Add("'" + fieldNames[i] + "'," + fieldValues[i] + "'");
                 }
             }
             return base.DataOperator.OqlInsert(strtable, new List<string>() { "Seeid", "Seei", "Seer", "Seet", "Did", "Opername", "Cltaddress" }, new List<string> { "'" + seeid + "'", string.Join(",", list.ToArray()), "'" + this.GetSessionValue(20) + "'", "'" + DateTime.Now.ToString() + "'", "'8'", "'系统'", "'" + seeid + "'" });
@@ -258,34 +258,34 @@ namespace Com.TELMEBEX.AppCode.Customer
 
         private bool ValidateFields(CFEntity objCF)
         {
-            string[] strArray = objCF.GetFields().Split(new char[] { ',' });
-            string[] strArray2 = objCF.GetValues().Split(new char[] { ',' });
-            for (int i = 0; i < strArray2.Length; i++)
+            string[] fieldNames = objCF.GetFields().Split(new char[] { ',' });
+            string[] fieldValues = objCF.GetValues().Split(new char[] { ',' });
+            for (int i = 0; i < fieldValues.Length; i++)
             {
-                if ((strArray[i] != null) && (strArray2[i] != null))
+                if ((fieldNames[i] != null) && (fieldValues[i] != null))
                 {
-                    if (((strArray[i].ToLower() != "createed") && (strArray[i].ToLower() != "telguy")) && (((strArray[i].ToLower() != "imexceltime") && (strArray[i].ToLower() != "seeid")) && (strArray[i].ToLower() != "creator")))
+                    if (((fieldNames[i].ToLower() != "createed") && (fieldNames[i].ToLower() != "telguy")) && (((fieldNames[i].ToLower() != "imexceltime") && (fieldNames[i].ToLower() != "seeid")) && (fieldNames[i].ToLower() != "creator")))
                     {
-                        if (strArray2[i] == "''")
+                        if (fieldValues[i] == "''")
                         {
                             return false;
                         }
-                        if (!strArray[i].ToLower().EndsWith("date"))
+                        if (!fieldNames[i].ToLower().EndsWith("date"))
                         {
-                            if (strArray[i].ToLower().EndsWith("money"))
+                            if (fieldNames[i].ToLower().EndsWith("money"))
                             {
-                                if (strArray2[i].Substring(1, strArray2[i].Length - 2) == "0000-00-00 00:00:00")
+                                if (fieldValues[i].Substring(1, fieldValues[i].Length - 2) == "0000-00-00 00:00:00")
                                 {
                                     return false;
                                 }
-                                return !base.DataOperator.IsNumber(strArray2[i]);
+                                return !base.DataOperator.IsNumber(fieldValues[i]);
                             }
-                            if (((!strArray[i].ToLower().Contains("unitnam") && !strArray[i].ToLower().Contains("cname")) && !strArray[i].ToLower().Contains("linker1")) && (!strArray[i].ToLower().Contains("address") && strArray2[i].Length < 5))
+                            if (((!fieldNames[i].ToLower().Contains("unitnam") && !fieldNames[i].ToLower().Contains("cname")) && !fieldNames[i].ToLower().Contains("linker1")) && (!fieldNames[i].ToLower().Contains("address") && fieldValues[i].Length < 5))
                             {
                                 return false;
                             }
                         }
-                        else if (strArray2[i].Substring(1, strArray2[i].Length - 2) == "0000-00-00 00:00:00")
+                        else if (fieldValues[i].Substring(1, fieldValues[i].Length - 2) == "0000-00-00 00:00:00")
                         {
                             return false;
                         }
@@ -359,12 +359,12 @@ namespace Com.TELMEBEX.AppCode.Customer
 
         public string GetOtherthing()
         {
-            string str2;
-            StrFun str = new StrFun();
+            string telSet;
+            StrFun strFun = new StrFun();
             CFEntity stu = new CFEntity();
             List<CFEntity> list = base.Request.Forms[ResourceStrings.Get(0x4b3b)].Decode<List<CFEntity>>();
             string pagesize = base.Request.Forms[ResourceStrings.Get(0x4c46)];
-            if (!((str.Left(pagesize, 7) != ResourceStrings.Get(0x4ba7)) || (pagesize.Split(new char[] { '=' }).Length <= 2)))
+            if (!((strFun.Left(pagesize, 7) != ResourceStrings.Get(0x4ba7)) || (pagesize.Split(new char[] { '=' }).Length <= 2)))
             {
                 stu.GetValueFromFieldName(pagesize.Split(new char[] { '=' })[2]);
                 stu.GetFields();
@@ -374,54 +374,54 @@ namespace Com.TELMEBEX.AppCode.Customer
             string strText = "";
             foreach (FieldInfo info in members)
             {
-                string str4 = "";
+                string value = "";
                 for (int i = 0; i < list.Count; i++)
                 {
                     stu = list[i];
-                    if (info.Name.ToString() == ResourceStrings.Get(0x4c58))
+                    if (info.Name == ResourceStrings.Get(0x4c58))
                     {
-                        str4 = str.Get_TimeStamp();
+                        value = strFun.Get_TimeStamp();
                         this.CheckField(stu, info.Name);
                     }
                     else if (!this.CheckField(stu, info.Name))
                     {
-                        str4 = info.GetValue(stu).ToString();
+                        value = info.GetValue(stu).ToString();
                         this.CheckField(stu, info.Name);
                     }
                     else
                     {
-                        str4 = "";
+                        value = "";
                         this.CheckField(stu, info.Name);
                     }
                     list[i] = stu;
-                    if (info.Name.ToString() == ResourceStrings.Get(0x4c98))
+                    if (info.Name == ResourceStrings.Get(0x4c98))
                     {
                         strText = strText + ((i == 0) ? "@p" : ",@p") + i.ToString();
                     }
                     else
                     {
-                        base.DataOperator.ExecuteNonQuery("UPDATE " + ResourceStrings.Get(0x497c) + " SET " + info.Name.ToString() + " = @p0 WHERE Seeid = @p1", str4, stu.Seeid);
+                        base.DataOperator.ExecuteNonQuery("UPDATE " + ResourceStrings.Get(0x497c) + " SET " + info.Name + " = @p0 WHERE Seeid = @p1", value, stu.Seeid);
                     }
                 }
             }
             string telType = base.Request.Forms[ResourceStrings.Get(0x4ce8)];
             if (telType == ResourceStrings.Get(0x4d03))
             {
-                str2 = "";
+                telSet = "";
             }
             else if (telType == ResourceStrings.Get(0x4d05))
             {
-                str2 = @"t_tel=ifnull((case when Linker1 != '' then Linker1 else Linker2 end), Linker1),";
+                telSet = @"t_tel=ifnull((case when Linker1 != '' then Linker1 else Linker2 end), Linker1),";
             }
             else if (telType == ResourceStrings.Get(0x4c3c))
             {
-                str2 = @"t_tel=ifnull((case when Homephone != '' then Homephone else (case when Linker1 != '' then Linker1 else Linker2 end) end), Linker1),";
+                telSet = @"t_tel=ifnull((case when Homephone != '' then Homephone else (case when Linker1 != '' then Linker1 else Linker2 end) end), Linker1),";
             }
             else
             {
-                str2 = "";
+                telSet = "";
             }
-            base.DataOperator.ExecuteNonQuery("UPDATE " + ResourceStrings.Get(0x497c) + " SET CFinished='0', Current=3109, " + str2 + " seer='" + this.GetSessionValue(20) + "',seeT = '" + str.Get_TimeStamp() + "' WHERE Seeid in (" + strText + ")", list.ConvertAll<object>(delegate (CFEntity e) { return e.Seeid; }).ToArray());
+            base.DataOperator.ExecuteNonQuery("UPDATE " + ResourceStrings.Get(0x497c) + " SET CFinished='0', Current=3109, " + telSet + " seer='" + this.GetSessionValue(20) + "',seeT = '" + strFun.Get_TimeStamp() + "' WHERE Seeid in (" + strText + ")", list.ConvertAll<object>(delegate (CFEntity e) { return e.Seeid; }).ToArray());
             return (list[0].Cname + "," + list[0].UnitName + "," + list[0].Address + "," + list.Count.ToString() + "," + list[0].Csr);
         }
 
@@ -439,7 +439,7 @@ namespace Com.TELMEBEX.AppCode.Customer
         {
             string role_group = this.GetSessionValue(14) + ResourceStrings.Get(0x4d14) + ResourceStrings.Get(0x4d60) + "'";
             ColumnService service = new ColumnService();
-            return service.DesignExplorer(frmPanel, (service.GetFieldsAndWidth(ResourceStrings.Get(0x4da3), role_group) == null) ? 400 : Convert.ToInt32(service.GetFieldsAndWidth(ResourceStrings.Get(0x4da3), role_group).Rows.Count * 130), 30);
+            return service.DesignExplorer(frmPanel, (service.GetFieldsAndWidth(ResourceStrings.Get(0x4da3), role_group) == null) ? 400 : service.GetFieldsAndWidth(ResourceStrings.Get(0x4da3), role_group).Rows.Count * 130, 30);
         }
 
         public int ShowCustomerInfo(Panel panelTitle, Panel panelValue, DataTable initData, bool titleEnable)
@@ -523,8 +523,8 @@ namespace Com.TELMEBEX.AppCode.Customer
             string text = "";
             for (int i = 0; i < dt.Columns.Count; i++)
             {
-                string str3 = dt.Columns[i].ColumnName + "=right(trim(" + dt.Columns[i].ColumnName + "),2)+left(trim(" + dt.Columns[i].ColumnName + "),length(" + dt.Columns[i].ColumnName + ")-2)";
-                text = text + str3 + ((i == (dt.Columns.Count - 1)) ? "" : ",");
+                string assignment = dt.Columns[i].ColumnName + "=right(trim(" + dt.Columns[i].ColumnName + "),2)+left(trim(" + dt.Columns[i].ColumnName + "),length(" + dt.Columns[i].ColumnName + ")-2)";
+                text = text + assignment + ((i == (dt.Columns.Count - 1)) ? "" : ",");
             }
             base.DataOperator.ExecuteNonQuery(sql + text);
             HttpRequest.Flush();
@@ -545,14 +545,14 @@ namespace Com.TELMEBEX.AppCode.Customer
 
         public void DataExport_ToExcel(DataTable dt, string sExcelFileName, List<string> lstColumnText)
         {
-            int num = 0;
-            while (num < dt.Columns.Count)
+            int i = 0;
+            while (i < dt.Columns.Count)
             {
-                if (dt.Columns[num].ColumnName == "MD")
+                if (dt.Columns[i].ColumnName == "MD")
                 {
                     dt.Columns.Remove("MD");
                 }
-                num++;
+                i++;
             }
             try
             {
@@ -567,12 +567,12 @@ namespace Com.TELMEBEX.AppCode.Customer
                         Console.WriteLine(str);
                     }
                 }
-                int num2 = 0;
+                int count = 0;
                 foreach (DataRow row in dt.Rows)
                 {
-                    if ((num2++ % 500) == 0)
+                    if ((count++ % 500) == 0)
                     {
-                        Printer.Write("Export " + num2.ToString() + " records to excel");
+                        Printer.Write("Export " + count.ToString() + " records to excel");
                     }
                     base.Export.Rows.Add(row, 0);
                 }
@@ -633,9 +633,9 @@ namespace Com.TELMEBEX.AppCode.Customer
 
         public int ImportData()
         {
-            int num = 0;
+            int imported = 0;
             DataTable table = base.DataOperator.ExecuteDataTable("select CFeild,InPutSource from CFProfile where tableid ='0' and CFeild != 'Seeid' and CFeild != ''");
-            DataTable table2 = base.DataOperator.ExecuteDataTable("select tableid from cfprofile where cfeild='EndSource'");
+            DataTable endSourceTable = base.DataOperator.ExecuteDataTable("select tableid from cfprofile where cfeild='EndSource'");
             string fields = "Customer.";
             for (int i = 0; i < table.Rows.Count; i++)
             {
@@ -644,16 +644,16 @@ namespace Com.TELMEBEX.AppCode.Customer
                     fields = fields + table.Rows[i]["CFeild"].ToString() + ',';
                 }
             }
-            fields = fields + "CFtemp.md,CFtemp.ismd" + ((table2.Rows.Count > 0) ? ",Customer.EndSource" : "");
+            fields = fields + "CFtemp.md,CFtemp.ismd" + ((endSourceTable.Rows.Count > 0) ? ",Customer.EndSource" : "");
             if (base.DataOperator.OqlInsert(ResourceStrings.Get(0x497c), fields, "CFtemp"))
             {
                 base.DataOperator.ExecuteNonQuery("Insert into CFmdinfo select CFtemp.SeeID,Customer.FromGroup,Customer.Usergroup,Customer.CSR,Customer.FromNick,Customer.CreateTime,Customer.simple,Customer.fullname,Customer.telpnumber,Customer.address from CFtemp LEFT JOIN Customer ON CFtemp.SeeID = Customer.Seeid WHERE CFtemp.ismd = 1 and currentstatus=0");
                 base.DataOperator.ExecuteNonQuery("Insert into CFmdinfo select Customer.Seeid,'','','','',Customer.createtime,'','','','' from Customer where seeid in (select CFtemp.Seeid from cftemp LEFT JOIN CFmdinfo ON CFtemp.Seeid = CFmdinfo.SeeidById WHERE CFmdinfo.SeeidById is null)  and currentstatus=0");
                 base.DataOperator.ExecuteNonQuery(@"UPDATE CFmdinfo,Customer SET CFmdinfo.FGroup = Customer.FromGroup,CFmdinfo.User = Customer.Usergroup,CFmdinfo.Csr=Customer.CSR, CFmdinfo.Nick =Customer.FromNick ,CFmdinfo.OperTime = Customer.CreateTime,CFmdinfo.simple = Customer.simple,CFmdinfo.fullname = Customer.fullname,CFmdinfo.Tel=Customer.telpnumber,CFmdinfo.Adress=Customer.address WHERE CFmdinfo.SeeidById = customer.SeeId");
                 base.DataOperator.ExecuteNonQuery(ResourceStrings.Get(0x5000) + ResourceStrings.Get(0x5026) + ResourceStrings.Get(0x503b) + ResourceStrings.Get(0x504a));
-                num = int.Parse(base.DataOperator.ExecuteDataTable("select count(Seeid) from CFtemp").Rows[0][0].ToString());
+                imported = int.Parse(base.DataOperator.ExecuteDataTable("select count(Seeid) from CFtemp").Rows[0][0].ToString());
             }
-            return num;
+            return imported;
         }
 
         public bool deleteCFtmp()

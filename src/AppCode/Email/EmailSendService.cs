@@ -29,16 +29,16 @@ namespace Com.TELMEBEX.AppCode.Email
         {
             base.DataOperator.OqlInsert(ResourceStrings.Get(0x17f9), objEmail.GetFields(), objEmail.GetValues());
             DataTable table = base.DataOperator.ExecuteDataTable("select " + ResourceStrings.Get(0x1809) + " from " + ResourceStrings.Get(0x1732) + " where EmailNick = @p0", objEmail.From);
-            string str = "";
+            string password = "";
             if (table.Rows.Count > 0)
             {
-                StrFun newInstance = StrFun.GetNewInstance();
+                StrFun strFun = StrFun.GetNewInstance();
                 if ((table.Rows[0][ResourceStrings.Get(0x1822)] != null) && (table.Rows[0][ResourceStrings.Get(0x1822)].ToString() != ""))
                 {
-                    str = newInstance.DESDecrypt(table.Rows[0][ResourceStrings.Get(0x1822)].ToString(), ResourceStrings.Get(0x1827), "IV_PLACEHOLDER");
+                    password = strFun.DESDecrypt(table.Rows[0][ResourceStrings.Get(0x1822)].ToString(), ResourceStrings.Get(0x1827), "IV_PLACEHOLDER");
                 }
             }
-            objEmail.Password = str;
+            objEmail.Password = password;
             return true;
         }
 
@@ -71,12 +71,12 @@ namespace Com.TELMEBEX.AppCode.Email
 
         public static string SendMail_Special(EmailSendEntity sendEmailEntity, EmailEntity emailEntity)
         {
-            string str = "";
+            string error = "";
             string eangleEmailServer = emailEntity.EangleEmailServer;
             int port = emailEntity.EmailPort;
             string microsoftAuthenticationFromReviix = emailEntity.MicrosoftAuthenticationFromReviix;
             string password = new StrFun().DESDecrypt(emailEntity.Password, ResourceStrings.Get(0x1827), "IV_PLACEHOLDER");
-            MailSender newInstance = MailSender.GetNewInstance(eangleEmailServer, port, microsoftAuthenticationFromReviix, password);
+            MailSender mailSender = MailSender.GetNewInstance(eangleEmailServer, port, microsoftAuthenticationFromReviix, password);
             MailMessage message = new MailMessage();
             message.From = new MailAddress(sendEmailEntity.From);
             message.To.Add(sendEmailEntity.To);
@@ -88,23 +88,23 @@ namespace Com.TELMEBEX.AppCode.Email
             message.IsBodyHtml = true;
             try
             {
-                newInstance.Send(message);
+                mailSender.Send(message);
             }
             catch (Exception exception)
             {
-                str = exception.Message;
+                error = exception.Message;
             }
-            return str;
+            return error;
         }
 
         public static string SendMail(EmailSendEntity sendEmailEntity, EmailEntity emailEntity)
         {
-            string str = "";
+            string error = "";
             string eangleEmailServer = emailEntity.EangleEmailServer;
             int port = emailEntity.EmailPort;
             string microsoftAuthenticationFromReviix = emailEntity.MicrosoftAuthenticationFromReviix;
             string password = new StrFun().DESDecrypt(emailEntity.Password, ResourceStrings.Get(0x1827), "IV_PLACEHOLDER");
-            MailSender newInstance = MailSender.GetNewInstance(eangleEmailServer, port, microsoftAuthenticationFromReviix, password);
+            MailSender mailSender = MailSender.GetNewInstance(eangleEmailServer, port, microsoftAuthenticationFromReviix, password);
             MailMessage message = new MailMessage();
             message.From = new MailAddress(sendEmailEntity.From);
             message.To.Add(sendEmailEntity.To);
@@ -116,13 +116,13 @@ namespace Com.TELMEBEX.AppCode.Email
             message.IsBodyHtml = true;
             try
             {
-                newInstance.Send(message);
+                mailSender.Send(message);
             }
             catch (Exception exception)
             {
-                str = exception.Message;
+                error = exception.Message;
             }
-            return str;
+            return error;
         }
 
         private static void SendMailDirect(string toMail, string subject, string body, string addFileOrAddImage, string mailCodeType, string eangleEmailServer, string port, bool isAssigned)

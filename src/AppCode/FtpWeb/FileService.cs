@@ -29,12 +29,12 @@ namespace Com.TELMEBEX.AppCode.FtpWeb
 
         public void Delete(string filename)
         {
-            string sLocalPath = FileService.sLocalPath + @"\" + filename;
-            HttpRequest.PrintWrite(sLocalPath);
-            if (File.Exists(sLocalPath) && IsInLocalPath(sLocalPath))
+            string filePath = FileService.sLocalPath + @"\" + filename;
+            HttpRequest.PrintWrite(filePath);
+            if (File.Exists(filePath) && IsInLocalPath(filePath))
             {
                 HttpRequest.PrintWrite("exist");
-                File.Delete(sLocalPath);
+                File.Delete(filePath);
             }
         }
 

@@ -46,14 +46,14 @@ namespace Com.TELMEBEX.AppCode.Link
         {
             string paramGroup = base.Request.Forms["parameter"];
             string paramName = ResourceStrings.Get(0x1ece);
-            string str = base.DataOperator.OqlSelectValue("Param", "url", "ParamGroup = '" + SqlText(paramGroup) + "' and ParamName = '" + SqlText(paramName) + "'");
+            string url = base.DataOperator.OqlSelectValue("Param", "url", "ParamGroup = '" + SqlText(paramGroup) + "' and ParamName = '" + SqlText(paramName) + "'");
             string subMenu = base.Request.Forms["submenu"];
             if (subMenu == null)
             {
                 subMenu = ResourceStrings.Get(0x1ef8);
             }
             string remark = base.DataOperator.OqlSelectValue("Param", "remark", "ParamGroup = '" + SqlText(paramGroup) + "' and ParamName = '" + SqlText(paramName) + "'");
-            return new Com.AppCode.Link.LinkEntity(paramGroup, subMenu, remark, str);
+            return new Com.AppCode.Link.LinkEntity(paramGroup, subMenu, remark, url);
         }
 
         public DataTable GetMenuName(string paramGroup)

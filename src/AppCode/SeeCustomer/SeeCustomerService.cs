@@ -44,9 +44,9 @@ namespace Com.TELMEBEX.AppCode.SeeCustomer
 
         public DataTable GetSeeCustomerList(string function, string jsoncondition, int pageflag)
         {
-            IOperator @operator = new IOperator();
+            IOperator iOperator = new IOperator();
             string ackey = base.Request.Forms["acKey"];
-            string condition = new CommonService().Decoder((this.EncoderStr + LoginService.curUser.groupname) + LoginService.curUser.username + LoginService.curUser.csrID + ackey) + (((function == ResourceStrings.Get(0x3c8f)) || @operator.IsCloserCurrent_NoNeedTag(ackey, jsoncondition)) ? " and seeT <= '" + this.GetSessionValue(0) + "'" : "");
+            string condition = new CommonService().Decoder((this.EncoderStr + LoginService.curUser.groupname) + LoginService.curUser.username + LoginService.curUser.csrID + ackey) + (((function == ResourceStrings.Get(0x3c8f)) || iOperator.IsCloserCurrent_NoNeedTag(ackey, jsoncondition)) ? " and seeT <= '" + this.GetSessionValue(0) + "'" : "");
             if ((function == ResourceStrings.Get(0x3ebd)) && LoginService.curUser.isInputOrAw())
             {
                 condition = condition + @"and Csr = '" + LoginService.curUser.username + "'";
