@@ -194,9 +194,7 @@ namespace Com.TELMEBEX.Forms
         public void ShowFormShow(string phonenumber)
         {
              //我的收藏打开的情况
-                    CustomerPhoneEntity entitye = new CustomerPhoneEntity();
-                    // A null or empty number skips the lookup, so the code below sees the fresh,
-                    // unsaved entity.
+                    CustomerPhoneEntity entity = new CustomerPhoneEntity();
                     if (null != phonenumber && "" != phonenumber)
                     {
                         CustomerPhoneBiz myinfophonebiz = new CustomerPhoneBiz();
@@ -212,21 +210,19 @@ namespace Com.TELMEBEX.Forms
                         // are ignored, in whatever order GetTelEntities returns them.
                         foreach (CustomerPhoneEntity item in plistcons)
                         {
-                            entitye = item;
+                            entity = item;
                             break;
                         }
                     }
-                    if (entitye != null && entitye.ContactId != null && entitye.ContactId > 0)
+                    if (entity != null && entity.ContactId != null && entity.ContactId > 0)
                     {
                         //更新最近联系人的通话时间
                         CustomerPhoneBiz myownphonebiz = new CustomerPhoneBiz();
                         CustomerPhoneEntity myownphoneentity = new CustomerPhoneEntity();
                         // The date is written as yyyy-MM-dd to the row chosen by the matched Id.
                         myownphoneentity.CustomerDate = System.DateTime.Now.ToString("yyyy-MM-dd");
-                        myownphonebiz.Update(myownphoneentity, " Id = " + entitye.Id);
-                        // ContactId is nullable, so its text is parsed back to int. The check
-                        // above guarantees it is positive.
-                        FormContactsOri form = new FormContactsOri(int.Parse(entitye.ContactId.ToString()));
+                        myownphonebiz.Update(myownphoneentity, " Id = " + entity.Id);
+                        FormContactsOri form = new FormContactsOri(entity.ContactId.Value);
                         master.FormMask_AddOwnedForm(form);
                         form.Show();
                     }
@@ -235,8 +231,8 @@ namespace Com.TELMEBEX.Forms
                         // With no match, entitye is still the fresh entity, so its default
                         // CustomerId is passed together with the raw number.
                         int cst_id = 0;
-                        if (entitye != null)
-                            cst_id = entitye.CustomerId;
+                        if (entity != null)
+                            cst_id = entity.CustomerId;
                         FormCustomerPhoneOri form = new FormCustomerPhoneOri(cst_id, phonenumber);
                         master.FormMask_AddOwnedForm(form);
                         form.Show();
@@ -245,9 +241,7 @@ namespace Com.TELMEBEX.Forms
         }
         /// <summary>
         /// Reads the gateway host and port from the first line of thecall.txt beside the
-        /// executable, written as "host,port". A missing file only shows a message. An empty file
-        /// makes ReadLine return null, so Split throws. A missing port field throws
-        /// IndexOutOfRangeException, and a non-numeric port throws FormatException.
+        /// executable, written as "host,port".
         /// </summary>
         public void Call(string userTel) {
             if (System.IO.File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "thecall.txt")) == false)
@@ -256,9 +250,9 @@ namespace Com.TELMEBEX.Forms
                 return;
             }
             FileStream fs = new FileStream(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "thecall.txt"), FileMode.Open);
-            StreamReader sw = new StreamReader(fs);
-            string ph = sw.ReadLine();
-            sw.Close();
+            StreamReader reader = new StreamReader(fs);
+            string ph = reader.ReadLine();
+            reader.Close();
             fs.Close();
             string[] strs = ph.Split(',');
 
@@ -270,8 +264,8 @@ namespace Com.TELMEBEX.Forms
                 MessageBox.Show(GeneralHelper.GetRM("\\操作提示::1546", "请连接语音网关!"));
                 return;
             }
-            int ss = nt.Connect();
-            if (ss == 0)
+            int connectResult = nt.Connect();
+            if (connectResult == 0)
             {
                 MessageBox.Show(GeneralHelper.GetRM("\\操作提示::1547", "请连接语音网关!"));
 
@@ -292,8 +286,7 @@ namespace Com.TELMEBEX.Forms
             request.user_data_extension = "";
             request.cux_request_id = "";
             Com.NetTools cux = new Com.NetTools();
-            bool result = cux.SendMessage(request);
-            return;
+            cux.SendMessage(request);
 	}
 		/// <summary>
 		/// Nodes whose text equals the localized help caption do nothing.

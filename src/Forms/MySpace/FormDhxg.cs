@@ -62,10 +62,10 @@ namespace Com.TELMEBEX.Forms.MySpace
 		/// </summary>
 		protected void BindGroupList()
 		{
-			 List<DDNEntity>  emptys=new DDNEntity().GetDDNList("RLBK=1");
+			 List<DDNEntity>  ddnList=new DDNEntity().GetDDNList("RLBK=1");
 			
    
-            IEnumerator iter = emptys.GetEnumerator();
+            IEnumerator iter = ddnList.GetEnumerator();
 			
 		   
             int i=0;
@@ -84,7 +84,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.cmbDDN.Items.Add(GeneralHelper.GetRM("\\操作提示::937", "\\请选择..."));
 			
    
-          	IEnumerator iter2 = emptys.GetEnumerator();
+          	IEnumerator iter2 = ddnList.GetEnumerator();
 			DDNEntity ddnentity = new DDNEntity();
             while (iter2.MoveNext())
 			{
@@ -152,7 +152,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 				// Draws the 1-based row number in the header; row index 0 shows "1", 10 px right
 				// and 4 px down from the row origin.
 				e.Graphics.DrawString((e.RowIndex+1).ToString(System.Globalization.CultureInfo.CurrentUICulture), this.dgvList.RowHeadersDefaultCellStyle.Font, brush, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 4);
-				((IDisposable)brush).Dispose();
+				brush.Dispose();
 			}
 			catch
 			{

@@ -58,8 +58,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			// The InitializeComponent() call is required for Windows Forms designer support.
 			//
 			InitializeComponent();
-			string time = DateTime.Now.ToString("yyyy-MM-dd HH:mm").Substring(0,8)+"01";
-			this.tsTxtStartDate.Text= time;
+			this.tsTxtStartDate.Text= DateTime.Now.ToString("yyyy-MM-dd HH:mm").Substring(0,8)+"01";
 			this.tsTxtEndDate.Text= DateTime.Now.ToString("yyyy-MM-dd HH:mm");
 			
             this.tsLblSearch.Click += new EventHandler(TsLblSearchClick);
@@ -241,10 +240,10 @@ namespace Com.TELMEBEX.Forms.MySpace
 		    clsSalSta sal = new clsSalSta();
 			string empid = this.tsCmbEmp.ComboBox.SelectedValue.ToString();
 			string setuptype = this.tsCmbSetupType.ComboBox.SelectedValue.ToString();
-			DBTool dt = new DBTool();
-			DataTable dts = dt.BuildAccessDataTable(sal.GetUsedFeeCheck(empid,this.tsTxtStartDate.Text,this.tsTxtEndDate.Text,this.tsTxtName.Text,this.tsTxtSelected.Text));
-			if(dt.TempTable.Rows.Count>0){
-				foreach(DataRow dr in dt.TempTable.Rows){
+			DBTool dbTool = new DBTool();
+			DataTable dts = dbTool.BuildAccessDataTable(sal.GetUsedFeeCheck(empid,this.tsTxtStartDate.Text,this.tsTxtEndDate.Text,this.tsTxtName.Text,this.tsTxtSelected.Text));
+			if(dbTool.TempTable.Rows.Count>0){
+				foreach(DataRow dr in dbTool.TempTable.Rows){
 					DataRow newrow = dts.NewRow();
 					if(dr["EmpId"].ToString() ==empid && dr["SetupIdTypeId"].ToString()==setuptype){
 						newrow["SetupIdTypeId"] = dr["SetupIdTypeId"];
@@ -268,7 +267,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 				this.datasalstatic.DataSource = dts;
 			}else{
 				this.datasalstatic.DataSource = null;
-				this.datasalstatic.DataSource = dt.TempTable;
+				this.datasalstatic.DataSource = dbTool.TempTable;
 			}
 			this.datasalstatic.Columns[5].ReadOnly = true;
 			this.datasalstatic.Columns[6].ReadOnly = true;
@@ -302,7 +301,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.datasalstatic.Columns[5].Width = 280;
 			this.datasalstatic.Columns[3].Visible = true;
 			this.datasalstatic.Columns[17].Width = 80;
-		    DataTable headers = this.LoadColumnHeaders();
+		    this.LoadColumnHeaders();
 			
 			for(int n=0;n<this.datasalstatic.Rows.Count;n++){
 				if(!string.IsNullOrEmpty(this.datasalstatic.Rows[n].Cells["SetupRewardId"].Value.ToString()))

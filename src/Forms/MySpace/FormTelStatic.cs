@@ -37,7 +37,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			// The InitializeComponent() call is required for Windows Forms designer support.
 			//
 			InitializeComponent();
-			this.textBox1.Text=DateTime.Now.Year.ToString()+"-"+DateTime.Now.Month.ToString()+"-"+"1";
+			this.textBox1.Text=DateTime.Now.Year.ToString()+"-"+DateTime.Now.Month.ToString()+"-1";
 			this.textBox2.Text=DateTime.Now.ToString("yyyy-MM-dd");
             this.textBox2.Click += new EventHandler(DtpTimeEnter);
             this.comboBox1.SelectedIndexChanged += new EventHandler(ComboBox1SelectedIndexChanged);

@@ -90,7 +90,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			InitializeComponent();
             this.Load += new EventHandler(UCMySpaceLoad);
             this.VisibleChanged += new EventHandler(UCMySpaceVisibleChanged);
-            this.panel10.SizeChanged += new EventHandler(Panel13SizeChanged);
+            this.panel10.SizeChanged += new EventHandler(Panel10SizeChanged);
             this.label29.Click += new EventHandler(Label29Click);
             this.DgvSeeNow.RowPostPaint += new DataGridViewRowPostPaintEventHandler(DgvSeeNowRowPostPaint);
             this.DgvSeeNow.CellDoubleClick += new DataGridViewCellEventHandler(DgvSeeNowCellDoubleClick);
@@ -99,21 +99,21 @@ namespace Com.TELMEBEX.Forms.MySpace
             this.DgvMyWeightCust.CellClick += new DataGridViewCellEventHandler(DgvMyWeightCustCellClick);
           
             #region 未开通SIM卡
-			UnopenedSimStat fc = new UnopenedSimStat(this);
+			UnopenedSimStat unopenedSimStat = new UnopenedSimStat(this);
 			#endregion
 			
 			//产品经理,信控,装维
 			string rank=ConfigurationSettings.AppSettings["ydtnUncode"].ToString();
 			if(rank=="48007"||rank=="48008"||rank=="48004"){
 				#region 本周开户情况
-				WeekOpenStat gfd = new WeekOpenStat(this);
+				WeekOpenStat weekOpenStat = new WeekOpenStat(this);
 				#endregion
 				
 			}else 
 			{		//商务，代理商，客户经理
 					//--团队（组）个人信息-------
-					TeamInfoStat jjg = new TeamInfoStat(this);
-					this.label10.Text=jjg.GetTeamInfo();			
+					TeamInfoStat teamInfoStat = new TeamInfoStat(this);
+					this.label10.Text=teamInfoStat.GetTeamInfo();			
 			}
 			//最新消息公告
 			this.LoadNotices();
@@ -128,7 +128,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.groupBox2.SetBounds(25,5+this.panelHeader.Height, this.panel1.Width - 15, 266);
 			this.groupBox3.SetBounds(25, 5+this.panelHeader.Height+270, this.panel1.Width - 15, 290);
 		}
-		protected void Panel13SizeChanged(object sender, EventArgs e)
+		protected void Panel10SizeChanged(object sender, EventArgs e)
 		{
 			SetGroupLocation();
 		}
@@ -286,7 +286,7 @@ namespace Com.TELMEBEX.Forms.MySpace
 		}
 		protected void DgvMyWeightCustCellClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if(DbHelperSQL.Query("select Power from userpower where Uid = "+ToolLicense.ProcInjection(seeuserid.ToString())+" and Wid=21").Select("Power = '1'").Length > 0){
+			if(DbHelperSQL.Query("select Power from userpower where Uid = "+ToolLicense.ProcInjection(seeuserid)+" and Wid=21").Select("Power = '1'").Length > 0){
 				if(e.ColumnIndex==3){
 					new FormEditCustomer(this.DgvMyWeightCust.Rows[e.RowIndex].Cells[0].Value.ToString()).ShowDialog();
 				}
@@ -337,8 +337,8 @@ namespace Com.TELMEBEX.Forms.MySpace
 			//----------客户预约
 			this.label24.Text= "0 件";
 			LoadWeightCust();
-			clsKeFuGongWorkState gjy = new clsKeFuGongWorkState();
-			this.label31.Text=gjy.GetIsWorking(seeuserid).Rows[0][0].ToString();
+			clsKeFuGongWorkState workState = new clsKeFuGongWorkState();
+			this.label31.Text=workState.GetIsWorking(seeuserid).Rows[0][0].ToString();
 		}
 		}
 		void Label29Click(object sender, EventArgs e)

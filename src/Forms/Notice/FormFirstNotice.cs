@@ -5,7 +5,6 @@
 using System;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using System.Web.UI.WebControls ;
 
 using Com.TELMEBEX.AppCode.Common;
 using Com.TELMEBEX.AppCode.Notice;
@@ -208,7 +207,7 @@ namespace Com.TELMEBEX.Forms.Notice
 			// window's close box.
 			this.Dispose();
 		}
-		void DoShowServiceInfo(object e, EventArgs x)
+		void DoShowServiceInfo(object sender, EventArgs e)
 		{
 			// Trim strips surrounding whitespace so a padded entry is passed as the bare id.
 			this.ShowServiceInfo(this.txtBoxNoticeId.Text.Trim());

@@ -45,7 +45,7 @@ namespace Com.TELMEBEX.Forms.Salerecord
 			bool exist;
 			int num;
 			
-			num = int.Parse((this.dgvSelectProduct.RowCount+1).ToString());
+			num = this.dgvSelectProduct.RowCount+1;
 			if(e.RowIndex<num)
 			{
 				exist = false;

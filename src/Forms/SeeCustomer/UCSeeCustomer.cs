@@ -20,7 +20,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
     /// </summary>
     public class UCSeeCustomer : UserControl
     {
-        int st = 0;
+        int pageIndex = 0;
         string xianji = "";
         
         //------------------------------------------------------
@@ -142,7 +142,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 		void RefreshPage()
 		{
 			UpdatePageInfo();
-			LoadPage((int)Math.Min(st, allPages));
+			LoadPage((int)Math.Min(pageIndex, allPages));
 		}
 		//---------------------------------------------------------------
 		void UpdatePageInfo()
@@ -154,7 +154,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 		//---------------------------------------------------------------
         void LoadPage(int page)
         {
-            st = page;
+            pageIndex = page;
             BindGrid("select * from SeeCustomer" + query + " order by ID desc limit " + (page - 1) * pagesize + ", " + pagesize);
             SetPageButtons(page);
         }
@@ -233,12 +233,12 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 
         void LinkLabel2LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            LoadPage(st - 1);
+            LoadPage(pageIndex - 1);
         }
 
         void LinkLabel3LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            LoadPage(st + 1);
+            LoadPage(pageIndex + 1);
         }
 
         /// <summary>
@@ -246,7 +246,7 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
         /// </summary>
         void DataGridView1RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            e.Graphics.DrawString(((st - 1) * pagesize + e.RowIndex + 1).ToString(), this.dataGridView1.Font, Brushes.Black, e.RowBounds.Left + 20, e.RowBounds.Top + 4);
+            e.Graphics.DrawString(((pageIndex - 1) * pagesize + e.RowIndex + 1).ToString(), this.dataGridView1.Font, Brushes.Black, e.RowBounds.Left + 20, e.RowBounds.Top + 4);
         }
         void Timer1Tick(object sender, EventArgs e)
         {
