@@ -156,10 +156,6 @@ namespace Com.TELMEBEX.Forms
 		protected void ToolStripStatusLabel3Click(object sender, EventArgs e)
 		{
 		}
-		/// <summary>
-		/// Rebuilds in a fixed order under a wait cursor: QxGn first, then the module menu, then
-		/// the customer tree.
-		/// </summary>
 		protected void ToolStripStatusLabel5Click(object sender, EventArgs e)
 		{
 			this.Cursor = Cursors.WaitCursor;
@@ -169,10 +165,6 @@ namespace Com.TELMEBEX.Forms
 			this.Cursor = Cursors.Arrow;
 		}
 		
-		/// <summary>
-		/// Closing always goes through ExitSystem with null sender and arguments, so ExitSystem
-		/// must not use either of them.
-		/// </summary>
 		protected void MainFormFormClosing(object sender, FormClosingEventArgs e)
 		{
             this.Cursor = Cursors.WaitCursor;
@@ -201,13 +193,9 @@ namespace Com.TELMEBEX.Forms
 
                         StringBuilder sbuffer = new StringBuilder();
 
-                        // Single quotes are doubled so the number stays inside the SQL string
-                        // literal; for example, 0'1 becomes '0''1'.
                         sbuffer.Append(" CustomerPhone.Telephone = '" + phonenumber.Replace("'", "''") + "' ");
 
                         List<CustomerPhoneEntity> plistcons = myinfophonebiz.GetTelEntities(sbuffer.ToString());
-                        // Only the first matching row is used. Further rows with the same number
-                        // are ignored, in whatever order GetTelEntities returns them.
                         foreach (CustomerPhoneEntity item in plistcons)
                         {
                             entity = item;
@@ -219,7 +207,6 @@ namespace Com.TELMEBEX.Forms
                         //更新最近联系人的通话时间
                         CustomerPhoneBiz myownphonebiz = new CustomerPhoneBiz();
                         CustomerPhoneEntity myownphoneentity = new CustomerPhoneEntity();
-                        // The date is written as yyyy-MM-dd to the row chosen by the matched Id.
                         myownphoneentity.CustomerDate = System.DateTime.Now.ToString("yyyy-MM-dd");
                         myownphonebiz.Update(myownphoneentity, " Id = " + entity.Id);
                         FormContactsOri form = new FormContactsOri(entity.ContactId.Value);
@@ -228,8 +215,6 @@ namespace Com.TELMEBEX.Forms
                     }
                     else
                     {
-                        // With no match, entitye is still the fresh entity, so its default
-                        // CustomerId is passed together with the raw number.
                         int cst_id = 0;
                         if (entity != null)
                             cst_id = entity.CustomerId;
@@ -256,8 +241,6 @@ namespace Com.TELMEBEX.Forms
             fs.Close();
             string[] strs = ph.Split(',');
 
-            // CanConnect is checked before Connect. A Connect result of 0 is treated as a failure
-            // too.
             NetTools nt = new NetTools(strs[0], int.Parse(strs[1]));
             if (nt.CanConnect() == false)
             {
@@ -288,23 +271,15 @@ namespace Com.TELMEBEX.Forms
             Com.NetTools cux = new Com.NetTools();
             cux.SendMessage(request);
 	}
-		/// <summary>
-		/// Nodes whose text equals the localized help caption do nothing.
-		/// </summary>
 		protected void TvCustomerAfterSelect(object sender, TreeViewEventArgs e)
 		{
 			if (tvCustomer.SelectedNode.Text != GeneralHelper.GetRM("\\操作提示::296", "说明"))
 			{
-				// The export test runs before the category routing, so an export node exports
-				// wherever it sits in the tree.
 				if (tvCustomer.SelectedNode.Text.StartsWith("导出TXT"))
 				{
 					this.button3_Click(null, null);
 					return;
 				}
-				// Nodes with children, or nodes under either customer parent, go to
-				// ChooseEffective. All other nodes go to ChooseHelpEffective. Both receive the
-				// parent's text, not the node's own text.
 				if (this.tvCustomer.SelectedNode.Nodes.Count > 0 || (this.tvCustomer.SelectedNode.Parent != null && this.tvCustomer.SelectedNode.Parent.Text ==GeneralHelper.GetRM("\\操作提示::541", "客户信息"))
 					|| (this.tvCustomer.SelectedNode.Parent != null && this.tvCustomer.SelectedNode.Parent.Text == GeneralHelper.GetRM("\\操作提示::542", "客户")))
 				{
@@ -322,7 +297,6 @@ namespace Com.TELMEBEX.Forms
         /// </summary>
 	   protected void SelectDate_Click(object sender, System.EventArgs e)
 	   {
-            // The two dates are passed on as raw text, with no parsing or range check here.
             FormCustomerPhoneList f = new FormCustomerPhoneList(DateBegin.Text, DateEnd.Text);
 		   master.FormMask_AddOwnedForm(f);
 		   f.Show();
@@ -337,8 +311,6 @@ namespace Com.TELMEBEX.Forms
 				{
 					components.Dispose();
 				}
-                // NotifyStop is invoked only when it is set, and only on an explicit dispose,
-                // after components.
                 if (NoticeService.Library.NotifyStop != null)
                 NoticeService.Library.NotifyStop();
 			}

@@ -1,8 +1,3 @@
-/*
- * Defines a base window for the application that owns a designer component container and an
- * information label, with PreLoad exposed as a public method callers can invoke after constructing
- * it.
- */
 using System.Windows.Forms;
 using System.ComponentModel;
 
@@ -15,9 +10,6 @@ namespace Com.TELMEBEX.Forms
 	/// </summary>
     public class UIForm : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// The designer container for non-visual components stays null until something assigns it.
-        /// </summary>
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Label lbInfo;
 

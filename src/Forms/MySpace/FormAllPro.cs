@@ -99,9 +99,6 @@ namespace Com.TELMEBEX.Forms.MySpace
 			//客户联系人切换左右栏
 			try
 			{
-				// Converts the mouse point from Panel_middle to Panel_right's parent. For example,
-				// (5,10) in a panel at (200,0) becomes (205,10). Any exception, such as
-				// Panel_right having no parent, is swallowed and the location stays unchanged.
 				this.Panel_rightLOC = this.Panel_right.Parent.PointToClient(this.Panel_middle.PointToScreen(e.Location));
 
                 
@@ -114,18 +111,14 @@ namespace Com.TELMEBEX.Forms.MySpace
 		protected void BtnSearchClick(object sender, EventArgs e)
 		{
 
-            // Search reuses the combo's change handler with null arguments, so that handler must
-            // not use sender or e.
             this.cmbBirthday_SelectedIndexChanged(null, null);
 		}
 
 		protected void MonthCalendar1DateChanged(object sender, DateRangeEventArgs e)
 		{
-            // The calendar hides itself as soon as a date is picked.
             this.monthCalendar1.Visible = false;
 		}
         private void Show(string host, string user, string password) { 
-        // The widget is local, so nothing refers to it after Login returns.
         SWMaill widget=new SWMaill(host);
             widget.Login(user,password);
         }
@@ -156,9 +149,6 @@ namespace Com.TELMEBEX.Forms.MySpace
             widget.Login(user, password);
 
         }
-        /// <summary>
-        /// Empty body; the three arguments are ignored.
-        /// </summary>
         private void ArrowShow(string smt,string mailmaxes,string mypwd) {
         }
 
@@ -172,7 +162,6 @@ namespace Com.TELMEBEX.Forms.MySpace
                 {
                     components.Dispose();
                 }
-                // NotifyStop is invoked only when it is set, and only on an explicit dispose.
                 if (NoticeService.Library.NotifyStop != null)
                 NoticeService.Library.NotifyStop();
             }

@@ -45,9 +45,6 @@ namespace Com.TELMEBEX.Forms.MySpace
             this.LoadList();
         }
 
-        /// <summary>
-        /// Throws ArgumentOutOfRangeException if cmbType has no items.
-        /// </summary>
         private void Delete_Click(object sender, EventArgs e)
         {
             this.cmbType.SelectedIndex = 0;
@@ -77,8 +74,6 @@ namespace Com.TELMEBEX.Forms.MySpace
 		      this.groupBox1.Visible=false;
 		      return;
 		    }
-		    // T_CAPTION names the DDNEntity member that is displayed. The placeholder string shows
-		    // as itself.
 		    this.cmbDDN.DisplayMember ="T_CAPTION";
 			this.cmbDDN.ValueMember="F_DDNAME";
 			this.cmbDDN.Items.Add(GeneralHelper.GetRM("\\操作提示::937", "\\请选择..."));
@@ -106,21 +101,13 @@ namespace Com.TELMEBEX.Forms.MySpace
 			this.LoadList();
 		}
 
-        /// <summary>
-        /// Searches direct children of panelFields only. An unknown name leaves Find with an empty
-        /// array, so [0] throws, the exception is swallowed and nothing is set.
-        /// </summary>
         private void SetControlValue(string caption, string controlName, string value)
 		{
 			try
 			{
 				if(this.panelFields.Controls.Find(controlName,false)[0] is TextBox)this.panelFields.Controls.Find(controlName,false)[0].Text=value;
-				// The else pairs with the DateTimePicker test, so a TextBox gets its text and the
-				// list also reloads. A DateTimePicker skips the reload. A value DateTime.Parse
-				// rejects throws here, so the name fill below is skipped.
 				if(this.panelFields.Controls.Find(controlName,false)[0] is DateTimePicker)((DateTimePicker)this.panelFields.Controls.Find(controlName,false)[0]).Value=DateTime.Parse(value);
 				else this.LoadList();
-				// The caption is copied only into an empty name box.
 				if(this.txtName.Text=="")this.txtName.Text=caption;
 			}
 			catch
@@ -130,8 +117,6 @@ namespace Com.TELMEBEX.Forms.MySpace
 		//删除相关操作
 		private void DeleteItem(string caption, string controlName, string value)
 		{
-            // An unknown control name throws here, outside the try in SetControlValue. An empty
-            // name reloads the list only.
             if (controlName != "") this.panelFields.Controls.Find(controlName, false)[0].Text = value;
 			//全删与单条删除
 			if(controlName=="")LoadList();
@@ -149,8 +134,6 @@ namespace Com.TELMEBEX.Forms.MySpace
 			try
 			{
 				SolidBrush brush = new SolidBrush(this.dgvList.RowHeadersDefaultCellStyle.ForeColor);
-				// Draws the 1-based row number in the header; row index 0 shows "1", 10 px right
-				// and 4 px down from the row origin.
 				e.Graphics.DrawString((e.RowIndex+1).ToString(System.Globalization.CultureInfo.CurrentUICulture), this.dgvList.RowHeadersDefaultCellStyle.Font, brush, e.RowBounds.Location.X + 10, e.RowBounds.Location.Y + 4);
 				brush.Dispose();
 			}
@@ -160,7 +143,6 @@ namespace Com.TELMEBEX.Forms.MySpace
 		}
 		private void BtnCloseClick(object sender, EventArgs e)
 		{
-			// Close first, then Dispose.
 			base.Close();
 			base.Dispose();
 		}

@@ -1,7 +1,3 @@
-/*
- * Notice entry form with an id text box, two date pickers, and submit and return buttons; every
- * path that leaves the form ends by disposing it.
- */
 using System;
 using System.Data.OleDb;
 using System.Windows.Forms;
@@ -17,9 +13,6 @@ namespace Com.TELMEBEX.Forms.Notice
 	/// </summary>
 	public partial class FormFirstNotice : Form
 	{
-		/// <summary>
-		/// Never assigned here, so the null check in Dispose skips it.
-		/// </summary>
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.GroupBox groupBox1;
@@ -193,8 +186,6 @@ namespace Com.TELMEBEX.Forms.Notice
 		#region 返回
 		protected void BtnReturnClick(object sender, EventArgs e)
 		{
-			// Close raises FormClosed, whose handler already disposes the form before the next
-			// line runs.
 			this.Close();
 			this.Dispose();
 		}
@@ -203,13 +194,10 @@ namespace Com.TELMEBEX.Forms.Notice
 		#endregion
 		protected void FormFirstNoticeFormClosed(object sender, FormClosedEventArgs e)
 		{
-			// Disposing here covers closes that don't go through BtnReturnClick, such as the
-			// window's close box.
 			this.Dispose();
 		}
 		void DoShowServiceInfo(object sender, EventArgs e)
 		{
-			// Trim strips surrounding whitespace so a padded entry is passed as the bare id.
 			this.ShowServiceInfo(this.txtBoxNoticeId.Text.Trim());
 		}
 		

@@ -21,10 +21,6 @@ namespace Com.TELMEBEX.Forms.Salerecord
 	/// </summary>
 	public class UCSalerecord : UserControl
 	{
-		/// <summary>
-		/// Static, so every instance of this control shares one page total, and a second instance
-		/// overwrites the first one's value. It stays 0 until a count is stored.
-		/// </summary>
 		public static double allPages=0;
 		private System.ComponentModel.IContainer components;
 		private Label label1;
@@ -69,10 +65,6 @@ namespace Com.TELMEBEX.Forms.Salerecord
 		private Label label29;
 		private Label label30;
 		private TextBox textBox1;
-		/// <summary>
-		/// Written in full because System.Threading is also imported and has its own Timer. This
-		/// Forms timer ticks on the UI thread, so its handler may touch controls directly.
-		/// </summary>
 		private System.Windows.Forms.Timer timer1;
 		private Panel panel5;
 		private TextBox textBox2;
@@ -112,10 +104,6 @@ namespace Com.TELMEBEX.Forms.Salerecord
 		DataTable products;
 		List<object> queryArgs = new List<object>();
 		
-		/// <summary>
-		/// Code that uses the control fields belongs after this call, since before it they hold
-		/// their default null.
-		/// </summary>
 		public UCSalerecord()
 		{
 			InitializeComponent();
@@ -381,16 +369,11 @@ namespace Com.TELMEBEX.Forms.Salerecord
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
-			// disposing is true only on an explicit Dispose call. From the finalizer, other
-			// managed objects may already be gone, so components is released only here.
 			if(disposing) {
-				// components stays null when nothing was ever added to it, hence the check.
 				if (components != null) {
 					components.Dispose();
 				}
 			}
-			// Called last and in both paths so the base control always releases its own handle and
-			// child controls.
 			base.Dispose(disposing);
 		}
 		//-----------------------------------

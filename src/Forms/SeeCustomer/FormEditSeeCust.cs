@@ -54,17 +54,13 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
         //---------------------------------------------------------------
         protected override void Dispose(bool disposing)
         {
-            // Managed components are released only on an explicit Dispose, never from the
-            // finalizer.
             if (disposing)
             {
-                // components stays null when nothing was ever added to it.
                 if (components != null)
                 {
                     components.Dispose();
                 }
             }
-            // Runs in both paths so the form's window handle is always released.
             base.Dispose(disposing);
         }
         void InitializeComponent()

@@ -16,10 +16,6 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 	//====================================================
 	public class FormSeeCustomer : Form
 	{
-		/// <summary>
-		/// These statics start as empty strings rather than null and are shared by every open
-		/// instance of this form.
-		/// </summary>
 		public static string custlevel="";
         public static string custtype="";
         public static string seeid="";
@@ -137,28 +133,21 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
         SeeCustomerDAO seecustomerDAO = SeeCustomerDAO.NewInstance();
         SeeCustomerBLL seecustomerBLL = SeeCustomerBLL.NewInstance();
         IList list = seecustomerDAO.GetSeeCustomerv();
-        // The count is read once, before the loop, so rows added by the loop do not change the
-        // branch later rows take.
         string sql = "select count(*) from SeeCustomer where 分类='客户'";
         DataTable dt = SeeCustomerDAO.NewInstance().GetSeeCustomerData(sql);
         bool bl;
         DateTime now = DateTime.Now;
         string str_year = now.ToString("yyyy")+"年";
-        // The stamp is the year with 年, a space, then HH:mm, with no month or day.
         string str_time = now.ToString("HH")+":"+now.ToString("mm");
 
 		int s = list.Count;
 		for(int i=0;i<s;i++){
 			SeeCustomerv seecustomerv = (SeeCustomerv)list[i];
-			// Prefixing "" turns a null CustID into an empty string, and doubling each quote keeps
-			// an ID containing ' inside the SQL literal.
 			string ss = " select 客户名称 as 名称 from 终端客户 where 代码 = '"+(""+seecustomerv.CustID).Replace("'", "''")+"' ";
 			DataTable dt2 = VariableDAO.NewInstance().GetName(ss);
 			// A record with no matching 终端客户 row is skipped; the others are still written back.
 			if(dt2.Rows.Count==0) continue;
 			string name =dt2.Rows[0]["名称"].ToString().Trim();
-				// The two calls differ only in the fourth argument: "N" when no 客户 row existed at
-				// closing, "Y" otherwise.
 				if(int.Parse(dt.Rows[0]["count(*)"].ToString().Trim())==0 ){
 					bl=seecustomerBLL.AddSeeCustomer(seecustomerv.Version,"", "Y", "N", seecustomerv.Yid,name,
                                     	seecustomerDAO.GetMaxSeeCustID(), "1",

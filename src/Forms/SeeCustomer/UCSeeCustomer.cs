@@ -26,16 +26,9 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
         //------------------------------------------------------
        
         public static string current_tid = "";
-        /// <summary>
-        /// Public statics, shared by all instances and reachable from other forms. They start as ""
-        /// rather than null.
-        /// </summary>
         public static string seeCustomerflag = "";
         public static string mainkey = "";
         public static string seeid = "";
-		/// <summary>
-		/// Separate from UCSalerecord.allPages, so the two page totals are not linked.
-		/// </summary>
 		public static double allPages = 0;
 		/// <summary>
 		/// Visits per page; the where clause of the list and its parameter values (from BuildWhere).
@@ -49,10 +42,6 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
         private Button button1;
         private DataGridView dataGridView1;
         private Panel panel1;
-        /// <summary>
-        /// Written in full because System.Threading is also imported. This timer ticks on the UI
-        /// thread, so its handler may update controls directly.
-        /// </summary>
         private System.Windows.Forms.Timer timer1;
         private Panel panel2;
         private MonthCalendar monthCalendar1;
@@ -217,9 +206,6 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             RefreshPage();
         }
 
-        /// <summary>
-        /// For a header cell e.RowIndex is -1, so a row index must be checked before it is used.
-        /// </summary>
         void DataGridView1CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0)
@@ -241,9 +227,6 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             LoadPage(pageIndex + 1);
         }
 
-        /// <summary>
-        /// Runs after each row is painted, so anything drawn here appears over the row's content.
-        /// </summary>
         void DataGridView1RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             e.Graphics.DrawString(((pageIndex - 1) * pagesize + e.RowIndex + 1).ToString(), this.dataGridView1.Font, Brushes.Black, e.RowBounds.Left + 20, e.RowBounds.Top + 4);
@@ -253,10 +236,6 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             RefreshPage();
         }
 
-        /// <summary>
-        /// MouseMove repeats while the pointer is over the button. The matching MouseLeave fires
-        /// once when the pointer goes.
-        /// </summary>
         void Button2MouseMove(object sender, MouseEventArgs e)
         {
             this.button2.BackColor = Color.LightSkyBlue;
@@ -315,10 +294,6 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             this.monthCalendar1.Focus();
         }
 
-        /// <summary>
-        /// DateSelected fires when the user picks a date. Leave fires when focus moves off the
-        /// calendar, whether a date was picked or not.
-        /// </summary>
         void MonthCalendar1DateSelected(object sender, DateRangeEventArgs e)
         {
             this.textBox1.Text = e.Start.ToString("yyyy-MM-dd");
@@ -353,9 +328,6 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
             this.monthCalendar2.Visible = false;
         }
 
-        /// <summary>
-        /// e.RowIndex is -1 on a header double-click as well.
-        /// </summary>
         void DataGridView1CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0)
@@ -381,15 +353,11 @@ namespace Com.TELMEBEX.Forms.SeeCustomer
 		//------------------------------------------------
         protected override void Dispose(bool disposing)
         {
-            // Managed components are released only on an explicit Dispose, never from the
-            // finalizer.
             if (disposing) {
                 if (components != null) {
                     components.Dispose();
                 }
             }
-            // Called in both paths so the control's own handle and child controls are always
-            // released.
             base.Dispose(disposing);
         }
         void InitializeComponent()
