@@ -58,7 +58,7 @@ namespace Com.TELMEBEX.Forms.NewSys
 		private void LoadSettings()
 		{
 			clsSetAddpatch setAddpatch = new clsSetAddpatch();
-			DataTable dt= setAddpatch.SetAddpatch();
+			setAddpatch.SetAddpatch();
 			
 		}
 		private void GetAddPatchFields()

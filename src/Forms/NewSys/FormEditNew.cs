@@ -128,20 +128,20 @@ namespace Com.TELMEBEX.Forms.NewSys
 		{
 			#region Restrict
 			this.ObjTextBox = (TextBox)sender;
-			int num = this.ObjTextBox.SelectionStart;
+			int caret = this.ObjTextBox.SelectionStart;
 			if (e.KeyChar == '、')
 			{
 				e.Handled = true;
 			}
 			#region 限制小数点位
-			int ab=this.ObjTextBox.Text.Length;
-			if(((ab>=this.ObjTextBox.MaxLength)&((num>(ab-2))))&(!this.ObjTextBox.Text.Contains("."))&(e.KeyChar != '\b'))
+			int length=this.ObjTextBox.Text.Length;
+			if(((length>=this.ObjTextBox.MaxLength)&((caret>(length-2))))&(!this.ObjTextBox.Text.Contains("."))&(e.KeyChar != '\b'))
 			{
 				MessageBox.Show("小数点后不超过2位！");
 				e.Handled = true;
 				return;
 			}
-			if(char.IsNumber(e.KeyChar)&(ab-this.ObjTextBox.Text.IndexOf('.')>2)&(num>this.ObjTextBox.Text.IndexOf('.'))&(this.ObjTextBox.Text.Contains(".")))
+			if(char.IsNumber(e.KeyChar)&(length-this.ObjTextBox.Text.IndexOf('.')>2)&(caret>this.ObjTextBox.Text.IndexOf('.'))&(this.ObjTextBox.Text.Contains(".")))
 			{
 				MessageBox.Show("小数点后不超过2位！");
 				e.Handled = true;

@@ -119,10 +119,10 @@ namespace Com.TELMEBEX.Forms.NewSys
 			}
 		}
 		#region MoreOptions
-		public bool DataTableToDB(string tbname)
+		public bool DataTableToDB(string fileName)
 		{
 		    clsAddPatch addPatch = new clsAddPatch();
-		    DataTable dt = ExcelToDataTable(tbname, "Sheet1$");
+		    DataTable dt = ExcelToDataTable(fileName, "Sheet1$");
 			if (dt != null)
 			{
 				foreach (DataRow Tabr in dt.Rows)
@@ -135,7 +135,7 @@ namespace Com.TELMEBEX.Forms.NewSys
 					if (!clsSetAddpatch.agentrebatepower
                         && (addPatch.agentrebatepower(Tabr["TelInformationId"].ToString()) != "47001"))
  					{
-						MessageBox.Show("很抱歉,此行 [" + Tabr["TelInformationId"].ToString() + "] 未按要求录入　- 外拨号码 ～！" + "");
+						MessageBox.Show("很抱歉,此行 [" + Tabr["TelInformationId"].ToString() + "] 未按要求录入　- 外拨号码 ～！");
 						return false;
 					}
 					if (!clsSetAddpatch.incomshareexportpower
@@ -143,7 +143,7 @@ namespace Com.TELMEBEX.Forms.NewSys
  					{
 						if (Tabr["IncomShare"].ToString().Trim().EndsWith("%"))
 						{
-							MessageBox.Show("很抱歉,此行 [" + Tabr["TelInformationId"].ToString() + "] 未按要求录入　- 公司分成 ～！" + "");
+							MessageBox.Show("很抱歉,此行 [" + Tabr["TelInformationId"].ToString() + "] 未按要求录入　- 公司分成 ～！");
 							return false;
 						}
 					}
@@ -152,7 +152,7 @@ namespace Com.TELMEBEX.Forms.NewSys
  					{
                         if (Tabr["AgenPay"].ToString().Trim().EndsWith("%"))
 						{
-							MessageBox.Show("很抱歉,此行 [" + Tabr["TelInformationId"].ToString() + "] 未按要求录入　- 代理付费 ～！" + "");
+							MessageBox.Show("很抱歉,此行 [" + Tabr["TelInformationId"].ToString() + "] 未按要求录入　- 代理付费 ～！");
 							return false;
 						}
 					}

@@ -63,7 +63,7 @@ namespace Com.TELMEBEX.Forms.Sms
         /// Also wired to the Refresh button. It runs only when frmwait.show() returns true, and the
         /// finally block hides the wait window on every exit path.
         /// </summary>
-        private void FormDivideLoad(object e, EventArgs m)
+        private void FormDivideLoad(object sender, EventArgs e)
           {
             if (frmwait.show())
               {
@@ -156,7 +156,7 @@ namespace Com.TELMEBEX.Forms.Sms
             catch (Exception) { }
           }
 
-        private void BtnCancelClick(object e, EventArgs m)
+        private void BtnCancelClick(object sender, EventArgs e)
           {
             this.DialogResult = DialogResult.Cancel;
             this.Dispose();
@@ -166,7 +166,7 @@ namespace Com.TELMEBEX.Forms.Sms
         /// Writes the entered count and amount into the sample rows of each selected customer. A
         /// customer whose id matches a column captioned with a name ending in 省区 is skipped.
         /// </summary>
-        private void BtnSaveClick(object e, EventArgs m)
+        private void BtnSaveClick(object sender, EventArgs e)
           {
 
             bool YN = false;
@@ -187,12 +187,12 @@ namespace Com.TELMEBEX.Forms.Sms
             string strColumns = "";
             for (int i = 0; i < checkingDT.Columns.Count; i++)
               {
-                string colName = checkingDT.Columns[i].Caption.ToString();
+                string colName = checkingDT.Columns[i].Caption;
                 // Length must exceed 2, so a caption of just 省区 is not collected. A caption like
                 // 华东省区 qualifies.
                 if (colName.Length > 2 && colName.Substring(colName.Length - 2, 2) == "省区")
                   {
-                    strColumns = strColumns + checkingDT.Columns[i].ColumnName.ToString() + ",";
+                    strColumns = strColumns + checkingDT.Columns[i].ColumnName + ",";
                   }
 
               }

@@ -20,7 +20,7 @@ namespace Com.TELMEBEX.Forms.Sms
             this.webPay.ScriptErrorsSuppressed = true;
           }
 
-        private void FormPayLoad(object e, EventArgs m)
+        private void FormPayLoad(object sender, EventArgs e)
           {
             if (pageTitle != "")
               {
@@ -32,7 +32,7 @@ namespace Com.TELMEBEX.Forms.Sms
               }
           }
 
-        private void WebPayDocumentCompleted(object e, WebBrowserDocumentCompletedEventArgs m)
+        private void WebPayDocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
           {
 
           }
@@ -41,12 +41,12 @@ namespace Com.TELMEBEX.Forms.Sms
         /// <summary>
         /// Closing and FormClosed both force Cancel, so closing this form never returns OK.
         /// </summary>
-        private void FormPayClosing(object e, System.ComponentModel.CancelEventArgs m)
+        private void FormPayClosing(object sender, System.ComponentModel.CancelEventArgs e)
           {
             this.DialogResult = DialogResult.Cancel;
           }
 
-        private void FormPayClosed(object e, FormClosedEventArgs m)
+        private void FormPayClosed(object sender, FormClosedEventArgs e)
           {
             this.DialogResult = DialogResult.Cancel;
             // Disposes itself because ShowDialog does not dispose a form. Without this the browser

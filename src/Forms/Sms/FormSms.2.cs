@@ -227,7 +227,7 @@ namespace Com.TELMEBEX.Forms.Sms
                                 {
                                     string smstemp = loadContent.ExistStr(this.txtSmsContent.Text);
 
-                                    string s = client.SmsSend(strmobile, Tools.GetSmsContent(smstemp), UserVar.LinkMobile2, TboxSmsName.Text.Trim(), ref flag, ref strPostNum);
+                                    client.SmsSend(strmobile, Tools.GetSmsContent(smstemp), UserVar.LinkMobile2, TboxSmsName.Text.Trim(), ref flag, ref strPostNum);
 
                                     if (flag == 0)
                                     {
@@ -301,7 +301,7 @@ namespace Com.TELMEBEX.Forms.Sms
                 numberList.Add(item.ToStr());
             }
 
-            bool f = true;
+            bool passed = true;
             var qsms = new QuitSms();
 
             if (UserVar.ViewBlacklist == "1")
@@ -318,7 +318,7 @@ namespace Com.TELMEBEX.Forms.Sms
                             MessageBox.Show("\n客户" +
                                             "[" + m + "]" +
                                             "黑名单过滤!", "提示");
-                            f = false;
+                            passed = false;
                             continue;
                         }
                     }
@@ -329,7 +329,7 @@ namespace Com.TELMEBEX.Forms.Sms
                         MessageBox.Show("\n客户" +
                                         "[" + m + "]" +
                                         "退订信息过滤!", "提示");
-                        f = false;
+                        passed = false;
                         continue;
                     }
                     // These field checks repeat for every number, so an empty sender shows one
@@ -337,25 +337,25 @@ namespace Com.TELMEBEX.Forms.Sms
                     if (TboxSmsName.Text.Trim() == "")
                     {
                         MessageBox.Show("发送人不能为空！", "提示");
-                        f = false;
+                        passed = false;
                         continue;
                     }
                     if (TxtReceiveMobileMulti.Text == "")
                     {
                         MessageBox.Show("接收人不能为空！", "提示");
-                        f = false;
+                        passed = false;
                         continue;
                     }
                     if (txtSmsContent.Text == "")
                     {
                         MessageBox.Show("短信内容不能为空！", "提示");
-                        f = false;
+                        passed = false;
                         continue;
                     }
                 }
             }
 
-            return f;
+            return passed;
         }
 
         protected void BtnCancelClick(object sender, EventArgs e)

@@ -63,8 +63,8 @@ namespace Com.TELMEBEX.Forms.Sms
         /// <summary>
         /// 展示新建彩信界面
         /// </summary>
-        /// <param name="e">序列号</param>
-        private void ShowMultisForm(string e)
+        /// <param name="serial">序列号</param>
+        private void ShowMultisForm(string serial)
         {
         }
         #endregion

@@ -89,11 +89,11 @@ namespace Com.TELMEBEX.Forms.Sms
                 }
                 ReceiveMobileMulti = String.Join(",", mobiles.Select(m => m.Trim()).Where(m => Regex.IsMatch(m, @"^1\d{10}$")));
                 FormSms.sMobileList = "";
-                string blacker = " ";
+                string separator = " ";
                 //读取联系人列表
                 foreach (string conlist in ReceiveMobileMulti.Split(new char[] { ',' }))
                 {
-                    FormSms.sMobileList += blacker + conlist;
+                    FormSms.sMobileList += separator + conlist;
                 }
             }
         }

@@ -19,7 +19,7 @@ namespace Com.TELMEBEX.Forms.Sms
             this.webBrowser.ScriptErrorsSuppressed = true;
         }
 
-        private void FormSmsWebLoad(object e,EventArgs m)
+        private void FormSmsWebLoad(object sender, EventArgs e)
         {
             // RelativeOrAbsolute accepts either kind of base path. The route is joined as a
             // fragment directly after WorkWebPath.

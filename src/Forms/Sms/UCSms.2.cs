@@ -83,17 +83,17 @@ namespace Com.TELMEBEX.Forms.Sms
             }
         }
 
-        private void KdmcDialogClick(object e, EventArgs m)
+        private void KdmcDialogClick(object sender, EventArgs e)
         {
             Hide();
         }
 
-        private void KdmcShowClick(object e, EventArgs m)
+        private void KdmcShowClick(object sender, EventArgs e)
         {
             Hide();
         }
 
-        private void SmsSendClick(object e, EventArgs m)
+        private void SmsSendClick(object sender, EventArgs e)
         {
         }
 
@@ -101,7 +101,7 @@ namespace Com.TELMEBEX.Forms.Sms
         /// Queries with the dates exactly as typed, the end being exclusive. An end equal to the
         /// begin returns no rows.
         /// </summary>
-        private void BtnFoundClick(object e, EventArgs m)
+        private void BtnFoundClick(object sender, EventArgs e)
         {
             DateTime dateBegin = txtDateBegin.Text.ToDateTime().Date;
             DateTime dateEnd = txtDateEnd.Text.ToDateTime().Date;
@@ -145,14 +145,14 @@ namespace Com.TELMEBEX.Forms.Sms
         /// <summary>
         /// Once 筛选 has added FSelect, a click on a row ticks or unticks it.
         /// </summary>
-        private void DgvSmsCellClick(object e, DataGridViewCellEventArgs m)
+        private void DgvSmsCellClick(object sender, DataGridViewCellEventArgs e)
         {
             DataTable dtSmsSend = dgvSms.DataSource as DataTable;
-            if (m.RowIndex < 0 || dtSmsSend == null || !dtSmsSend.Columns.Contains("FSelect"))
+            if (e.RowIndex < 0 || dtSmsSend == null || !dtSmsSend.Columns.Contains("FSelect"))
             {
                 return;
             }
-            DataRow tDr = ((DataRowView)dgvSms.Rows[m.RowIndex].DataBoundItem).Row;
+            DataRow tDr = ((DataRowView)dgvSms.Rows[e.RowIndex].DataBoundItem).Row;
             tDr["FSelect"] = !(bool)tDr["FSelect"];
         }
 
@@ -174,17 +174,17 @@ namespace Com.TELMEBEX.Forms.Sms
             }
         }
 
-        private void LnkKdmcLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
+        private void LnkKdmcLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FormKdmc smstext = new FormKdmc();
+            FormKdmc kdmc = new FormKdmc();
             if (dgvSms.CurrentRow != null)
             {
-                smstext.AddReceiver(dgvSms.CurrentRow.Cells["FSmsMobile"].Value.ToString());
+                kdmc.AddReceiver(dgvSms.CurrentRow.Cells["FSmsMobile"].Value.ToString());
             }
-            smstext.Show(null);
+            kdmc.Show(null);
         }
 
-        private void LnkDatabaseLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
+        private void LnkDatabaseLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (dgvSms.CurrentRow == null)
             {
@@ -197,7 +197,7 @@ namespace Com.TELMEBEX.Forms.Sms
             database.Show(null);
         }
 
-        private void LnkSmsWebLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
+        private void LnkSmsWebLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             FormSmsWeb diag = new FormSmsWeb();
             diag.ShowDialog();
@@ -212,11 +212,11 @@ namespace Com.TELMEBEX.Forms.Sms
         /// <summary>
         /// Exports the same days as the search: the end date is exclusive.
         /// </summary>
-        private void BtnExportClick(object e, EventArgs m)
+        private void BtnExportClick(object sender, EventArgs e)
         {
 
-            DateTime dateBegin = txtDateBegin.Text.ToDateTime().Date.AddDays(0);
-            DateTime dateEnd = txtDateEnd.Text.ToDateTime().Date.AddDays(0);
+            DateTime dateBegin = txtDateBegin.Text.ToDateTime().Date;
+            DateTime dateEnd = txtDateEnd.Text.ToDateTime().Date;
             XmlParam xmlParam = new XmlParam();
 
             string smsSql = string.Format(@"Select FSmsTime ,FSmsMobile,FModel,FSmsUser,FSmsContent,FTel,FSmsName,FSmsNumber,FPostNum from SysSmsSend Where FSmsTime>= '{0}' And FSmsTime< '{1}' ", dateBegin, dateEnd);
@@ -267,14 +267,14 @@ namespace Com.TELMEBEX.Forms.Sms
         /// <summary>
         /// Adds the tick column FSelect (选择) to the records, put first.
         /// </summary>
-        private void BtnFilterClick(object e, EventArgs m)
+        private void BtnFilterClick(object sender, EventArgs e)
         {
             AddSelectColumn("SysSmsSend");
             Com.Belvolor.Tools.ImageDataGridView.addDataGridViewColumn(dgvSms, "FSelect", "选择", "FSelect", "Boolean", 40, true);
             dgvSms.Columns["FSelect"].DisplayIndex = 0;
         }
 
-        private void BtnDownloadClick(object e, EventArgs m)
+        private void BtnDownloadClick(object sender, EventArgs e)
         {
             FormKdmc download = new FormKdmc();
             download.TopMost = true;
@@ -293,17 +293,17 @@ namespace Com.TELMEBEX.Forms.Sms
         /// <summary>
         /// Mouse-up on the end calendar commits at once, so a click both hides it and runs a query.
         /// </summary>
-        private void CalendarEndMouseUp(object e, MouseEventArgs m)
+        private void CalendarEndMouseUp(object sender, MouseEventArgs e)
         {
             CalendarEndLeave(null, null);
         }
 
-        private void CalendarBeginMouseUp(object e, MouseEventArgs m)
+        private void CalendarBeginMouseUp(object sender, MouseEventArgs e)
         {
             CalendarBeginClose(null, null);
         }
 
-        private void CalendarEndDateChanged(object e, DateRangeEventArgs m)
+        private void CalendarEndDateChanged(object sender, DateRangeEventArgs e)
         {
             // The text gets the picked day plus one, so the exclusive end bound still covers the
             // picked day. Picking day D gives D+1.
@@ -311,7 +311,7 @@ namespace Com.TELMEBEX.Forms.Sms
             this.txtDateEnd.Text = dtmp.Date.ToString("yyyy-MM-dd");
         }
 
-        private void CalendarEndLeave(object e, EventArgs m)
+        private void CalendarEndLeave(object sender, EventArgs e)
         {
             DateTime dtmp;
             dtmp = calendarEnd.SelectionEnd.Date.AddDays(1);
@@ -321,24 +321,24 @@ namespace Com.TELMEBEX.Forms.Sms
             BtnFoundClick(null, null);
         }
 
-        private void CalendarBeginMouseDoubleClick(object e, MouseEventArgs m)
+        private void CalendarBeginMouseDoubleClick(object sender, MouseEventArgs e)
         {
             this.calendarBegin.Visible = true;
         }
 
-        private void CalendarEndMouseDoubleClick(object e, MouseEventArgs m)
+        private void CalendarEndMouseDoubleClick(object sender, MouseEventArgs e)
         {
             this.calendarEnd.Visible = true;
         }
 
-        private void CalendarBeginDateChanged(object e, DateRangeEventArgs m)
+        private void CalendarBeginDateChanged(object sender, DateRangeEventArgs e)
         {
             // The begin date is inclusive, so the picked day is used unchanged.
             DateTime dtBM = calendarBegin.SelectionStart.Date;
             this.txtDateBegin.Text = dtBM.ToString("yyyy-MM-dd");
         }
 
-        private void CalendarBeginLeave(object e, EventArgs m)
+        private void CalendarBeginLeave(object sender, EventArgs e)
         {
             DateTime dtBM;
 
@@ -349,7 +349,7 @@ namespace Com.TELMEBEX.Forms.Sms
             BtnFoundClick(null, null);
         }
 
-        private void CalendarBeginClose(object e, EventArgs m)
+        private void CalendarBeginClose(object sender, EventArgs e)
         {
             DateTime dtBM;
 
@@ -364,27 +364,27 @@ namespace Com.TELMEBEX.Forms.Sms
         /// The control stays hidden while the modal import dialog is open and is shown again when
         /// it closes.
         /// </summary>
-        private void BtnFileMouseClick(object e, MouseEventArgs m)
+        private void BtnFileMouseClick(object sender, MouseEventArgs e)
         {
             Hide();
-            FormSmsFile blackbox = new FormSmsFile();
-            blackbox.Name = "sms.file";
-            blackbox.StartPosition = FormStartPosition.Manual;
-            blackbox.ShowDialog(null);
+            FormSmsFile smsFile = new FormSmsFile();
+            smsFile.Name = "sms.file";
+            smsFile.StartPosition = FormStartPosition.Manual;
+            smsFile.ShowDialog(null);
             Show();
         }
 
-        private void DgvSmsRowPostPaint(object e, DataGridViewRowPostPaintEventArgs m)
+        private void DgvSmsRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             try
             {
-                Tools.SetDataGridViewRowNum(e, m);
+                Tools.SetDataGridViewRowNum(sender, e);
             }
             catch (Exception)
             { }
         }
 
-        private void TvMenuDoubleClick(object e, EventArgs m)
+        private void TvMenuDoubleClick(object sender, EventArgs e)
         {
             Hide();
             FormSmsCst custom = new FormSmsCst();
@@ -396,7 +396,7 @@ namespace Com.TELMEBEX.Forms.Sms
             Show();
         }
 
-        private void ShowCustomerForm(object e, EventArgs m)
+        private void ShowCustomerForm(object sender, EventArgs e)
         {
             Hide();
             FormSmsCst custom = new FormSmsCst();
@@ -406,7 +406,7 @@ namespace Com.TELMEBEX.Forms.Sms
             Show();
         }
 
-        private void LnkDivideLinkClicked(object e, LinkLabelLinkClickedEventArgs m)
+        private void LnkDivideLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             FormDivide divide = new FormDivide();
             divide.ShowDialog();

@@ -43,7 +43,7 @@ namespace Com.TELMEBEX.Forms.SysParam
             InitializeComponent();
         }
 
-        private void BtnSaveClick(object e, EventArgs m)
+        private void BtnSaveClick(object sender, EventArgs e)
         {
             // Empty or non-numeric text in the number or order box stops the save with a message,
             // before any database call.
@@ -64,14 +64,14 @@ namespace Com.TELMEBEX.Forms.SysParam
 
             // The fields are joined with "|" in the same order as the field list passed below. A
             // "|" inside any text box would shift every later field.
-            string a = "" + Number + "|" + sname + "|" + sid + "|" + fjson + "|" + forder + "|" + fadd_time + "|" +
-                "" + tname + "|" + (rdoEnabled.Checked ? 1 : 0);
-            Com.Belvolor.Business.Common.ZBusinessFacadeFactory.getCommonFacadeInstance().alterRows("Procedure_Number", "fNumber,fSampleName,fSampleID, fjson,FFormOrder,fadd_time,tname,fenabled", a);
+            string values = Number + "|" + sname + "|" + sid + "|" + fjson + "|" + forder + "|" + fadd_time + "|" +
+                tname + "|" + (rdoEnabled.Checked ? 1 : 0);
+            Com.Belvolor.Business.Common.ZBusinessFacadeFactory.getCommonFacadeInstance().alterRows("Procedure_Number", "fNumber,fSampleName,fSampleID, fjson,FFormOrder,fadd_time,tname,fenabled", values);
             MessageBox.Show("修改成功");
             this.Close();
         }
 
-        private void BtnCancelClick(object e, EventArgs m)
+        private void BtnCancelClick(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -98,7 +98,7 @@ namespace Com.TELMEBEX.Forms.SysParam
             rdoEnabled.Checked = Convert.ToInt32(dt.Rows[0]["fenabled"]) == 1;
         }
 
-        private void BtnCloseClick(object e, EventArgs m)
+        private void BtnCloseClick(object sender, EventArgs e)
         {
             this.Close();
         }

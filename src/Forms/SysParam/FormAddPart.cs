@@ -47,7 +47,7 @@ namespace Com.TELMEBEX.Forms.SysParam
         /// Does nothing until a node is selected. The node's Name holds the unit id, set as the key
         /// in AddTreeNodes.
         /// </summary>
-        private void BtnOkClick(object e, EventArgs m)
+        private void BtnOkClick(object sender, EventArgs e)
         {
             if (tvPart.SelectedNode == null)
                 return;
@@ -65,7 +65,7 @@ namespace Com.TELMEBEX.Forms.SysParam
 
         private void LoadTree()
         {
-            // The aliases Code, Name and lvl are the names AddTreeNodes reads when x is "lvl".
+            // The aliases Code, Name and lvl are the names AddTreeNodes reads when levelColumn is "lvl".
             string sql = "select FUnitID Code,FName Name,FLevel lvl,FFatherID,FSectionName from sysunitsection_tree";
             DataTable dt = ZBusinessFacadeFactory.SysFacadeInstance.getRows("Procedure_SqlExec", "FSql", sql + "|1");
             tvPart.Nodes.Clear();
@@ -78,14 +78,14 @@ namespace Com.TELMEBEX.Forms.SysParam
         /// id; its Tag is "child" (adding under it makes a department), at level 0 "" (adding under
         /// it makes a company).
         /// </summary>
-        private void AddTreeNodes(TreeNodeCollection e, DataTable m, string x)
+        private void AddTreeNodes(TreeNodeCollection nodes, DataTable dt, string levelColumn)
         {
             int lvl = 1;
-            foreach (DataRow r in m.Select("", x == "lvl" ? "lvl" : "FLevel"))
+            foreach (DataRow r in dt.Select("", levelColumn == "lvl" ? "lvl" : "FLevel"))
             {
                 string id, name;
 
-                if (x == "lvl")
+                if (levelColumn == "lvl")
                 {
                     id = r["Code"].ToString();
                     name = r["Name"].ToString();
@@ -98,8 +98,8 @@ namespace Com.TELMEBEX.Forms.SysParam
                     lvl = Convert.ToInt16(r["FLevel"]);
                 }
                 string pid = r["FFatherID"].ToString();
-                TreeNode[] parent = pid.Length == 0 ? new TreeNode[0] : e.Find(pid, true);
-                TreeNode tn = (parent.Length > 0 ? parent[0].Nodes : e).Add(id, name);
+                TreeNode[] parent = pid.Length == 0 ? new TreeNode[0] : nodes.Find(pid, true);
+                TreeNode tn = (parent.Length > 0 ? parent[0].Nodes : nodes).Add(id, name);
                 tn.Tag = lvl > 0 ? "child" : "";
                 if (parent.Length > 0)
                     parent[0].Expand();
@@ -201,16 +201,14 @@ namespace Com.TELMEBEX.Forms.SysParam
             // The column dictionary comes from the sysdatajson rows whose Fcode is the portal
             // name.
             Dictionary<string, string> FPortalDict = CurView.GetDictValueByFSql("select DISTINCT Fjscode FCode,Fjscode  FColumnName,Fjscode FCaption,Fjscode FSourceName from sysdatajson where Fcode = '" + portal + "' ");
-            DBTable dBTable;
-            dBTable = CurView.GetDBTable(dt, xmlParam, FPortalDict, null, null, "FCKItemName");
-            return dBTable;
+            return CurView.GetDBTable(dt, xmlParam, FPortalDict, null, null, "FCKItemName");
         }
 
-        private void TvPartAfterSelect(object e, TreeViewEventArgs m)
+        private void TvPartAfterSelect(object sender, TreeViewEventArgs e)
         {
         }
 
-        private void BtnAddClick(object e, EventArgs m)
+        private void BtnAddClick(object sender, EventArgs e)
         {
             act = "a";
             AddChileNode();
@@ -221,7 +219,7 @@ namespace Com.TELMEBEX.Forms.SysParam
         /// in use, and only then asks for confirmation. Any exception shows the cannot-delete
         /// message.
         /// </summary>
-        private void BtnDeleteClick(object e, EventArgs m)
+        private void BtnDeleteClick(object sender, EventArgs e)
         {
             DataManager dataManager = new DataManager();
 
@@ -255,7 +253,7 @@ namespace Com.TELMEBEX.Forms.SysParam
             }
         }
 
-        private void TvPartNodeMouseClick(object e, TreeNodeMouseClickEventArgs m)
+        private void TvPartNodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
         }
 

@@ -191,7 +191,7 @@ namespace Com.TELMEBEX.Forms.SysParam
         /// 右键HelpDesk菜单中客户管理权限组: ticks the group's boxes, or clears them when all are
         /// ticked.
         /// </summary>
-        private void GbCustomerClick(object e, System.EventArgs x)
+        private void GbCustomerClick(object sender, System.EventArgs e)
         {
             List<CheckBox> boxes = CheckBoxes(gbCustomer);
             bool tick = boxes.Exists(delegate(CheckBox chk) { return !chk.Checked; });
