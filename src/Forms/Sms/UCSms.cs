@@ -1,12 +1,3 @@
-/*
- * Switches one container, panelSelectClientOther, between a category-and-date selection view, the
- * send-settings view and the customer grid by clearing its child controls and adding the needed
- * panels back in order. The previous and next page links move ServerPC.PageIndex within 1 to
- * allPages, empty the DataTable bound to the grid, then call tree_bind(false) and doPagesControl
- * to refill it. Batch-address and category actions run only when
- * BusinessCode.Instance.m_nEnabledBatchSelectCustomer is 1, and choosing a category writes
- * textBoxClassID, whose TextChanged handler calls setClassID.
- */
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -38,10 +29,6 @@ namespace Com.TELMEBEX.Forms.Sms
 		 private LinkLabel EditAddress;
 		 private Button SendSmsButton;
 		 private Button ResetSelectClientGridviewButton;
-		 /// <summary>
-		 /// InitializeComponent creates this enabled with a 50 ms interval and owned by components,
-		 /// so TimerUpdateLogTick fires about twenty times a second until Dispose releases it.
-		 /// </summary>
 		 private Timer timerUpdateLog;
 		 private Button NewAddSmsButton;
 		 private LinkLabel ShowOnePage;
@@ -71,10 +58,6 @@ namespace Com.TELMEBEX.Forms.Sms
 		 private Panel panelCheckClient;
 		 private DataGridView dataGridViewClient;
 		 private TreeView selectTreeView;
-		 /// <summary>
-		 /// Static, so every UCSms instance shares one page count; the next-page handlers compare
-		 /// the integer page index against this double.
-		 /// </summary>
 		 public static double allPages = 1.0;//总页数
 
 
@@ -86,8 +69,6 @@ namespace Com.TELMEBEX.Forms.Sms
         protected override void Dispose(bool disposing)
         {
             if (disposing) {
-                // components owns the timer and the image list, so disposing it also stops
-                // timerUpdateLog.
                 if (components != null) {
                     components.Dispose();
                 }
@@ -104,38 +85,38 @@ namespace Com.TELMEBEX.Forms.Sms
 		/// </summary>
 		private void InitializeComponent()
 		{
-            this.components = (new System.ComponentModel.Container());
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UCSms));
-            this.NewAddSmsButton = (new System.Windows.Forms.Button());
-            this.panelCheckClient = (new System.Windows.Forms.Panel());
-            this.Pagelabel = (new System.Windows.Forms.Label());
-            this.ShowOnePage = (new System.Windows.Forms.LinkLabel());
-            this.ShowNextPage = (new System.Windows.Forms.LinkLabel());
-            this.dataGridViewClient = (new System.Windows.Forms.DataGridView());
-            this.timerUpdateLog = (new System.Windows.Forms.Timer(this.components));
-            this.EditAddress = (new System.Windows.Forms.LinkLabel());
-            this.SendSmsButton = (new System.Windows.Forms.Button());
-            this.ResetSelectClientGridviewButton = (new System.Windows.Forms.Button());
-            this.panelSelect = (new System.Windows.Forms.Panel());
-            this.label3 = (new System.Windows.Forms.Label());
-            this.textBoxService_Tel = (new System.Windows.Forms.TextBox());
-            this.textBoxClassID = (new System.Windows.Forms.TextBox());
-            this.panelControl = (new System.Windows.Forms.Panel());
-            this.buttonClassIDSelect = (new System.Windows.Forms.Button());
-            this.label2 = (new System.Windows.Forms.Label());
-            this.monthCalEndTime = (new System.Windows.Forms.MonthCalendar());
-            this.monthCalBeginTime = (new System.Windows.Forms.MonthCalendar());
-            this.SelectLastContactClient = (new System.Windows.Forms.CheckBox());
-            this.panel1 = (new System.Windows.Forms.Panel());
-            this.linkShowNoticClient = (new System.Windows.Forms.LinkLabel());
-            this.panel_CheckClient_Other_Select = (new System.Windows.Forms.Panel());
-            this.imageFlush = (new System.Windows.Forms.ImageList(this.components));
-            this.panelUrl = (new System.Windows.Forms.Panel());
-            this.panelSelectClientOther = (new System.Windows.Forms.Panel());
-            this.label4 = (new System.Windows.Forms.Label());
-            this.panelChildSelect = (new System.Windows.Forms.Panel());
-            this.selectTreeView = (new System.Windows.Forms.TreeView());
-            this.buttonNewTmp = (new System.Windows.Forms.Button());
+            this.NewAddSmsButton = new System.Windows.Forms.Button();
+            this.panelCheckClient = new System.Windows.Forms.Panel();
+            this.Pagelabel = new System.Windows.Forms.Label();
+            this.ShowOnePage = new System.Windows.Forms.LinkLabel();
+            this.ShowNextPage = new System.Windows.Forms.LinkLabel();
+            this.dataGridViewClient = new System.Windows.Forms.DataGridView();
+            this.timerUpdateLog = new System.Windows.Forms.Timer(this.components);
+            this.EditAddress = new System.Windows.Forms.LinkLabel();
+            this.SendSmsButton = new System.Windows.Forms.Button();
+            this.ResetSelectClientGridviewButton = new System.Windows.Forms.Button();
+            this.panelSelect = new System.Windows.Forms.Panel();
+            this.label3 = new System.Windows.Forms.Label();
+            this.textBoxService_Tel = new System.Windows.Forms.TextBox();
+            this.textBoxClassID = new System.Windows.Forms.TextBox();
+            this.panelControl = new System.Windows.Forms.Panel();
+            this.buttonClassIDSelect = new System.Windows.Forms.Button();
+            this.label2 = new System.Windows.Forms.Label();
+            this.monthCalEndTime = new System.Windows.Forms.MonthCalendar();
+            this.monthCalBeginTime = new System.Windows.Forms.MonthCalendar();
+            this.SelectLastContactClient = new System.Windows.Forms.CheckBox();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.linkShowNoticClient = new System.Windows.Forms.LinkLabel();
+            this.panel_CheckClient_Other_Select = new System.Windows.Forms.Panel();
+            this.imageFlush = new System.Windows.Forms.ImageList(this.components);
+            this.panelUrl = new System.Windows.Forms.Panel();
+            this.panelSelectClientOther = new System.Windows.Forms.Panel();
+            this.label4 = new System.Windows.Forms.Label();
+            this.panelChildSelect = new System.Windows.Forms.Panel();
+            this.selectTreeView = new System.Windows.Forms.TreeView();
+            this.buttonNewTmp = new System.Windows.Forms.Button();
             this.panelControl.SuspendLayout();
             this.panelSelect.SuspendLayout();
             this.panelCheckClient.SuspendLayout();
@@ -149,9 +130,9 @@ namespace Com.TELMEBEX.Forms.Sms
             // 
             // NewAddSmsButton
             // 
-            this.NewAddSmsButton.Location = (new System.Drawing.Point(1, 6));
+            this.NewAddSmsButton.Location = new System.Drawing.Point(1, 6);
             this.NewAddSmsButton.Name = "NewAddSmsButton";
-            this.NewAddSmsButton.Size = (new System.Drawing.Size(52, 24));
+            this.NewAddSmsButton.Size = new System.Drawing.Size(52, 24);
             this.NewAddSmsButton.TabIndex = 0;
             this.NewAddSmsButton.Text = "新增";
             this.NewAddSmsButton.UseVisualStyleBackColor = true;
@@ -165,27 +146,27 @@ namespace Com.TELMEBEX.Forms.Sms
             this.panelCheckClient.Controls.Add(this.ShowNextPage);
             this.panelCheckClient.Controls.Add(this.dataGridViewClient);
             this.panelCheckClient.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelCheckClient.Location = (new System.Drawing.Point(0, 0));
+            this.panelCheckClient.Location = new System.Drawing.Point(0, 0);
             this.panelCheckClient.Name = "panelCheckClient";
-            this.panelCheckClient.Size = (new System.Drawing.Size(693, 590));
+            this.panelCheckClient.Size = new System.Drawing.Size(693, 590);
             this.panelCheckClient.TabIndex = 2;
             // 
             // Pagelabel
             // 
             this.Pagelabel.AutoSize = true;
-            this.Pagelabel.Font = (new System.Drawing.Font("SimSun", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            this.Pagelabel.Font = new System.Drawing.Font("SimSun", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Pagelabel.ForeColor = System.Drawing.Color.Red;
-            this.Pagelabel.Location = (new System.Drawing.Point(598, 570));
+            this.Pagelabel.Location = new System.Drawing.Point(598, 570);
             this.Pagelabel.Name = "Pagelabel";
-            this.Pagelabel.Size = (new System.Drawing.Size(0, 14));
+            this.Pagelabel.Size = new System.Drawing.Size(0, 14);
             this.Pagelabel.TabIndex = 16;
             // 
             // ShowOnePage
             // 
             this.ShowOnePage.AutoSize = true;
-            this.ShowOnePage.Location = (new System.Drawing.Point(351, 567));
+            this.ShowOnePage.Location = new System.Drawing.Point(351, 567);
             this.ShowOnePage.Name = "ShowOnePage";
-            this.ShowOnePage.Size = (new System.Drawing.Size(53, 17));
+            this.ShowOnePage.Size = new System.Drawing.Size(53, 17);
             this.ShowOnePage.TabIndex = 15;
             this.ShowOnePage.TabStop = true;
             this.ShowOnePage.Text = "上一页";
@@ -195,9 +176,9 @@ namespace Com.TELMEBEX.Forms.Sms
             // ShowNextPage
             // 
             this.ShowNextPage.AutoSize = true;
-            this.ShowNextPage.Location = (new System.Drawing.Point(419, 567));
+            this.ShowNextPage.Location = new System.Drawing.Point(419, 567);
             this.ShowNextPage.Name = "ShowNextPage";
-            this.ShowNextPage.Size = (new System.Drawing.Size(53, 17));
+            this.ShowNextPage.Size = new System.Drawing.Size(53, 17);
             this.ShowNextPage.TabIndex = 14;
             this.ShowNextPage.TabStop = true;
             this.ShowNextPage.Text = "下一页";
@@ -207,10 +188,10 @@ namespace Com.TELMEBEX.Forms.Sms
             // dataGridViewClient
             // 
             this.dataGridViewClient.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridViewClient.Location = (new System.Drawing.Point(0, 0));
+            this.dataGridViewClient.Location = new System.Drawing.Point(0, 0);
             this.dataGridViewClient.Name = "dataGridViewClient";
             this.dataGridViewClient.RowTemplate.Height = 23;
-            this.dataGridViewClient.Size = (new System.Drawing.Size(671, 559));
+            this.dataGridViewClient.Size = new System.Drawing.Size(671, 559);
             this.dataGridViewClient.TabIndex = 1;
             this.dataGridViewClient.SelectionChanged += new System.EventHandler(this.DataGridViewClientSelectionChanged);
             this.dataGridViewClient.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DoOnShowCustomerInfo);
@@ -224,9 +205,9 @@ namespace Com.TELMEBEX.Forms.Sms
             // 
             // EditAddress
             // 
-            this.EditAddress.Location = (new System.Drawing.Point(312, 10));
+            this.EditAddress.Location = new System.Drawing.Point(312, 10);
             this.EditAddress.Name = "EditAddress";
-            this.EditAddress.Size = (new System.Drawing.Size(84, 16));
+            this.EditAddress.Size = new System.Drawing.Size(84, 16);
             this.EditAddress.TabIndex = 4;
             this.EditAddress.TabStop = true;
             this.EditAddress.Text = "编辑群发地址";
@@ -235,9 +216,9 @@ namespace Com.TELMEBEX.Forms.Sms
             // 
             // SendSmsButton
             // 
-            this.SendSmsButton.Location = (new System.Drawing.Point(132, 3));
+            this.SendSmsButton.Location = new System.Drawing.Point(132, 3);
             this.SendSmsButton.Name = "SendSmsButton";
-            this.SendSmsButton.Size = (new System.Drawing.Size(67, 24));
+            this.SendSmsButton.Size = new System.Drawing.Size(67, 24);
             this.SendSmsButton.TabIndex = 0;
             this.SendSmsButton.Text = "发送";
             this.SendSmsButton.UseVisualStyleBackColor = true;
@@ -245,9 +226,9 @@ namespace Com.TELMEBEX.Forms.Sms
             // 
             // ResetSelectClientGridviewButton
             // 
-            this.ResetSelectClientGridviewButton.Location = (new System.Drawing.Point(460, 6));
+            this.ResetSelectClientGridviewButton.Location = new System.Drawing.Point(460, 6);
             this.ResetSelectClientGridviewButton.Name = "ResetSelectClientGridviewButton";
-            this.ResetSelectClientGridviewButton.Size = (new System.Drawing.Size(63, 24));
+            this.ResetSelectClientGridviewButton.Size = new System.Drawing.Size(63, 24);
             this.ResetSelectClientGridviewButton.TabIndex = 7;
             this.ResetSelectClientGridviewButton.Text = "重置";
             this.ResetSelectClientGridviewButton.UseVisualStyleBackColor = true;
@@ -266,33 +247,33 @@ namespace Com.TELMEBEX.Forms.Sms
             this.panelSelect.Controls.Add(this.SelectLastContactClient);
             this.panelSelect.Controls.Add(this.panel1);
             this.panelSelect.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelSelect.Location = (new System.Drawing.Point(0, 0));
+            this.panelSelect.Location = new System.Drawing.Point(0, 0);
             this.panelSelect.Name = "panelSelect";
-            this.panelSelect.Size = (new System.Drawing.Size(693, 590));
+            this.panelSelect.Size = new System.Drawing.Size(693, 590);
             this.panelSelect.TabIndex = 9;
             // 
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = (new System.Drawing.Point(352, 89));
+            this.label3.Location = new System.Drawing.Point(352, 89);
             this.label3.Name = "label3";
-            this.label3.Size = (new System.Drawing.Size(65, 17));
+            this.label3.Size = new System.Drawing.Size(65, 17);
             this.label3.TabIndex = 32;
             this.label3.Text = "多少天内";
             // 
             // textBoxService_Tel
             // 
-            this.textBoxService_Tel.Location = (new System.Drawing.Point(9, 58));
+            this.textBoxService_Tel.Location = new System.Drawing.Point(9, 58);
             this.textBoxService_Tel.Name = "textBoxService_Tel";
             this.textBoxService_Tel.ReadOnly = true;
-            this.textBoxService_Tel.Size = (new System.Drawing.Size(174, 23));
+            this.textBoxService_Tel.Size = new System.Drawing.Size(174, 23);
             this.textBoxService_Tel.TabIndex = 30;
             // 
             // textBoxClassID
             // 
-            this.textBoxClassID.Location = (new System.Drawing.Point(336, 24));
+            this.textBoxClassID.Location = new System.Drawing.Point(336, 24);
             this.textBoxClassID.Name = "textBoxClassID";
-            this.textBoxClassID.Size = (new System.Drawing.Size(217, 23));
+            this.textBoxClassID.Size = new System.Drawing.Size(217, 23);
             this.textBoxClassID.TabIndex = 29;
             this.textBoxClassID.TextChanged += new System.EventHandler(this.TextBoxClassIDTextChanged);
             // 
@@ -305,9 +286,9 @@ namespace Com.TELMEBEX.Forms.Sms
             this.panelControl.Controls.Add(this.ResetSelectClientGridviewButton);
             this.panelControl.Controls.Add(this.NewAddSmsButton);
             this.panelControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelControl.Location = (new System.Drawing.Point(0, 118));
+            this.panelControl.Location = new System.Drawing.Point(0, 118);
             this.panelControl.Name = "panelControl";
-            this.panelControl.Size = (new System.Drawing.Size(693, 472));
+            this.panelControl.Size = new System.Drawing.Size(693, 472);
             this.panelControl.TabIndex = 30;
             // 
             // buttonClassIDSelect
@@ -315,9 +296,9 @@ namespace Com.TELMEBEX.Forms.Sms
             this.buttonClassIDSelect.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.buttonClassIDSelect.Image = SMS.Properties.Resources.select;
             this.buttonClassIDSelect.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.buttonClassIDSelect.Location = (new System.Drawing.Point(554, 22));
+            this.buttonClassIDSelect.Location = new System.Drawing.Point(554, 22);
             this.buttonClassIDSelect.Name = "buttonClassIDSelect";
-            this.buttonClassIDSelect.Size = (new System.Drawing.Size(29, 30));
+            this.buttonClassIDSelect.Size = new System.Drawing.Size(29, 30);
             this.buttonClassIDSelect.TabIndex = 28;
             this.buttonClassIDSelect.UseVisualStyleBackColor = true;
             this.buttonClassIDSelect.Click += new System.EventHandler(this.btn_BoxClassIDClick);
@@ -325,15 +306,15 @@ namespace Com.TELMEBEX.Forms.Sms
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = (new System.Drawing.Point(263, 186));
+            this.label2.Location = new System.Drawing.Point(263, 186);
             this.label2.Name = "label2";
-            this.label2.Size = (new System.Drawing.Size(181, 17));
+            this.label2.Size = new System.Drawing.Size(181, 17);
             this.label2.TabIndex = 8;
             this.label2.Text = "可以双击日历进行时间选择";
             // 
             // monthCalEndTime
             // 
-            this.monthCalEndTime.Location = (new System.Drawing.Point(336, 56));
+            this.monthCalEndTime.Location = new System.Drawing.Point(336, 56);
             this.monthCalEndTime.MaxSelectionCount = 1;
             this.monthCalEndTime.Name = "monthCalEndTime";
             this.monthCalEndTime.TabIndex = 7;
@@ -341,7 +322,7 @@ namespace Com.TELMEBEX.Forms.Sms
             // 
             // monthCalBeginTime
             // 
-            this.monthCalBeginTime.Location = (new System.Drawing.Point(22, 114));
+            this.monthCalBeginTime.Location = new System.Drawing.Point(22, 114);
             this.monthCalBeginTime.MaxSelectionCount = 1;
             this.monthCalBeginTime.Name = "monthCalBeginTime";
             this.monthCalBeginTime.TabIndex = 0;
@@ -350,9 +331,9 @@ namespace Com.TELMEBEX.Forms.Sms
             // SelectLastContactClient
             // 
             this.SelectLastContactClient.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.SelectLastContactClient.Location = (new System.Drawing.Point(623, 89));
+            this.SelectLastContactClient.Location = new System.Drawing.Point(623, 89);
             this.SelectLastContactClient.Name = "SelectLastContactClient";
-            this.SelectLastContactClient.Size = (new System.Drawing.Size(67, 18));
+            this.SelectLastContactClient.Size = new System.Drawing.Size(67, 18);
             this.SelectLastContactClient.TabIndex = 6;
             this.SelectLastContactClient.Text = "筛选";
             this.SelectLastContactClient.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -366,19 +347,19 @@ namespace Com.TELMEBEX.Forms.Sms
             this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.linkShowNoticClient);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panel1.Location = (new System.Drawing.Point(0, 0));
+            this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
-            this.panel1.Size = (new System.Drawing.Size(693, 118));
+            this.panel1.Size = new System.Drawing.Size(693, 118);
             this.panel1.TabIndex = 29;
             // 
             // linkShowNoticClient
             // 
             this.linkShowNoticClient.BackColor = System.Drawing.Color.White;
             this.linkShowNoticClient.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.linkShowNoticClient.LinkArea = (new System.Windows.Forms.LinkArea(0, 13));
-            this.linkShowNoticClient.Location = (new System.Drawing.Point(3, 5));
+            this.linkShowNoticClient.LinkArea = new System.Windows.Forms.LinkArea(0, 13);
+            this.linkShowNoticClient.Location = new System.Drawing.Point(3, 5);
             this.linkShowNoticClient.Name = "linkShowNoticClient";
-            this.linkShowNoticClient.Size = (new System.Drawing.Size(682, 103));
+            this.linkShowNoticClient.Size = new System.Drawing.Size(682, 103);
             this.linkShowNoticClient.TabIndex = 20;
             this.linkShowNoticClient.TabStop = true;
             this.linkShowNoticClient.Text = "点击群发设置:";
@@ -388,9 +369,9 @@ namespace Com.TELMEBEX.Forms.Sms
             // 
             this.panel_CheckClient_Other_Select.Controls.Add(this.panelCheckClient);
             this.panel_CheckClient_Other_Select.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel_CheckClient_Other_Select.Location = (new System.Drawing.Point(60, 0));
+            this.panel_CheckClient_Other_Select.Location = new System.Drawing.Point(60, 0);
             this.panel_CheckClient_Other_Select.Name = "panel_CheckClient_Other_Select";
-            this.panel_CheckClient_Other_Select.Size = (new System.Drawing.Size(693, 590));
+            this.panel_CheckClient_Other_Select.Size = new System.Drawing.Size(693, 590);
             this.panel_CheckClient_Other_Select.TabIndex = 11;
             // 
             // imageFlush
@@ -403,9 +384,9 @@ namespace Com.TELMEBEX.Forms.Sms
             // 
             this.panelUrl.Controls.Add(this.EditAddress);
             this.panelUrl.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panelUrl.Location = (new System.Drawing.Point(0, 0));
+            this.panelUrl.Location = new System.Drawing.Point(0, 0);
             this.panelUrl.Name = "panelUrl";
-            this.panelUrl.Size = (new System.Drawing.Size(693, 30));
+            this.panelUrl.Size = new System.Drawing.Size(693, 30);
             this.panelUrl.TabIndex = 12;
             // 
             // panelSelectClientOther
@@ -413,43 +394,43 @@ namespace Com.TELMEBEX.Forms.Sms
             this.panelSelectClientOther.Controls.Add(this.panel_CheckClient_Other_Select);
             this.panelSelectClientOther.Controls.Add(this.panelChildSelect);
             this.panelSelectClientOther.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelSelectClientOther.Location = (new System.Drawing.Point(0, 30));
+            this.panelSelectClientOther.Location = new System.Drawing.Point(0, 30);
             this.panelSelectClientOther.Name = "panelSelectClientOther";
-            this.panelSelectClientOther.Size = (new System.Drawing.Size(753, 590));
+            this.panelSelectClientOther.Size = new System.Drawing.Size(753, 590);
             this.panelSelectClientOther.TabIndex = 13;
             // 
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Font = (new System.Drawing.Font("SimSun", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134))));
+            this.label4.Font = new System.Drawing.Font("SimSun", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.label4.ForeColor = System.Drawing.Color.Blue;
-            this.label4.Location = (new System.Drawing.Point(363, 65));
+            this.label4.Location = new System.Drawing.Point(363, 65);
             this.label4.Name = "label4";
-            this.label4.Size = (new System.Drawing.Size(0, 14));
+            this.label4.Size = new System.Drawing.Size(0, 14);
             this.label4.TabIndex = 20;
             // 
             // panelChildSelect
             // 
             this.panelChildSelect.Controls.Add(this.selectTreeView);
             this.panelChildSelect.Dock = System.Windows.Forms.DockStyle.Left;
-            this.panelChildSelect.Location = (new System.Drawing.Point(0, 0));
+            this.panelChildSelect.Location = new System.Drawing.Point(0, 0);
             this.panelChildSelect.Name = "panelChildSelect";
-            this.panelChildSelect.Size = (new System.Drawing.Size(60, 590));
+            this.panelChildSelect.Size = new System.Drawing.Size(60, 590);
             this.panelChildSelect.TabIndex = 13;
             // 
             // selectTreeView
             // 
             this.selectTreeView.Dock = System.Windows.Forms.DockStyle.Right;
-            this.selectTreeView.Location = (new System.Drawing.Point(3, 0));
+            this.selectTreeView.Location = new System.Drawing.Point(3, 0);
             this.selectTreeView.Name = "selectTreeView";
-            this.selectTreeView.Size = (new System.Drawing.Size(57, 590));
+            this.selectTreeView.Size = new System.Drawing.Size(57, 590);
             this.selectTreeView.TabIndex = 0;
             // 
             // buttonNewTmp
             // 
-            this.buttonNewTmp.Location = (new System.Drawing.Point(387, 10));
+            this.buttonNewTmp.Location = new System.Drawing.Point(387, 10);
             this.buttonNewTmp.Name = "buttonNewTmp";
-            this.buttonNewTmp.Size = (new System.Drawing.Size(121, 22));
+            this.buttonNewTmp.Size = new System.Drawing.Size(121, 22);
             this.buttonNewTmp.TabIndex = 9;
             this.buttonNewTmp.Text = "生成图文代码";
             this.buttonNewTmp.UseVisualStyleBackColor = true;
@@ -460,7 +441,7 @@ namespace Com.TELMEBEX.Forms.Sms
             // 
             this.Controls.Add(this.panelSelectClientOther);
             this.Controls.Add(this.panelUrl);
-            this.Size = (new System.Drawing.Size(753, 620));
+            this.Size = new System.Drawing.Size(753, 620);
             this.panelControl.ResumeLayout(false);
             this.panelControl.PerformLayout();
             this.panelSelect.ResumeLayout(false);
@@ -489,9 +470,6 @@ namespace Com.TELMEBEX.Forms.Sms
         void LinkLabel1Click(object sender, EventArgs e)
 		{
 			this.ShowNextPage.Visible=true;
-			// Page 1 is the floor: from PageIndex 3 this steps to 2 and reloads, while at 1 it
-			// only hides the previous link and leaves the grid as it is; the reload needs the
-			// grid's DataSource to be a DataTable.
 			if(ServerPC.PageIndex>1){
 				ServerPC.PageIndex--;
 			}else{
@@ -506,7 +484,6 @@ namespace Com.TELMEBEX.Forms.Sms
 		void BtnChkCsmLevelClick(object sender, EventArgs e)
 		{
 			this.ShowNextPage.Visible=true;
-			// Same steps as LinkLabel1Click.
 			if(ServerPC.PageIndex>1){
 				ServerPC.PageIndex--;
 			}else{
@@ -520,8 +497,6 @@ namespace Com.TELMEBEX.Forms.Sms
 		void LinkLabel2Click(object sender, EventArgs e)
 		{
 			this.ShowOnePage.Visible=true;
-			// With allPages 4, PageIndex 3 advances to 4 and reloads; at 4 the next link is hidden
-			// and nothing reloads.
 			if(ServerPC.PageIndex<allPages){
 				ServerPC.PageIndex++;
 			}else{
@@ -536,7 +511,6 @@ namespace Com.TELMEBEX.Forms.Sms
 		void BtnChkCsmBrandClick(object sender, EventArgs e)
 		{
 			this.ShowOnePage.Visible=true;
-			// Same steps as LinkLabel2Click.
 			if(ServerPC.PageIndex<allPages){
 				ServerPC.PageIndex++;
 			}else{
@@ -569,8 +543,6 @@ namespace Com.TELMEBEX.Forms.Sms
 		{
 			this.panelChildSelect.Show();
 		
-			// Clearing removes every child first, so only the panels added back below stay in the
-			// container, in that order.
 			this.panelSelectClientOther.Controls.Clear();
 			this.panelSelectClientOther.Controls.Add(this.panelChildSelect);
 		
@@ -583,8 +555,6 @@ namespace Com.TELMEBEX.Forms.Sms
 			//树的绑定
 			DataSetFlybirdSales dataFlybirdSales = new DataSetFlybirdSales();
 			TreeViewEntity GetTreeEntity = dataFlybirdSales.dataTreeViewGetData("CSM",AllClass.Instance.user_Workgroup_ID,(string) AllClass.Instance.get_XmlInforValue("TreeCustomerClass") ,(string) AllClass.Instance.get_XmlInforValue("CustomClassDefault") );
-			// With no tree data, the tree is reset to a single root with an empty Tag so there is
-			// always a node 0 to expand.
 			if(GetTreeEntity!=null)
 			{
 				this.selectTreeView.Nodes.Clear();
@@ -600,7 +570,6 @@ namespace Com.TELMEBEX.Forms.Sms
 				this.selectTreeView.Nodes[0].Expand();
 			}
 					
-			// Runs after the nodes exist, whichever branch built them.
 			doTreeViewNodeEven();
 		}
 
@@ -613,7 +582,6 @@ namespace Com.TELMEBEX.Forms.Sms
 			this.panelSelectClientOther.Controls.Clear();
 			this.panelSelectClientOther.Controls.Add(this.panelUrl);
 			
-			// 753 matches the control's designer width, so the grid panel spans the full control.
 			this.panelCheckClient.Size = new System.Drawing.Size(753, this.Height);
 			this.panelSelectClientOther.Controls.Add(this.panelCheckClient);
 		
@@ -632,7 +600,6 @@ namespace Com.TELMEBEX.Forms.Sms
         #region 双击显示群发地址 
         void doDblClick(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			// Nothing happens unless m_selectSendAddress is 1.
 			if(m_selectSendAddress == 1)
 			{
 			this.panelUrl.Hide();
@@ -646,7 +613,6 @@ namespace Com.TELMEBEX.Forms.Sms
 
 			this.panelSelectClientOther.Controls.Add(this.panelUrl);
 			
-			// Called after panelUrl is in the container and before panelCheckClient is added.
 			if(BusinessCode.Instance.m_nEnabledBatchSelectCustomer==1)addSelect();
 			
 			
@@ -668,8 +634,6 @@ namespace Com.TELMEBEX.Forms.Sms
 			//选择内容群发类别
 			if(BusinessCode.Instance.m_nEnabledBatchSelectCustomer==1)
 			{
-			// Assigning Text raises TextChanged, so setClassID runs right after the picker
-			// returns.
 			this.textBoxClassID.Text =  MText.selectClassMessage(AllClass.Instance.user_Workgroup_ID);
 			}
 		}
