@@ -74,8 +74,6 @@ namespace Com.TELMEBEX.Forms.Sms
                     dgvUser.DataSource = diaodu.CustomerList();
                     DataTable dt = diaodu.SampleDt;
 
-                    // The cast assumes any open form found under customerFormName is a FormSmsCst.
-                    // When no such form is open, the list is simply not passed on.
                     Form checkingForm = Tools.FindOpenForm(this.customerFormName);
                     if (checkingForm != null)
                       {
@@ -133,8 +131,6 @@ namespace Com.TELMEBEX.Forms.Sms
                   {
                     selectedIds = selectedIds + "," + id;
                   }
-                // DataColumnCollection.Add throws on a duplicate name. This guard makes repeat
-                // clicks leave the table unchanged, even though selectedIds still grows.
                 if (diaodu.SampleDt.Columns.Contains(id) == false)
                   {
                     diaodu.SampleDt.Columns.Add(id, typeof(int));
@@ -203,8 +199,6 @@ namespace Com.TELMEBEX.Forms.Sms
                   {
                     continue;
                   }
-                // Doubling single quotes keeps the DataTable filter expression valid for ids that
-                // contain an apostrophe.
                 DataRow[] rows = checkingDT.Select(" FSourceID='" + strCustomerID.Replace("'", "''") + "' ");
                 if (rows.Length > 0)
                   {

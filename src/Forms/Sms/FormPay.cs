@@ -49,8 +49,6 @@ namespace Com.TELMEBEX.Forms.Sms
         private void FormPayClosed(object sender, FormClosedEventArgs e)
           {
             this.DialogResult = DialogResult.Cancel;
-            // Disposes itself because ShowDialog does not dispose a form. Without this the browser
-            // control would stay alive after a modal close.
             this.Dispose();
           }
 

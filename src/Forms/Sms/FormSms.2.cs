@@ -139,16 +139,12 @@ namespace Com.TELMEBEX.Forms.Sms
                 dgvMyCustomer.DataSource = null;
                 dgvMyCustomer.Rows.Clear();
                 btnCancel.Focus();
-                // do…while(false) lets break abandon the send when truncation is declined and
-                // still reach the line that re-enables the button.
                 do
                 {
                     try
                     {
                         string mobileStrings = Tools.ReplaceMobile(TxtReceiveMobileMulti.Text);
 
-                        // Counts comma-separated entries, e.g. "a,b,c" gives 3. An empty string
-                        // still splits into 1 entry.
                         int numTotal = mobileStrings.Split(',').Length;
                         lblReceiveCount.Text = numTotal.ToStr();
 
@@ -219,8 +215,6 @@ namespace Com.TELMEBEX.Forms.Sms
                             foreach (string strmobile in strMobiles)
                             {
                                 lblMsg.Text = "短信发送中！发送到" + strmobile;
-                                // flag starts at 2. Only a call that sets it to 0 counts as
-                                // success, so an untouched flag is recorded as a failure.
                                 int flag = 2;
 
                                 if (!String.IsNullOrEmpty(strmobile))
@@ -246,8 +240,6 @@ namespace Com.TELMEBEX.Forms.Sms
                     }
                     catch (Exception ex)
                     {
-                        // An exception stops the remaining numbers. Numbers already sent keep
-                        // their records and their counts.
                         lblMsg.Text = "短信发送错误：" + ex.Message;
                     }
                 } while (false);
@@ -322,8 +314,6 @@ namespace Com.TELMEBEX.Forms.Sms
                             continue;
                         }
                     }
-                    // Each unsubscribed number gets its own message box. The loop continues, so
-                    // every hit is reported.
                     if (qsms.ContainsMobile(m))
                     {
                         MessageBox.Show("\n客户" +
@@ -332,8 +322,6 @@ namespace Com.TELMEBEX.Forms.Sms
                         passed = false;
                         continue;
                     }
-                    // These field checks repeat for every number, so an empty sender shows one
-                    // message per number.
                     if (TboxSmsName.Text.Trim() == "")
                     {
                         MessageBox.Show("发送人不能为空！", "提示");
@@ -409,8 +397,6 @@ namespace Com.TELMEBEX.Forms.Sms
             lblReceiveCount.Text = "";
             if (TxtReceiveMobileMulti.Text.Trim().Length > 0)
             {
-                // CRLF is replaced before lone CR and LF, so a Windows line break becomes one
-                // comma and not two. For example "a\r\nb" becomes "a,b".
                 string lineStrings = Regex.Replace(TxtReceiveMobileMulti.Text.Trim(), "\r\n", ",");
                 string lineStrings1 = Regex.Replace(lineStrings, "\r", ",");
                 string lineStrings2 = Regex.Replace(lineStrings1, "\n", ",");
@@ -436,8 +422,6 @@ namespace Com.TELMEBEX.Forms.Sms
         private void CalculateContentCount()
         {
             int length = txtSmsContent.Text.Length;
-            // Shows characters and 70-character segments, rounded up. For example 0 gives 0/0, 70
-            // gives 70/1, 71 gives 71/2, and 141 gives 141/3.
             lblContentCount.Text = length.ToString() + "/" + ((length + 69) / 70).ToString();
         }
 
@@ -461,8 +445,6 @@ namespace Com.TELMEBEX.Forms.Sms
                         if (e.Node.Level > 2)
                         {
                             UserVar.CurrentWorkGr = e.Node.Text;
-                            // Deep nodes keep their id before the first comma of Tag, so "15,x"
-                            // gives "15". A Tag with no comma makes Substring throw.
                             UserVar.CurrentWorkId = e.Node.Tag.ToString().Trim().Substring(0, e.Node.Tag.ToString().Trim().IndexOf(","));
                             UserVar.CurrentWorkName = Tools.getGrNameById(UserVar.CurrentWorkId);
                         }
@@ -582,14 +564,10 @@ namespace Com.TELMEBEX.Forms.Sms
         protected void LblSearchClick(object sender, EventArgs e)
         {
 
-            // Covers Today-7 at midnight up to, but not including, Today+1. That is eight calendar
-            // days counting today.
             DateTime dateBegin = DateTime.Today.AddDays(-7);
             DateTime dateEnd = DateTime.Today.AddDays(1);
             XmlParam xmlParam = new XmlParam();
 
-            // string.Format renders the dates in the current culture, so the server must accept
-            // that format.
             string smsSql = string.Format(@"Select FSmsTime ,FSmsMobile,FModel,FSmsUser,FSmsContent,FTel,FSmsName,
                                             FSmsNumber,FPostNum from SysSmsSend Where 
                                             FSmsTime >='{0}' and FSmsTime <'{1}' ", dateBegin, dateEnd);

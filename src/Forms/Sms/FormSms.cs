@@ -1,10 +1,3 @@
-/*
- * Provides the bulk text-message window. It has a customer tree and a grid for picking contacts, a
- * box for recipient numbers, a message box with a character-count label, and buttons to load
- * numbers from a file, clear, send, cancel and open settings. State that must outlive a single
- * window is kept in static fields, while the send mode, the font-size value and the message text
- * stay with each instance.
- */
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -25,9 +18,6 @@ namespace Com.TELMEBEX.Forms.Sms
         #region 变量
 
         private int intSendMode;
-        /// <summary>
-        /// Set explicitly to zero, the same as the default, so every new form starts from zero.
-        /// </summary>
         private int FontSizeScape = 0;
 
         #endregion

@@ -248,7 +248,6 @@ namespace Com.TELMEBEX.Forms.Sms
                     for (int j = 0; j < dt.Columns.Count - 2; j++)
                     {
                         str = dt.Rows[i][j].ToString();
-                        // Data starts at sheet row 1 because row 0 holds the headers.
                         sheet.Cells[i + 1, j].Value = str;
                     }
                 }

@@ -20,9 +20,6 @@ namespace Com.TELMEBEX.Forms.SysParam
     {
         public string current_id;
         public string current_text;
-        /// <summary>
-        /// Static, so the last chosen id outlives the form for callers to read.
-        /// </summary>
         public static string selectValue = "";
         public string act;
         private System.ComponentModel.IContainer components;

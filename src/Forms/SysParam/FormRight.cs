@@ -1,12 +1,3 @@
-/*
- * Provides the window for editing one role's permissions. It holds check boxes grouped into panels
- * and group boxes, each box standing for one action on one module, along with the role name, a
- * memo field, and Save and Cancel buttons. The role being edited is passed in through public
- * static fields rather than the constructor; while no caller sets UserName, the form edits the
- * logged-in user's rights. BindGroupControl takes a panel, a table of permission items and a
- * space-separated string of permission values, which ties stored values to the boxes inside one
- * panel.
- */
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -26,18 +17,10 @@ namespace Com.TELMEBEX.Forms.SysParam
     {
         private System.ComponentModel.IContainer components = null;
 
-        /// <summary>
-        /// These fields are static, so their values belong to the class rather than to one window.
-        /// Whatever the last caller stored is still present when the next FormRight opens, and two
-        /// open copies always see the same role.
-        /// </summary>
         public static string UserRole = "";
         public static string UserRoleName = "";
         public static string UserNick = "";
         public static string UserName = "";
-        /// <summary>
-        /// Starts empty like the role fields above and is shared across instances in the same way.
-        /// </summary>
         public static string FormSource = "";
 
         #region " Windows Form Designer "
@@ -78,10 +61,6 @@ namespace Com.TELMEBEX.Forms.SysParam
         private System.Windows.Forms.CheckBox chkSMSProvide;
         private System.Windows.Forms.CheckBox chkSMSListView;
         private System.Windows.Forms.Button btnCancle;
-        /// <summary>
-        /// A Panel such as this one is what BindGroupControl takes as its first argument, so each
-        /// group of boxes to be bound needs its own container.
-        /// </summary>
         private System.Windows.Forms.Panel pnlGroup;
         private System.Windows.Forms.Panel pnlPermission;
         private System.Windows.Forms.TextBox txtRoleName;
