@@ -1,643 +1,598 @@
+using Com.Belvolor.Tools;
+using Com.UIGadget;
+using Com.XmlBll;
+using Com.TELMEBEX.AppCode.Common;
+using Com.TELMEBEX.AppCode.SysParam;
+using Microsoft.Win32;
 using System;
-using System.ComponentModel;
-using System.Drawing;
 using System.Data;
+using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
-using GemBox;
-using GemBox.Spreadsheet;
-
-using Com.tools;
-using Com.APP.WorkPlan;
-using ServerPC=Com.ServerPC2013;
-using Com.xVir.XUtility;
-using Com.AreaClient;
-using Com.CMSPAdmin;
-using Com.Util;
-using Interface_2013;
-using Com.DataScript;
-using Com.App.Patch;
+using System.Xml;
+using System.IO.Ports;
+using GemBox.ExcelLite;
 
 namespace Com.TELMEBEX.Forms.Sms
 {
-	/// <summary>
-	/// UC of UCSms.
-	/// </summary>
-	public partial class UCSms : UserControl
-	{
-       
-         private IContainer components;
-		 private LinkLabel EditAddress;
-		 private Button SendSmsButton;
-		 private Button ResetSelectClientGridviewButton;
-		 private Timer timerUpdateLog;
-		 private Button NewAddSmsButton;
-		 private LinkLabel ShowOnePage;
-		 private LinkLabel ShowNextPage;
-		 private Label Pagelabel;
-		 private Panel panelSelect;
-		 private MonthCalendar monthCalEndTime;
-		 private MonthCalendar monthCalBeginTime;
-		 private Label label2;
-		 private CheckBox SelectLastContactClient;
-		 private Panel panel1;
-		 private LinkLabel linkShowNoticClient;
-		 private Panel panel_CheckClient_Other_Select;
-		 private ImageList imageFlush;
-		 private Panel panelUrl;
-		 private Panel panelSelectClientOther;
-		 private Panel panelChildSelect;
-		 private Panel panelControl;
-		 private TextBox textBoxClassID;
-		 private TextBox textBoxService_Tel;
-		 private Button buttonClassIDSelect;
-		 private Label label3;
-		 private Label label4;
-		 private Button buttonNewTmp;
-		 private GroupBox groupBox1;
-	        
-		 private Panel panelCheckClient;
-		 private DataGridView dataGridViewClient;
-		 private TreeView selectTreeView;
-		 public static double allPages = 1.0;//总页数
+    /// <summary>
+    /// Description of UCSms.
+    /// </summary>
+    public class UCSms : UserControl
+    {
+        public static double allPages = 0;
+        private System.ComponentModel.IContainer components;
+        private LinkLabel lnkKdmc;
+        private Button btnExport;
+        private Button btnFilter;
+        private System.Windows.Forms.Timer timer;
+        private Button btnDownload;
+        private LinkLabel lnkDatabase;
+        private LinkLabel lnkSmsWeb;
+        private Label lblDate;
+        private Panel panelTools;
+        private MonthCalendar calendarEnd;
+        private MonthCalendar calendarBegin;
+        private Label lblTitle;
+        private CheckBox chkCustom;
+        private Panel panelCalendarBegin;
+        private LinkLabel lnkDivide;
+        private Panel panelTop;
+        private ImageList imageList;
+        private Panel panelCalendarEnd;
+        private Panel panelSearch;
+        private Panel panelGrid;
+        private Panel panelDate;
+        private TextBox txtDateBegin;
+        private TextBox txtDateEnd;
+        private Button btnFound;
+        private Label lblBegin;
+        private Label lblEnd;
+        private Button btnFile;
+        private GroupBox grpSms;
+        private Panel panelBottom;
+        private DataGridView dgvSms;
+        private TreeView tvMenu;
 
-
-
-        #region Dispose
         /// <summary>
-        /// Clean up any resources being used.
+        /// The default range runs from 7 days ago to tomorrow. Queries treat the end date as
+        /// exclusive, so today is included.
         /// </summary>
+        public UCSms()
+        {
+            InitializeComponent();
+            this.lnkDivide.Visible = true;
+
+            DateTime dtmp;
+            dtmp = DateTime.Now.AddDays(-7);
+            this.txtDateBegin.Text = dtmp.Date.ToString("yyyy-MM-dd");
+
+            dtmp = DateTime.Now.AddDays(1);
+            this.txtDateEnd.Text = dtmp.Date.ToString("yyyy-MM-dd");
+
+            // Docking the calendars here fills their panels once the designer layout has been
+            // built.
+            this.calendarEnd.Dock = DockStyle.Fill;
+
+            this.calendarBegin.Dock = DockStyle.Fill;
+
+            showSmsGridView();
+            foreach (DataRow category in new SysParamService().GetParamList(ParamEnum.Param_Cust).Rows)
+            {
+                this.tvMenu.Nodes.Add(category["PARAMNAME"].ToString());
+            }
+        }
+
+        private void KdmcDialogClick(object sender, EventArgs e)
+        {
+            Hide();
+        }
+
+        private void KdmcShowClick(object sender, EventArgs e)
+        {
+            Hide();
+        }
+
+        private void SmsSendClick(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Queries with the dates exactly as typed, the end being exclusive. An end equal to the
+        /// begin returns no rows.
+        /// </summary>
+        private void BtnFoundClick(object sender, EventArgs e)
+        {
+            DateTime dateBegin = txtDateBegin.Text.ToDateTime().Date;
+            DateTime dateEnd = txtDateEnd.Text.ToDateTime().Date;
+            XmlParam xmlParam = new XmlParam();
+
+            string smsSql = string.Format(@"Select FSmsTime ,FSmsMobile,FModel,FSmsUser,FSmsContent,FTel,FSmsName,FSmsNumber,FPostNum from SysSmsSend Where FSmsTime>= '{0}' And FSmsTime< '{1}' ", dateBegin, dateEnd);
+            XmlElement xmlElement = xmlParam.getSelectSqlNode(smsSql);
+
+            string SqlCommand = xmlParam.xml;
+            SqlCommand = Tools.DESEncrypt(SqlCommand);
+            DataManager dataManager = new DataManager();
+            DataTable dt = dataManager.NewSysBllDataManager().GetTableBySqlcommand(SqlCommand, "SysSmsSend");
+            // The 选择 column of the last 筛选 belongs to the old table; 筛选 adds it anew.
+            if (dgvSms.Columns.Contains("FSelect"))
+                dgvSms.Columns.Remove("FSelect");
+            dgvSms.DataSource = dt;
+
+            showSmsGridView();
+        }
+
+        /// <summary>
+        /// Applied after each rebind. FTel, PostNum and FSmsNumber are added hidden, with width 0
+        /// and not visible.
+        /// </summary>
+        public void showSmsGridView()
+        {
+            Com.Belvolor.Tools.ImageDataGridView.setDataGridViewFormat(ref dgvSms, false, 0, 12f);
+
+            Tools.FormatGridStyle(dgvSms);//数据GRID样式
+            Com.Belvolor.Tools.ImageDataGridView.addDataGridViewColumn(dgvSms, "FSmsTime", "发送时间", "FSmsTime", "String", 200, true);
+            Com.Belvolor.Tools.ImageDataGridView.addDataGridViewColumn(dgvSms, "FSmsMobile", "接收号码", "FSmsMobile", "String", 170, true);
+            Com.Belvolor.Tools.ImageDataGridView.addDataGridViewColumn(dgvSms, "FModel", "发送方式", "FModel", "String", 100, true);
+            Com.Belvolor.Tools.ImageDataGridView.addDataGridViewColumn(dgvSms, "FSmsUser", "接收人", "FSmsUser", "String", 80, true);
+            Com.Belvolor.Tools.ImageDataGridView.addDataGridViewColumn(dgvSms, "FSmsContent", "内容", "FSmsContent", "String", 150, true);
+            Com.Belvolor.Tools.ImageDataGridView.addDataGridViewColumn(dgvSms, "FTel", "发送帐号", "FTel", "String", 0, false);
+            Com.Belvolor.Tools.ImageDataGridView.addDataGridViewColumn(dgvSms, "FSmsName", "用户名", "FSmsName", "String", 80, true);
+            Com.Belvolor.Tools.ImageDataGridView.addDataGridViewColumn(dgvSms, "PostNum", "FPostNum", "FPostNum", "String", 0, false);
+            Com.Belvolor.Tools.ImageDataGridView.addDataGridViewColumn(dgvSms, "FSmsNumber", "FSmsNumber", "FSmsNumber", "String", 0, false);
+        }
+
+        /// <summary>
+        /// Once 筛选 has added FSelect, a click on a row ticks or unticks it.
+        /// </summary>
+        private void DgvSmsCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            DataTable dtSmsSend = dgvSms.DataSource as DataTable;
+            if (e.RowIndex < 0 || dtSmsSend == null || !dtSmsSend.Columns.Contains("FSelect"))
+            {
+                return;
+            }
+            DataRow tDr = ((DataRowView)dgvSms.Rows[e.RowIndex].DataBoundItem).Row;
+            tDr["FSelect"] = !(bool)tDr["FSelect"];
+        }
+
+        /// <summary>
+        /// Adds FSelect once and sets it to false in every row, so no cell starts as DBNull. Does
+        /// nothing when the grid is not bound to a DataTable.
+        /// </summary>
+        private void AddSelectColumn(string tableName)
+        {
+            DataTable dtSmsSend = dgvSms.DataSource as DataTable;
+            if (dtSmsSend == null || dtSmsSend.Columns.Contains("FSelect"))
+            {
+                return;
+            }
+            dtSmsSend.Columns.Add("FSelect", typeof(bool));
+            foreach (DataRow tDr in dtSmsSend.Rows)
+            {
+                tDr["FSelect"] = false;
+            }
+        }
+
+        private void LnkKdmcLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            FormKdmc kdmc = new FormKdmc();
+            if (dgvSms.CurrentRow != null)
+            {
+                kdmc.AddReceiver(dgvSms.CurrentRow.Cells["FSmsMobile"].Value.ToString());
+            }
+            kdmc.Show(null);
+        }
+
+        private void LnkDatabaseLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (dgvSms.CurrentRow == null)
+            {
+                return;
+            }
+            string mobile = dgvSms.CurrentRow.Cells["FSmsMobile"].Value.ToString();
+            FormDatabase database = new FormDatabase(mobile);
+            database.Name = "sms.database";
+            database.SetCustomerInfo(mobile);
+            database.Show(null);
+        }
+
+        private void LnkSmsWebLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            FormSmsWeb diag = new FormSmsWeb();
+            diag.ShowDialog();
+        }
+
+        protected void CheckBox1Click(object sender, EventArgs e)
+        {
+            FormKdmc diag = new FormKdmc();
+            diag.Show(null);
+        }
+
+        /// <summary>
+        /// Exports the same days as the search: the end date is exclusive.
+        /// </summary>
+        private void BtnExportClick(object sender, EventArgs e)
+        {
+
+            DateTime dateBegin = txtDateBegin.Text.ToDateTime().Date;
+            DateTime dateEnd = txtDateEnd.Text.ToDateTime().Date;
+            XmlParam xmlParam = new XmlParam();
+
+            string smsSql = string.Format(@"Select FSmsTime ,FSmsMobile,FModel,FSmsUser,FSmsContent,FTel,FSmsName,FSmsNumber,FPostNum from SysSmsSend Where FSmsTime>= '{0}' And FSmsTime< '{1}' ", dateBegin, dateEnd);
+            XmlElement xmlElement = xmlParam.getSelectSqlNode(smsSql);
+
+            string SqlCommand = xmlParam.xml;
+            SqlCommand = Tools.DESEncrypt(SqlCommand);
+            DataManager dataManager = new DataManager();
+            DataTable dt = dataManager.NewSysBllDataManager().GetTableBySqlcommand(SqlCommand, "SysSmsSend");
+
+            ExcelFile excel = new ExcelFile();
+            ExcelWorksheet sheet = excel.Worksheets.Add("短信导出");
+            string str;
+
+            sheet.Cells[0, 0].Value = "发送时间";
+            sheet.Cells[0, 1].Value = "接收号码";
+            sheet.Cells[0, 2].Value = "发送方式";
+            sheet.Cells[0, 3].Value = "接收人";
+            sheet.Cells[0, 4].Value = "内容";
+            sheet.Cells[0, 5].Value = "发送账号";
+            sheet.Cells[0, 6].Value = "用户名称";
+            if (dt != null)
+            {
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    // Writes all but the last two of the nine selected columns. The seven written
+                    // match the seven headers, and FSmsNumber and FPostNum are left out. This
+                    // depends on the SELECT order.
+                    for (int j = 0; j < dt.Columns.Count - 2; j++)
+                    {
+                        str = dt.Rows[i][j].ToString();
+                        sheet.Cells[i + 1, j].Value = str;
+                    }
+                }
+            }
+
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = "EXCEL文件|*.xls";
+            sfd.FileName = "短信导出.xls";
+            if (sfd.ShowDialog() == DialogResult.OK)
+            {
+                // The workbook is written only when the user confirms a file name.
+                excel.SaveXls(sfd.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Adds the tick column FSelect (选择) to the records, put first.
+        /// </summary>
+        private void BtnFilterClick(object sender, EventArgs e)
+        {
+            AddSelectColumn("SysSmsSend");
+            Com.Belvolor.Tools.ImageDataGridView.addDataGridViewColumn(dgvSms, "FSelect", "选择", "FSelect", "Boolean", 40, true);
+            dgvSms.Columns["FSelect"].DisplayIndex = 0;
+        }
+
+        private void BtnDownloadClick(object sender, EventArgs e)
+        {
+            FormKdmc download = new FormKdmc();
+            download.TopMost = true;
+            download.StartPosition = FormStartPosition.Manual;
+            DataTable dtSmsSend = dgvSms.DataSource as DataTable;
+            if (dtSmsSend != null && dtSmsSend.Columns.Contains("FSelect"))
+            {
+                foreach (DataRow tDr in dtSmsSend.Select("FSelect = true"))
+                {
+                    download.AddReceiver(tDr["FSmsMobile"].ToString());
+                }
+            }
+            download.Show(null);
+        }
+
+        /// <summary>
+        /// Mouse-up on the end calendar commits at once, so a click both hides it and runs a query.
+        /// </summary>
+        private void CalendarEndMouseUp(object sender, MouseEventArgs e)
+        {
+            CalendarEndLeave(null, null);
+        }
+
+        private void CalendarBeginMouseUp(object sender, MouseEventArgs e)
+        {
+            CalendarBeginClose(null, null);
+        }
+
+        private void CalendarEndDateChanged(object sender, DateRangeEventArgs e)
+        {
+            // The text gets the picked day plus one, so the exclusive end bound still covers the
+            // picked day. Picking day D gives D+1.
+            DateTime dtmp=calendarEnd.SelectionEnd.Date.AddDays(1);
+            this.txtDateEnd.Text = dtmp.Date.ToString("yyyy-MM-dd");
+        }
+
+        private void CalendarEndLeave(object sender, EventArgs e)
+        {
+            DateTime dtmp;
+            dtmp = calendarEnd.SelectionEnd.Date.AddDays(1);
+            this.txtDateEnd.Text = dtmp.Date.ToString("yyyy-MM-dd");
+            this.calendarEnd.Visible = false;
+
+            BtnFoundClick(null, null);
+        }
+
+        private void CalendarBeginMouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            this.calendarBegin.Visible = true;
+        }
+
+        private void CalendarEndMouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            this.calendarEnd.Visible = true;
+        }
+
+        private void CalendarBeginDateChanged(object sender, DateRangeEventArgs e)
+        {
+            // The begin date is inclusive, so the picked day is used unchanged.
+            DateTime dtBM = calendarBegin.SelectionStart.Date;
+            this.txtDateBegin.Text = dtBM.ToString("yyyy-MM-dd");
+        }
+
+        private void CalendarBeginLeave(object sender, EventArgs e)
+        {
+            DateTime dtBM;
+
+            dtBM = calendarBegin.SelectionStart.Date;
+            this.txtDateBegin.Text = dtBM.ToString("yyyy-MM-dd");
+            this.calendarBegin.Visible = false;
+
+            BtnFoundClick(null, null);
+        }
+
+        private void CalendarBeginClose(object sender, EventArgs e)
+        {
+            DateTime dtBM;
+
+            dtBM = calendarBegin.SelectionStart.Date;
+            this.txtDateBegin.Text = dtBM.ToString("yyyy-MM-dd");
+            this.calendarBegin.Visible = false;
+
+            BtnFoundClick(null, null);
+        }
+
+        /// <summary>
+        /// The control stays hidden while the modal import dialog is open and is shown again when
+        /// it closes.
+        /// </summary>
+        private void BtnFileMouseClick(object sender, MouseEventArgs e)
+        {
+            Hide();
+            FormSmsFile smsFile = new FormSmsFile();
+            smsFile.Name = "sms.file";
+            smsFile.StartPosition = FormStartPosition.Manual;
+            smsFile.ShowDialog(null);
+            Show();
+        }
+
+        private void DgvSmsRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            try
+            {
+                Tools.SetDataGridViewRowNum(sender, e);
+            }
+            catch (Exception)
+            { }
+        }
+
+        private void TvMenuDoubleClick(object sender, EventArgs e)
+        {
+            Hide();
+            FormSmsCst custom = new FormSmsCst();
+            custom.Category = tvMenu.SelectedNode == null ? "" : tvMenu.SelectedNode.Text;
+            // FormDivide finds this form by the name sms.cst and hands it the sample list.
+            custom.Name = "sms.cst";
+            custom.StartPosition = FormStartPosition.Manual;
+            custom.ShowDialog(null);
+            Show();
+        }
+
+        private void ShowCustomerForm(object sender, EventArgs e)
+        {
+            Hide();
+            FormSmsCst custom = new FormSmsCst();
+            custom.Name = "sms.cst";
+            custom.StartPosition = FormStartPosition.Manual;
+            custom.ShowDialog(null);
+            Show();
+        }
+
+        private void LnkDivideLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            FormDivide divide = new FormDivide();
+            divide.ShowDialog();
+        }
+
         protected override void Dispose(bool disposing)
         {
-            if (disposing) {
-                if (components != null) {
+            if (disposing)
+            {
+
+                if (components != null)
+                {
                     components.Dispose();
                 }
             }
             base.Dispose(disposing);
         }
-        #endregion
-        
-        #region Windows Forms Designer generated code
-        /// <summary>
-		/// This method is required for Windows Forms designer support.
-		/// Do not change the method contents inside the source code editor. The Forms designer might
-		/// not be able to load this method if it was changed manually.
-		/// </summary>
-		private void InitializeComponent()
-		{
+
+        private void InitializeComponent()
+        {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UCSms));
-            this.NewAddSmsButton = new System.Windows.Forms.Button();
-            this.panelCheckClient = new System.Windows.Forms.Panel();
-            this.Pagelabel = new System.Windows.Forms.Label();
-            this.ShowOnePage = new System.Windows.Forms.LinkLabel();
-            this.ShowNextPage = new System.Windows.Forms.LinkLabel();
-            this.dataGridViewClient = new System.Windows.Forms.DataGridView();
-            this.timerUpdateLog = new System.Windows.Forms.Timer(this.components);
-            this.EditAddress = new System.Windows.Forms.LinkLabel();
-            this.SendSmsButton = new System.Windows.Forms.Button();
-            this.ResetSelectClientGridviewButton = new System.Windows.Forms.Button();
-            this.panelSelect = new System.Windows.Forms.Panel();
-            this.label3 = new System.Windows.Forms.Label();
-            this.textBoxService_Tel = new System.Windows.Forms.TextBox();
-            this.textBoxClassID = new System.Windows.Forms.TextBox();
-            this.panelControl = new System.Windows.Forms.Panel();
-            this.buttonClassIDSelect = new System.Windows.Forms.Button();
-            this.label2 = new System.Windows.Forms.Label();
-            this.monthCalEndTime = new System.Windows.Forms.MonthCalendar();
-            this.monthCalBeginTime = new System.Windows.Forms.MonthCalendar();
-            this.SelectLastContactClient = new System.Windows.Forms.CheckBox();
-            this.panel1 = new System.Windows.Forms.Panel();
-            this.linkShowNoticClient = new System.Windows.Forms.LinkLabel();
-            this.panel_CheckClient_Other_Select = new System.Windows.Forms.Panel();
-            this.imageFlush = new System.Windows.Forms.ImageList(this.components);
-            this.panelUrl = new System.Windows.Forms.Panel();
-            this.panelSelectClientOther = new System.Windows.Forms.Panel();
-            this.label4 = new System.Windows.Forms.Label();
-            this.panelChildSelect = new System.Windows.Forms.Panel();
-            this.selectTreeView = new System.Windows.Forms.TreeView();
-            this.buttonNewTmp = new System.Windows.Forms.Button();
-            this.panelControl.SuspendLayout();
-            this.panelSelect.SuspendLayout();
-            this.panelCheckClient.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewClient)).BeginInit();
-            this.panel1.SuspendLayout();
-            this.panel_CheckClient_Other_Select.SuspendLayout();
-            this.panelUrl.SuspendLayout();
-            this.panelSelectClientOther.SuspendLayout();
-            this.panelChildSelect.SuspendLayout();
+            this.imageList = new ImageList(this.components);
+            this.timer = new System.Windows.Forms.Timer(this.components);
+            this.panelTop = new Panel();
+            this.lblTitle = new Label();
+            this.panelDate = new Panel();
+            this.lblDate = new Label();
+            this.lblBegin = new Label();
+            this.txtDateBegin = new TextBox();
+            this.lblEnd = new Label();
+            this.txtDateEnd = new TextBox();
+            this.btnFound = new Button();
+            this.panelTools = new Panel();
+            this.btnExport = new Button();
+            this.btnFilter = new Button();
+            this.btnDownload = new Button();
+            this.btnFile = new Button();
+            this.chkCustom = new CheckBox();
+            this.panelSearch = new Panel();
+            this.panelCalendarBegin = new Panel();
+            this.calendarBegin = new MonthCalendar();
+            this.panelCalendarEnd = new Panel();
+            this.calendarEnd = new MonthCalendar();
+            this.tvMenu = new TreeView();
+            this.grpSms = new GroupBox();
+            this.panelGrid = new Panel();
+            this.dgvSms = new DataGridView();
+            this.panelBottom = new Panel();
+            this.lnkKdmc = new LinkLabel();
+            this.lnkDatabase = new LinkLabel();
+            this.lnkSmsWeb = new LinkLabel();
+            this.lnkDivide = new LinkLabel();
             this.SuspendLayout();
-            // 
-            // NewAddSmsButton
-            // 
-            this.NewAddSmsButton.Location = new System.Drawing.Point(1, 6);
-            this.NewAddSmsButton.Name = "NewAddSmsButton";
-            this.NewAddSmsButton.Size = new System.Drawing.Size(52, 24);
-            this.NewAddSmsButton.TabIndex = 0;
-            this.NewAddSmsButton.Text = "新增";
-            this.NewAddSmsButton.UseVisualStyleBackColor = true;
-            this.NewAddSmsButton.Click += new System.EventHandler(this.NewAddSmsButtonClick);
-            // 
-            // panelCheckClient
-            // 
-            this.panelCheckClient.AutoScroll = true;
-            this.panelCheckClient.Controls.Add(this.Pagelabel);
-            this.panelCheckClient.Controls.Add(this.ShowOnePage);
-            this.panelCheckClient.Controls.Add(this.ShowNextPage);
-            this.panelCheckClient.Controls.Add(this.dataGridViewClient);
-            this.panelCheckClient.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelCheckClient.Location = new System.Drawing.Point(0, 0);
-            this.panelCheckClient.Name = "panelCheckClient";
-            this.panelCheckClient.Size = new System.Drawing.Size(693, 590);
-            this.panelCheckClient.TabIndex = 2;
-            // 
-            // Pagelabel
-            // 
-            this.Pagelabel.AutoSize = true;
-            this.Pagelabel.Font = new System.Drawing.Font("SimSun", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.Pagelabel.ForeColor = System.Drawing.Color.Red;
-            this.Pagelabel.Location = new System.Drawing.Point(598, 570);
-            this.Pagelabel.Name = "Pagelabel";
-            this.Pagelabel.Size = new System.Drawing.Size(0, 14);
-            this.Pagelabel.TabIndex = 16;
-            // 
-            // ShowOnePage
-            // 
-            this.ShowOnePage.AutoSize = true;
-            this.ShowOnePage.Location = new System.Drawing.Point(351, 567);
-            this.ShowOnePage.Name = "ShowOnePage";
-            this.ShowOnePage.Size = new System.Drawing.Size(53, 17);
-            this.ShowOnePage.TabIndex = 15;
-            this.ShowOnePage.TabStop = true;
-            this.ShowOnePage.Text = "上一页";
-            this.ShowOnePage.Visible = false;
-            this.ShowOnePage.Click += new System.EventHandler(this.LinkLabel1Click);
-            // 
-            // ShowNextPage
-            // 
-            this.ShowNextPage.AutoSize = true;
-            this.ShowNextPage.Location = new System.Drawing.Point(419, 567);
-            this.ShowNextPage.Name = "ShowNextPage";
-            this.ShowNextPage.Size = new System.Drawing.Size(53, 17);
-            this.ShowNextPage.TabIndex = 14;
-            this.ShowNextPage.TabStop = true;
-            this.ShowNextPage.Text = "下一页";
-            this.ShowNextPage.Visible = false;
-            this.ShowNextPage.Click += new System.EventHandler(this.LinkLabel2Click);
-            // 
-            // dataGridViewClient
-            // 
-            this.dataGridViewClient.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridViewClient.Location = new System.Drawing.Point(0, 0);
-            this.dataGridViewClient.Name = "dataGridViewClient";
-            this.dataGridViewClient.RowTemplate.Height = 23;
-            this.dataGridViewClient.Size = new System.Drawing.Size(671, 559);
-            this.dataGridViewClient.TabIndex = 1;
-            this.dataGridViewClient.SelectionChanged += new System.EventHandler(this.DataGridViewClientSelectionChanged);
-            this.dataGridViewClient.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DoOnShowCustomerInfo);
-            this.dataGridViewClient.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.DGVServicePlanRowPostPaint);
-            // 
-            // timerUpdateLog
-            // 
-            this.timerUpdateLog.Enabled = true;
-            this.timerUpdateLog.Interval = 50;
-            this.timerUpdateLog.Tick += new System.EventHandler(this.TimerUpdateLogTick);
-            // 
-            // EditAddress
-            // 
-            this.EditAddress.Location = new System.Drawing.Point(312, 10);
-            this.EditAddress.Name = "EditAddress";
-            this.EditAddress.Size = new System.Drawing.Size(84, 16);
-            this.EditAddress.TabIndex = 4;
-            this.EditAddress.TabStop = true;
-            this.EditAddress.Text = "编辑群发地址";
-            this.EditAddress.Visible = false;
-            this.EditAddress.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.doDblClick);
-            // 
-            // SendSmsButton
-            // 
-            this.SendSmsButton.Location = new System.Drawing.Point(132, 3);
-            this.SendSmsButton.Name = "SendSmsButton";
-            this.SendSmsButton.Size = new System.Drawing.Size(67, 24);
-            this.SendSmsButton.TabIndex = 0;
-            this.SendSmsButton.Text = "发送";
-            this.SendSmsButton.UseVisualStyleBackColor = true;
-            this.SendSmsButton.Click += new System.EventHandler(this.SendSmsButtonClick);
-            // 
-            // ResetSelectClientGridviewButton
-            // 
-            this.ResetSelectClientGridviewButton.Location = new System.Drawing.Point(460, 6);
-            this.ResetSelectClientGridviewButton.Name = "ResetSelectClientGridviewButton";
-            this.ResetSelectClientGridviewButton.Size = new System.Drawing.Size(63, 24);
-            this.ResetSelectClientGridviewButton.TabIndex = 7;
-            this.ResetSelectClientGridviewButton.Text = "重置";
-            this.ResetSelectClientGridviewButton.UseVisualStyleBackColor = true;
-            this.ResetSelectClientGridviewButton.Click += new System.EventHandler(this.OnCService);
-            // 
-            // panelSelect
-            // 
-            this.panelSelect.Controls.Add(this.label3);
-            this.panelSelect.Controls.Add(this.textBoxService_Tel);
-            this.panelSelect.Controls.Add(this.textBoxClassID);
-            this.panelSelect.Controls.Add(this.panelControl);
-            this.panelSelect.Controls.Add(this.buttonClassIDSelect);
-            this.panelSelect.Controls.Add(this.label2);
-            this.panelSelect.Controls.Add(this.monthCalEndTime);
-            this.panelSelect.Controls.Add(this.monthCalBeginTime);
-            this.panelSelect.Controls.Add(this.SelectLastContactClient);
-            this.panelSelect.Controls.Add(this.panel1);
-            this.panelSelect.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelSelect.Location = new System.Drawing.Point(0, 0);
-            this.panelSelect.Name = "panelSelect";
-            this.panelSelect.Size = new System.Drawing.Size(693, 590);
-            this.panelSelect.TabIndex = 9;
-            // 
-            // label3
-            // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(352, 89);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(65, 17);
-            this.label3.TabIndex = 32;
-            this.label3.Text = "多少天内";
-            // 
-            // textBoxService_Tel
-            // 
-            this.textBoxService_Tel.Location = new System.Drawing.Point(9, 58);
-            this.textBoxService_Tel.Name = "textBoxService_Tel";
-            this.textBoxService_Tel.ReadOnly = true;
-            this.textBoxService_Tel.Size = new System.Drawing.Size(174, 23);
-            this.textBoxService_Tel.TabIndex = 30;
-            // 
-            // textBoxClassID
-            // 
-            this.textBoxClassID.Location = new System.Drawing.Point(336, 24);
-            this.textBoxClassID.Name = "textBoxClassID";
-            this.textBoxClassID.Size = new System.Drawing.Size(217, 23);
-            this.textBoxClassID.TabIndex = 29;
-            this.textBoxClassID.TextChanged += new System.EventHandler(this.TextBoxClassIDTextChanged);
-            // 
-            // panelControl
-            // 
-            this.panelControl.AutoScroll = true;
-            this.panelControl.BackColor = System.Drawing.Color.White;
-            this.panelControl.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panelControl.Controls.Add(this.SendSmsButton);
-            this.panelControl.Controls.Add(this.ResetSelectClientGridviewButton);
-            this.panelControl.Controls.Add(this.NewAddSmsButton);
-            this.panelControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelControl.Location = new System.Drawing.Point(0, 118);
-            this.panelControl.Name = "panelControl";
-            this.panelControl.Size = new System.Drawing.Size(693, 472);
-            this.panelControl.TabIndex = 30;
-            // 
-            // buttonClassIDSelect
-            // 
-            this.buttonClassIDSelect.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttonClassIDSelect.Image = SMS.Properties.Resources.select;
-            this.buttonClassIDSelect.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.buttonClassIDSelect.Location = new System.Drawing.Point(554, 22);
-            this.buttonClassIDSelect.Name = "buttonClassIDSelect";
-            this.buttonClassIDSelect.Size = new System.Drawing.Size(29, 30);
-            this.buttonClassIDSelect.TabIndex = 28;
-            this.buttonClassIDSelect.UseVisualStyleBackColor = true;
-            this.buttonClassIDSelect.Click += new System.EventHandler(this.btn_BoxClassIDClick);
-            // 
-            // label2
-            // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(263, 186);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(181, 17);
-            this.label2.TabIndex = 8;
-            this.label2.Text = "可以双击日历进行时间选择";
-            // 
-            // monthCalEndTime
-            // 
-            this.monthCalEndTime.Location = new System.Drawing.Point(336, 56);
-            this.monthCalEndTime.MaxSelectionCount = 1;
-            this.monthCalEndTime.Name = "monthCalEndTime";
-            this.monthCalEndTime.TabIndex = 7;
-            this.monthCalEndTime.DateChanged += new System.Windows.Forms.DateRangeEventHandler(this.SelectConditionChanged);
-            // 
-            // monthCalBeginTime
-            // 
-            this.monthCalBeginTime.Location = new System.Drawing.Point(22, 114);
-            this.monthCalBeginTime.MaxSelectionCount = 1;
-            this.monthCalBeginTime.Name = "monthCalBeginTime";
-            this.monthCalBeginTime.TabIndex = 0;
-            this.monthCalBeginTime.DateChanged += new System.Windows.Forms.DateRangeEventHandler(this.SelectConditionChanged);
-            // 
-            // SelectLastContactClient
-            // 
-            this.SelectLastContactClient.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.SelectLastContactClient.Location = new System.Drawing.Point(623, 89);
-            this.SelectLastContactClient.Name = "SelectLastContactClient";
-            this.SelectLastContactClient.Size = new System.Drawing.Size(67, 18);
-            this.SelectLastContactClient.TabIndex = 6;
-            this.SelectLastContactClient.Text = "筛选";
-            this.SelectLastContactClient.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.SelectLastContactClient.UseVisualStyleBackColor = true;
-            this.SelectLastContactClient.CheckedChanged += new System.EventHandler(this.SelectConditionChanged);
-            // 
-            // panel1
-            // 
-            this.panel1.AutoScroll = true;
-            this.panel1.BackColor = System.Drawing.Color.White;
-            this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel1.Controls.Add(this.linkShowNoticClient);
-            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panel1.Location = new System.Drawing.Point(0, 0);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(693, 118);
-            this.panel1.TabIndex = 29;
-            // 
-            // linkShowNoticClient
-            // 
-            this.linkShowNoticClient.BackColor = System.Drawing.Color.White;
-            this.linkShowNoticClient.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.linkShowNoticClient.LinkArea = new System.Windows.Forms.LinkArea(0, 13);
-            this.linkShowNoticClient.Location = new System.Drawing.Point(3, 5);
-            this.linkShowNoticClient.Name = "linkShowNoticClient";
-            this.linkShowNoticClient.Size = new System.Drawing.Size(682, 103);
-            this.linkShowNoticClient.TabIndex = 20;
-            this.linkShowNoticClient.TabStop = true;
-            this.linkShowNoticClient.Text = "点击群发设置:";
-            this.linkShowNoticClient.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.DoUrlClick);
-            // 
-            // panel_CheckClient_Other_Select
-            // 
-            this.panel_CheckClient_Other_Select.Controls.Add(this.panelCheckClient);
-            this.panel_CheckClient_Other_Select.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panel_CheckClient_Other_Select.Location = new System.Drawing.Point(60, 0);
-            this.panel_CheckClient_Other_Select.Name = "panel_CheckClient_Other_Select";
-            this.panel_CheckClient_Other_Select.Size = new System.Drawing.Size(693, 590);
-            this.panel_CheckClient_Other_Select.TabIndex = 11;
-            // 
-            // imageFlush
-            // 
-            this.imageFlush.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageFlush.ImageStream")));
-            this.imageFlush.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageFlush.Images.SetKeyName(0, "refresh(K_H_CRM).bmp");
-            // 
-            // panelUrl
-            // 
-            this.panelUrl.Controls.Add(this.EditAddress);
-            this.panelUrl.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panelUrl.Location = new System.Drawing.Point(0, 0);
-            this.panelUrl.Name = "panelUrl";
-            this.panelUrl.Size = new System.Drawing.Size(693, 30);
-            this.panelUrl.TabIndex = 12;
-            // 
-            // panelSelectClientOther
-            // 
-            this.panelSelectClientOther.Controls.Add(this.panel_CheckClient_Other_Select);
-            this.panelSelectClientOther.Controls.Add(this.panelChildSelect);
-            this.panelSelectClientOther.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelSelectClientOther.Location = new System.Drawing.Point(0, 30);
-            this.panelSelectClientOther.Name = "panelSelectClientOther";
-            this.panelSelectClientOther.Size = new System.Drawing.Size(753, 590);
-            this.panelSelectClientOther.TabIndex = 13;
-            // 
-            // label4
-            // 
-            this.label4.AutoSize = true;
-            this.label4.Font = new System.Drawing.Font("SimSun", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.label4.ForeColor = System.Drawing.Color.Blue;
-            this.label4.Location = new System.Drawing.Point(363, 65);
-            this.label4.Name = "label4";
-            this.label4.Size = new System.Drawing.Size(0, 14);
-            this.label4.TabIndex = 20;
-            // 
-            // panelChildSelect
-            // 
-            this.panelChildSelect.Controls.Add(this.selectTreeView);
-            this.panelChildSelect.Dock = System.Windows.Forms.DockStyle.Left;
-            this.panelChildSelect.Location = new System.Drawing.Point(0, 0);
-            this.panelChildSelect.Name = "panelChildSelect";
-            this.panelChildSelect.Size = new System.Drawing.Size(60, 590);
-            this.panelChildSelect.TabIndex = 13;
-            // 
-            // selectTreeView
-            // 
-            this.selectTreeView.Dock = System.Windows.Forms.DockStyle.Right;
-            this.selectTreeView.Location = new System.Drawing.Point(3, 0);
-            this.selectTreeView.Name = "selectTreeView";
-            this.selectTreeView.Size = new System.Drawing.Size(57, 590);
-            this.selectTreeView.TabIndex = 0;
-            // 
-            // buttonNewTmp
-            // 
-            this.buttonNewTmp.Location = new System.Drawing.Point(387, 10);
-            this.buttonNewTmp.Name = "buttonNewTmp";
-            this.buttonNewTmp.Size = new System.Drawing.Size(121, 22);
-            this.buttonNewTmp.TabIndex = 9;
-            this.buttonNewTmp.Text = "生成图文代码";
-            this.buttonNewTmp.UseVisualStyleBackColor = true;
-            this.buttonNewTmp.Visible = false;
-            this.buttonNewTmp.Click += new System.EventHandler(this.ButtonNewTmpClick);
-            // 
-            // UCSms
-            // 
-            this.Controls.Add(this.panelSelectClientOther);
-            this.Controls.Add(this.panelUrl);
-            this.Size = new System.Drawing.Size(753, 620);
-            this.panelControl.ResumeLayout(false);
-            this.panelControl.PerformLayout();
-            this.panelSelect.ResumeLayout(false);
-            this.panelSelect.PerformLayout();
-            this.panelCheckClient.ResumeLayout(false);
-            this.panelCheckClient.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewClient)).EndInit();
-            this.panel1.ResumeLayout(false);
-            this.panel_CheckClient_Other_Select.ResumeLayout(false);
-            this.panelUrl.ResumeLayout(false);
-            this.panelUrl.PerformLayout();
-            this.panelSelectClientOther.ResumeLayout(false);
-            this.panelChildSelect.ResumeLayout(false);
+
+            this.imageList.ColorDepth = ColorDepth.Depth32Bit;
+            this.imageList.ImageSize = new Size(16, 16);
+            this.timer.Interval = 1000;
+
+            this.lblTitle.AutoSize = true;
+            this.lblTitle.Location = new Point(8, 10);
+            this.lblTitle.Text = "短信记录";
+
+            this.lblDate.AutoSize = true;
+            this.lblDate.Location = new Point(4, 10);
+            this.lblDate.Text = "发送日期";
+            this.lblBegin.AutoSize = true;
+            this.lblBegin.Location = new Point(64, 10);
+            this.lblBegin.Text = "从";
+            this.txtDateBegin.Location = new Point(84, 6);
+            this.txtDateBegin.Size = new Size(90, 21);
+            this.txtDateBegin.MouseDoubleClick += new MouseEventHandler(this.CalendarBeginMouseDoubleClick);
+            this.lblEnd.AutoSize = true;
+            this.lblEnd.Location = new Point(180, 10);
+            this.lblEnd.Text = "到";
+            this.txtDateEnd.Location = new Point(200, 6);
+            this.txtDateEnd.Size = new Size(90, 21);
+            this.txtDateEnd.MouseDoubleClick += new MouseEventHandler(this.CalendarEndMouseDoubleClick);
+            this.btnFound.Location = new Point(298, 4);
+            this.btnFound.Size = new Size(70, 25);
+            this.btnFound.Text = "查询";
+            this.btnFound.Click += new EventHandler(this.BtnFoundClick);
+            this.panelDate.Location = new Point(80, 0);
+            this.panelDate.Size = new Size(376, 34);
+            this.panelDate.Controls.Add(this.lblDate);
+            this.panelDate.Controls.Add(this.lblBegin);
+            this.panelDate.Controls.Add(this.txtDateBegin);
+            this.panelDate.Controls.Add(this.lblEnd);
+            this.panelDate.Controls.Add(this.txtDateEnd);
+            this.panelDate.Controls.Add(this.btnFound);
+
+            this.btnExport.Location = new Point(4, 4);
+            this.btnExport.Size = new Size(70, 25);
+            this.btnExport.Text = "导出";
+            this.btnExport.Click += new EventHandler(this.BtnExportClick);
+            this.btnFilter.Location = new Point(78, 4);
+            this.btnFilter.Size = new Size(70, 25);
+            this.btnFilter.Text = "筛选";
+            this.btnFilter.Click += new EventHandler(this.BtnFilterClick);
+            this.btnDownload.Location = new Point(152, 4);
+            this.btnDownload.Size = new Size(70, 25);
+            this.btnDownload.Text = "快递";
+            this.btnDownload.Click += new EventHandler(this.BtnDownloadClick);
+            this.btnFile.Location = new Point(226, 4);
+            this.btnFile.Size = new Size(70, 25);
+            this.btnFile.Text = "号码文件";
+            this.btnFile.MouseClick += new MouseEventHandler(this.BtnFileMouseClick);
+            this.chkCustom.AutoSize = true;
+            this.chkCustom.Location = new Point(304, 8);
+            this.chkCustom.Text = "自定义";
+            this.chkCustom.Click += new EventHandler(this.CheckBox1Click);
+            this.panelTools.Dock = DockStyle.Right;
+            this.panelTools.Width = 380;
+            this.panelTools.Controls.Add(this.btnExport);
+            this.panelTools.Controls.Add(this.btnFilter);
+            this.panelTools.Controls.Add(this.btnDownload);
+            this.panelTools.Controls.Add(this.btnFile);
+            this.panelTools.Controls.Add(this.chkCustom);
+
+            this.panelTop.Dock = DockStyle.Top;
+            this.panelTop.Height = 34;
+            this.panelTop.Controls.Add(this.lblTitle);
+            this.panelTop.Controls.Add(this.panelDate);
+            this.panelTop.Controls.Add(this.panelTools);
+
+            this.calendarBegin.DateChanged += new DateRangeEventHandler(this.CalendarBeginDateChanged);
+            this.calendarBegin.MouseUp += new MouseEventHandler(this.CalendarBeginMouseUp);
+            this.calendarBegin.Leave += new EventHandler(this.CalendarBeginLeave);
+            this.panelCalendarBegin.Dock = DockStyle.Top;
+            this.panelCalendarBegin.Height = 170;
+            this.panelCalendarBegin.Controls.Add(this.calendarBegin);
+            this.calendarEnd.DateChanged += new DateRangeEventHandler(this.CalendarEndDateChanged);
+            this.calendarEnd.MouseUp += new MouseEventHandler(this.CalendarEndMouseUp);
+            this.calendarEnd.Leave += new EventHandler(this.CalendarEndLeave);
+            this.panelCalendarEnd.Dock = DockStyle.Top;
+            this.panelCalendarEnd.Height = 170;
+            this.panelCalendarEnd.Controls.Add(this.calendarEnd);
+            this.tvMenu.Dock = DockStyle.Fill;
+            this.tvMenu.ImageList = this.imageList;
+            this.tvMenu.DoubleClick += new EventHandler(this.TvMenuDoubleClick);
+            this.panelSearch.Dock = DockStyle.Left;
+            this.panelSearch.Width = 230;
+            this.panelSearch.Controls.Add(this.tvMenu);
+            this.panelSearch.Controls.Add(this.panelCalendarEnd);
+            this.panelSearch.Controls.Add(this.panelCalendarBegin);
+
+            this.dgvSms.Dock = DockStyle.Fill;
+            this.dgvSms.AllowUserToAddRows = false;
+            this.dgvSms.ReadOnly = true;
+            this.dgvSms.CellClick += new DataGridViewCellEventHandler(this.DgvSmsCellClick);
+            this.dgvSms.RowPostPaint += new DataGridViewRowPostPaintEventHandler(this.DgvSmsRowPostPaint);
+            this.panelGrid.Dock = DockStyle.Fill;
+            this.panelGrid.Controls.Add(this.dgvSms);
+
+            this.lnkKdmc.AutoSize = true;
+            this.lnkKdmc.Location = new Point(8, 8);
+            this.lnkKdmc.Text = "快递面单";
+            this.lnkKdmc.LinkClicked += new LinkLabelLinkClickedEventHandler(this.LnkKdmcLinkClicked);
+            this.lnkDatabase.AutoSize = true;
+            this.lnkDatabase.Location = new Point(90, 8);
+            this.lnkDatabase.Text = "客户资料";
+            this.lnkDatabase.LinkClicked += new LinkLabelLinkClickedEventHandler(this.LnkDatabaseLinkClicked);
+            this.lnkSmsWeb.AutoSize = true;
+            this.lnkSmsWeb.Location = new Point(172, 8);
+            this.lnkSmsWeb.Text = "网页短信";
+            this.lnkSmsWeb.LinkClicked += new LinkLabelLinkClickedEventHandler(this.LnkSmsWebLinkClicked);
+            this.lnkDivide.AutoSize = true;
+            this.lnkDivide.Location = new Point(254, 8);
+            this.lnkDivide.Text = "客户分配";
+            this.lnkDivide.LinkClicked += new LinkLabelLinkClickedEventHandler(this.LnkDivideLinkClicked);
+            this.panelBottom.Dock = DockStyle.Bottom;
+            this.panelBottom.Height = 30;
+            this.panelBottom.Controls.Add(this.lnkKdmc);
+            this.panelBottom.Controls.Add(this.lnkDatabase);
+            this.panelBottom.Controls.Add(this.lnkSmsWeb);
+            this.panelBottom.Controls.Add(this.lnkDivide);
+
+            this.grpSms.Dock = DockStyle.Fill;
+            this.grpSms.Text = "发送记录";
+            this.grpSms.Controls.Add(this.panelGrid);
+            this.grpSms.Controls.Add(this.panelBottom);
+
+            this.Controls.Add(this.grpSms);
+            this.Controls.Add(this.panelSearch);
+            this.Controls.Add(this.panelTop);
+            this.Name = "UCSms";
+            this.Size = new Size(960, 600);
             this.ResumeLayout(false);
-		}
-
-        #endregion
-
-		public UCSms()
-		{
-			InitializeComponent();
-		}
-
-        #region 页面初始化
-        
-        void LinkLabel1Click(object sender, EventArgs e)
-		{
-			this.ShowNextPage.Visible=true;
-			if(ServerPC.PageIndex>1){
-				ServerPC.PageIndex--;
-			}else{
-				ShowOnePage.Visible=false;
-				return;
-			}
-			((DataTable)this.dataGridViewClient.DataSource).Clear();
-			tree_bind(false);
-			doPagesControl();			
-		}
-		
-		void BtnChkCsmLevelClick(object sender, EventArgs e)
-		{
-			this.ShowNextPage.Visible=true;
-			if(ServerPC.PageIndex>1){
-				ServerPC.PageIndex--;
-			}else{
-				this.ShowOnePage.Visible=false;
-				return;
-			}
-			((DataTable)this.dataGridViewClient.DataSource).Clear();
-			tree_bind(false);
-			doPagesControl();	
-		}
-		void LinkLabel2Click(object sender, EventArgs e)
-		{
-			this.ShowOnePage.Visible=true;
-			if(ServerPC.PageIndex<allPages){
-				ServerPC.PageIndex++;
-			}else{
-				this.ShowNextPage.Visible=false;
-				return;
-			}
-			((DataTable)this.dataGridViewClient.DataSource).Clear();
-			tree_bind(false);
-			
-			doPagesControl();
-		}
-		void BtnChkCsmBrandClick(object sender, EventArgs e)
-		{
-			this.ShowOnePage.Visible=true;
-			if(ServerPC.PageIndex<allPages){
-				ServerPC.PageIndex++;
-			}else{
-				this.ShowNextPage.Visible=false;
-				return;
-			}
-			((DataTable)this.dataGridViewClient.DataSource).Clear();
-			tree_bind(false);
-			
-			doPagesControl();
-		}
-		
-		public void showSmsGridView(){
-			ShowSms ShowSmsData=new ShowSms("", BusinessCode.Instance.csmSelect);
-			 dataGridViewClient.DataSource=ShowSmsData.ShowCreateData();
-			 this.dataGridViewClient.Visible=true;	
-			 // Sizes the grid to the whole control, not to its parent panel.
-			 dataGridViewClient.Size = new Size(this.Width,this.Height);
-		}
-		
-		void DoOnShowCustomerInfo(object sender, DataGridViewCellEventArgs e)
-		{
-		}
-		
-		#endregion
-		
-		#region 操作方法区
-		
-		void Button1Click(object sender, EventArgs e)
-		{
-			this.panelChildSelect.Show();
-		
-			this.panelSelectClientOther.Controls.Clear();
-			this.panelSelectClientOther.Controls.Add(this.panelChildSelect);
-		
-			this.panelSelectClientOther.Controls.Add(this.panelSelect);
-
-			this.panelUrl.Hide();
-			this.panelControl.Show();
-			this.panelSelect.Show();
-			
-			//树的绑定
-			DataSetFlybirdSales dataFlybirdSales = new DataSetFlybirdSales();
-			TreeViewEntity GetTreeEntity = dataFlybirdSales.dataTreeViewGetData("CSM",AllClass.Instance.user_Workgroup_ID,(string) AllClass.Instance.get_XmlInforValue("TreeCustomerClass") ,(string) AllClass.Instance.get_XmlInforValue("CustomClassDefault") );
-			if(GetTreeEntity!=null)
-			{
-				this.selectTreeView.Nodes.Clear();
-				this.selectTreeView.Nodes.Add(createTreeNode(GetTreeEntity));
-				this.selectTreeView.Nodes[0].Expand();		
-			}
-			else{
-				selectTreeView.Nodes.Clear();
-				TreeNode tempTreeNode = new TreeNode();
-				tempTreeNode.Text="客户分类";
-				tempTreeNode.Tag="";
-				selectTreeView.Nodes.Add(tempTreeNode);
-				this.selectTreeView.Nodes[0].Expand();
-			}
-					
-			doTreeViewNodeEven();
-		}
-
-		void DoUrlClick(object sender, LinkLabelLinkClickedEventArgs e)
-		{
-			this.panelUrl.Hide();
-			this.panelControl.Hide();
-			this.panelChildSelect.Hide();
-			this.panelSelect.Hide();
-			this.panelSelectClientOther.Controls.Clear();
-			this.panelSelectClientOther.Controls.Add(this.panelUrl);
-			
-			this.panelCheckClient.Size = new System.Drawing.Size(753, this.Height);
-			this.panelSelectClientOther.Controls.Add(this.panelCheckClient);
-		
-			this.EditAddress.Visible = true;
-			this.panelUrl.Show();
-			this.panelCheckClient.Location = new System.Drawing.Point(0,this.panelUrl.Height);
-		}
-		
-		void TextBoxClassIDTextChanged(object sender, EventArgs e)
-		{
-			this.setClassID();
-		}
-		
-		#endregion
-
-        #region 双击显示群发地址 
-        void doDblClick(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
-		{
-			if(m_selectSendAddress == 1)
-			{
-			this.panelUrl.Hide();
-			this.panelControl.Hide();
-			this.panelSelect.Hide();
-			this.panelChildSelect.Hide();
-			this.panelSelectClientOther.Controls.Clear();
-			
-			
-			this.panelCheckClient.Size = new System.Drawing.Size(753, this.Height); 
-
-			this.panelSelectClientOther.Controls.Add(this.panelUrl);
-			
-			if(BusinessCode.Instance.m_nEnabledBatchSelectCustomer==1)addSelect();
-			
-			
-			this.panelSelectClientOther.Controls.Add(this.panelCheckClient);
-			
-			this.EditAddress.Visible = false;
-			if(BusinessCode.Instance.m_nEnabledBatchSelectCustomer==1)
-			{
-				string recordSql;
-				recordSql = "注意：      数据备份的取值范围只能是从2001年到当前日期！"+ "\r\n";
-				ShowSms showSms = new ShowSms();
-				showSms.GetUrlString(recordSql);
-			}
-			}
-		}
-		
-		void btn_BoxClassIDClick(object sender, EventArgs e)
-		{
-			//选择内容群发类别
-			if(BusinessCode.Instance.m_nEnabledBatchSelectCustomer==1)
-			{
-			this.textBoxClassID.Text =  MText.selectClassMessage(AllClass.Instance.user_Workgroup_ID);
-			}
-		}
-		#endregion
-	}
-
+        }
+    }
 }
