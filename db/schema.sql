@@ -76,7 +76,7 @@ INSERT INTO Customer (UnitName, Contact, Mobile, Address, Category, Birthday) VA
  ('西山茶叶店', '赵敏', '13600136004', '杭州市西湖区龙井路8号', '普通客户', '1992-01-30'),
  ('星光文具店', '陈晨', '13500135005', '南京市鼓楼区中山路66号', '潜在客户', '1990-05-17');
 
--- notices (issue 8): NoticeService, the notice dialog FormFirstNotice, the main window's notice thread.
+-- notices: NoticeService, the notice dialog FormFirstNotice, the main window's notice thread.
 -- NoticeEntity's fields; receptid holds its Noticeobject (the member ids the notice goes to, empty
 -- for all) and CreateDate its Publicdate, the two columns NoticeService's member list reads.
 DROP TABLE IF EXISTS Notice;
@@ -101,7 +101,7 @@ INSERT INTO Notice (Memberid, Username, receptid, Noticeobjecttext, Noticeconten
  ('1', 'admin', '1', '全体员工', '本月销售记录请于月底前录入完毕。', '2026-05-01', '2026-05-31', '2026-05-02 09:00:00'),
  ('1', 'admin', '1', '全体员工', '欢迎使用客户管理系统，新的通知会显示在这里。', '2026-01-01', '2026-12-31', '2026-05-10 09:00:00');
 
--- sales records (issue 12): the products of the product picker and the sales of the sales tab
+-- sales records: the products of the product picker and the sales of the sales tab
 DROP TABLE IF EXISTS Product;
 CREATE TABLE Product (
   Tid INT AUTO_INCREMENT PRIMARY KEY,
@@ -142,7 +142,7 @@ INSERT INTO Salerecord (Seeid, Custname, Levelname, Productname, Receivable, Col
  (4, '西山茶叶店', '普通客户', '碳粉盒', 360.00, 360.00, 0.00, CURDATE() - INTERVAL 2 MONTH, CURDATE() - INTERVAL 2 MONTH, '', 'admin', '1'),
  (5, '星光文具店', '潜在客户', '办公软件授权', 1600.00, 800.00, 800.00, CURDATE() - INTERVAL 1 YEAR, NULL, '', 'admin', '1');
 
--- visits (issue 11: UCSeeCustomer, FormSeeCustomer, FormEditSeeCust). 时间 is text: the on-close
+-- visits (UCSeeCustomer, FormSeeCustomer, FormEditSeeCust). 时间 is text: the on-close
 -- write-back stamps '2026年 14:30'; visits entered by the form stamp 'yyyy-MM-dd HH:mm'.
 DROP TABLE IF EXISTS SeeCustomer;
 CREATE TABLE SeeCustomer (
@@ -271,7 +271,7 @@ INSERT INTO CustomerPhone (Telephone, ContactId, CustomerId, CustomerDate) VALUE
  ('13800138001', 1, 1, '2026-12-01'),
  ('13900139002', 2, 2, '2026-12-08'),
  ('02087654321', NULL, 3, '2026-12-15');
--- SMS page (issue 5): the SMS send log, a few rows in the last week and one older
+-- SMS page: the SMS send log, a few rows in the last week and one older
 DROP TABLE IF EXISTS SysSmsSend;
 CREATE TABLE SysSmsSend (
   FID INT AUTO_INCREMENT PRIMARY KEY,
@@ -294,7 +294,7 @@ INSERT INTO SysSmsSend (FSmsTime, FSmsMobile, FModel, FSmsUser, FSmsContent, FTe
  (CURDATE() - INTERVAL 5 DAY + INTERVAL 10 HOUR, '13600136004', '单发', '赵敏', '样品已寄出，请查收。', '13800000000', 'admin', 'admin', '1', '失败', '总部'),
  (CURDATE() - INTERVAL 30 DAY + INTERVAL 10 HOUR, '13500135005', '群发', '陈晨', '节日快乐！', '13800000000', 'admin', 'admin', '1', '成功', '总部');
 
--- customer allocation (issue 7): sample rows by customer (FSourceID) and owner, and the count
+-- customer allocation: sample rows by customer (FSourceID) and owner, and the count
 -- divided to each customer
 DROP TABLE IF EXISTS XsSamplePayGl;
 CREATE TABLE XsSamplePayGl (
@@ -321,7 +321,7 @@ CREATE TABLE XsSamplePayGlMx (
   FCount INT DEFAULT 0,
   PRIMARY KEY (FSourceID, FCustomerId)
 );
--- My space (issue 9): UCMySpace's account row, team, SIM orders, line openings, commissions,
+-- My space: UCMySpace's account row, team, SIM orders, line openings, commissions,
 -- work state and rights, for the operator admin (Users.Tid 1, employee 1001).
 DROP TABLE IF EXISTS UserAccount;
 CREATE TABLE UserAccount (
@@ -430,7 +430,7 @@ CREATE TABLE KeFuWorkState (
 );
 INSERT INTO KeFuWorkState VALUES (1, 1);
 
--- Statistics windows (issue 10): FormSalStatic's setup types, captions and per-line commissions,
+-- Statistics windows: FormSalStatic's setup types, captions and per-line commissions,
 -- FormDhxg's dictionaries and their items; FormAllPro lists two customers whose birthdays fall
 -- today and yesterday.
 DROP TABLE IF EXISTS SetupIdType;
@@ -492,7 +492,7 @@ INSERT INTO DDNItem (F_DDNAME, ItemType, ItemName, ItemValue) VALUES
 
 UPDATE Customer SET Birthday = CURDATE() - INTERVAL 36 YEAR WHERE Id = 5;
 UPDATE Customer SET Birthday = CURDATE() - INTERVAL 1 DAY - INTERVAL 33 YEAR WHERE Id = 4;
--- bulk SMS (issue 6): the SMS settings (SysParam group sms, FormSmsSet), the blacklist and its
+-- bulk SMS: the SMS settings (SysParam group sms, FormSmsSet), the blacklist and its
 -- procedures (general and per demand), the unsubscribed numbers
 INSERT INTO SysParam (PARAMGROUP, MEMBERID, PARAMNAME, PARAMVALUE, REMARK) VALUES
  ('sms', '1', 'FEnterpriseId', '1001', '企业编号'),
@@ -526,7 +526,7 @@ CREATE PROCEDURE Procedure_CobasBlackList(IN FDemandID VARCHAR(100))
   SELECT FMobile, FMobileName FROM SmsBlackList WHERE SmsBlackList.FDemandID = TRIM(BOTH '''' FROM FDemandID) ORDER BY FID //
 DELIMITER ;
 
--- system windows (issue 14): the unit / department tree of FormAddPart (a unit's parent is
+-- system windows: the unit / department tree of FormAddPart (a unit's parent is
 -- FFatherID; level 0 is the whole, companies are level 1, departments their parent's level + 1),
 -- the numbering row of DBForm, and the stored procedures of the Belvolor facade
 -- (ZBusinessFacadeFactory getRows/alterRows: CALL with the "|"-joined values as arguments).
