@@ -4,10 +4,6 @@ using System.Security.Cryptography;
 
 namespace Com.TelRecord
 {
-    /// <summary>
-    /// Plain holder for one follow-up call record. Every member is an auto-property string with no
-    /// validation, so each starts as null and accepts any text, including empty strings.
-    /// </summary>
     public class TrecordEntity
     {
 
@@ -21,8 +17,6 @@ namespace Com.TelRecord
         }
         public string Mainkey
         {
-            // Unlike the other members, this key has no description; it is an unchecked string
-            // like the rest and stays null until assigned.
             get;
             set;
         }
@@ -31,7 +25,6 @@ namespace Com.TelRecord
         /// </summary>
         public string Datasys
         {
-            // The machine name is whatever the caller sets; nothing fills it in automatically.
             get;
             set;
         }
@@ -40,8 +33,6 @@ namespace Com.TelRecord
         /// </summary>
         public string Movedate
         {
-            // Visit date is held as text with no parsing or format check, so ordering or comparing
-            // these values works character by character unless a caller converts them first.
             get;
             set;
         }
@@ -58,8 +49,6 @@ namespace Com.TelRecord
         /// </summary>
         public string Regdate
         {
-            // Registration time is plain text like the visit date; nothing here keeps the two in
-            // the same format, so compare them only after parsing.
             get;
             set;
         }
@@ -84,8 +73,6 @@ namespace Com.TelRecord
         /// </summary>
         public string Tid
         {
-            // Serial number stored as a string, so nothing here enforces uniqueness or a numeric
-            // form.
             get;
             set;
         }
@@ -94,8 +81,6 @@ namespace Com.TelRecord
         /// </summary>
         public string Memberid
         {
-            // Member number is kept as text, so leading zeros and non-digit characters survive
-            // unchanged.
             get;
             set;
         }
@@ -120,8 +105,6 @@ namespace Com.TelRecord
         /// </summary>
         public string Cf01
         {
-            // Cf01 to Cf50 are fifty interchangeable slots with nothing here assigning them a
-            // meaning. Code that reads or writes them must agree on what each number holds.
             get;
             set;
         }
@@ -514,8 +497,6 @@ namespace Com.TelRecord
         /// </summary>
         public string Cf50
         {
-            // The last custom slot; nothing in this class limits it to fifty, so a new slot means
-            // adding another property by hand.
             get;
             set;
         }
@@ -524,8 +505,6 @@ namespace Com.TelRecord
         /// </summary>
         public string Qqstat
         {
-            // Status is free text; this class allows any value, including null, so callers must
-            // decide which values count as valid states.
             get;
             set;
         }

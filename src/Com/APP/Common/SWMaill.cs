@@ -1,8 +1,7 @@
 namespace Com.APP.Common
 {
 	/// <summary>
-	/// The mail widget of the birthdays overview, whose login methods nothing calls: only what they
-	/// need to compile.
+	/// The mail widget of the birthdays overview.
 	/// </summary>
 	public class SWMaill
 	{
