@@ -59,16 +59,19 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ASavedNoticeIsFoundByIdAndListedForItsMemberOnly()
+        public void ASavedNoticeIsFoundByIdAndListedOnlyForAMemberItNamesWhole()
         {
             var service = new NoticeService();
             try
             {
                 Assert.True(service.AddNotice(new NoticeEntity { Tid = "8101", Mainkey = "nt8", Noticeobject = "1", Noticecontent = "给一号" }));
                 Assert.True(service.AddNotice(new NoticeEntity { Tid = "8102", Mainkey = "nt8", Noticeobject = "2", Noticecontent = "给二号" }));
+                string[] objects = { "12", "3,1,5", "2,11", "" };
+                for (int i = 0; i < objects.Length; i++)
+                    Assert.True(service.AddNotice(new NoticeEntity { Tid = "810" + (i + 3), Mainkey = "nt8", Noticeobject = objects[i] }));
                 Assert.Equal("给一号", service.getNoticeInfo("8101").Noticecontent);
                 Assert.Null(service.getNoticeInfo("8199"));
-                Assert.Equal(new[] { "8101" }, service.GetNoticeList("Mainkey = 'nt8'").Rows.Cast<DataRow>().Select(r => r["Tid"].ToString()));
+                Assert.Equal(new[] { "8101", "8104", "8106" }, service.GetNoticeList("Mainkey = 'nt8'").Rows.Cast<DataRow>().Select(r => r["Tid"].ToString()).OrderBy(t => t));
             }
             finally
             {

@@ -20,7 +20,7 @@ namespace Com.TELMEBEX.AppCode.Notice
 
         static string noticeContent = "";
 
-        static string vwhere = string.Format("(receptid like '%{0}%' or receptid='' or receptid is null) order by CreateDate desc", PubShare.Memberid);
+        static string vwhere = string.Format("(concat(',', receptid, ',') like '%,{0},%' or receptid='' or receptid is null) order by CreateDate desc", PubShare.Memberid);
 
         /// <summary>
         /// The Notice columns under NoticeEntity's names: receptid holds Noticeobject, CreateDate the
